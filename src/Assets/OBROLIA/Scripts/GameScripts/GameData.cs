@@ -1,0 +1,566 @@
+using UnityEngine;
+
+public partial class GameData {
+
+	// Apply by map
+	public static int giveResourceByType(int type, int amount) {
+		float unlockChance = 0f;
+		float x = Random.Range(0, 6000);
+		int resourceLocation = 0;
+		
+		// Types
+		if (type == 1) {
+			
+			// Map1
+			if (SaveGameController.currentData.currentMap == 0) {
+				
+				unlockChance = 100;
+				if (x < unlockChance && SaveGameController.currentData.tutorialProgress > 85) {
+					SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
+					resourceLocation = 34;
+				}
+				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType4 += amount;
+						resourceLocation = 9;
+					}
+				}
+				if (resourceLocation == 0 && getResourceUnlockValue(8)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
+						resourceLocation = 8;
+					}
+				}
+				if (resourceLocation == 0 && getResourceUnlockValue(7)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
+						resourceLocation = 7;
+					}
+				} 
+				if (resourceLocation == 0) {
+					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+					resourceLocation = 6;
+				}
+				
+				// Map2
+			} else if (SaveGameController.currentData.currentMap == 1) {
+
+				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+					unlockChance = 3900;
+					if (getBuildingStatus(41) > 2) {
+						unlockChance = unlockChance + 1000;
+					}
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
+						resourceLocation = 12;
+					}
+				}				
+				if (resourceLocation == 0 && getResourceUnlockValue(11)) {
+					unlockChance = 3900;
+					if (getBuildingStatus(41) > 1) {
+						unlockChance = unlockChance + 1000;
+					}
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
+						resourceLocation = 11;
+					}
+				} 
+				if (resourceLocation == 0) {
+					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+					resourceLocation = 10;
+				}
+
+				// Map3
+			} else if (SaveGameController.currentData.currentMap == 2) {
+				
+				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
+						resourceLocation = 12;
+					}
+				}				
+				if (resourceLocation == 0 && getResourceUnlockValue(11)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
+						resourceLocation = 11;
+					}
+				} 
+				if (resourceLocation == 0) {
+					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+					resourceLocation = 13;
+				}
+			}
+		} else if (type == 2) {
+			
+			unlockChance = 100;
+			if (x < unlockChance) {
+				SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
+				resourceLocation = 32;
+			} 
+			if (resourceLocation == 0 && getResourceUnlockValue(17)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedOreType4 += amount;
+					resourceLocation = 17;
+				}
+			}			
+			if (resourceLocation == 0 && getResourceUnlockValue(16)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedOreType3 += amount;
+					resourceLocation = 16;
+				}
+			} 
+			if (resourceLocation == 0 && getResourceUnlockValue(15)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedOreType2 += amount;
+					resourceLocation = 15;
+				}
+			}  
+			if (resourceLocation == 0) {
+				SaveGameController.currentData.resourceCollectedOreType1 += amount;
+				resourceLocation = 14;
+			}
+		} else if (type == 3) {
+			if (resourceLocation == 0 && getResourceUnlockValue(21)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedMeatType4 += amount;
+					resourceLocation = 21;
+				}
+			}			
+			if (resourceLocation == 0 && getResourceUnlockValue(20)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedMeatType3 += amount;
+					resourceLocation = 20;
+				}
+			} 
+			if (resourceLocation == 0 && getResourceUnlockValue(19)) {
+				unlockChance = 3900;
+				if (Random.Range(0, 6000) < unlockChance) {
+					SaveGameController.currentData.resourceCollectedMeatType2 += amount;
+					resourceLocation = 19;
+				}
+			}  
+			if (resourceLocation == 0) {
+				SaveGameController.currentData.resourceCollectedMeatType1 += amount;
+				resourceLocation = 18;
+			}
+			
+		} else if (type == 67) {
+			
+			// Map2
+			if (SaveGameController.currentData.currentMap == 1) {
+
+				if (resourceLocation == 0 && getResourceUnlockValue(69)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedFarmingType4 += amount;
+						resourceLocation = 69;
+					}
+				}			
+				if (resourceLocation == 0 && getResourceUnlockValue(70)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
+						resourceLocation = 70;
+					}
+				} 
+				if (resourceLocation == 0 && getResourceUnlockValue(71)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
+						resourceLocation = 71;
+					}
+				} 
+				if (resourceLocation == 0) {
+					SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
+					resourceLocation = 68;
+				}
+				
+				// Map3
+			} else if (SaveGameController.currentData.currentMap == 2) {
+				
+				if (resourceLocation == 0 && getResourceUnlockValue(81)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
+						resourceLocation = 81;
+					}
+				}
+				if (resourceLocation == 0 && getResourceUnlockValue(71)) {
+					unlockChance = 3900;
+					if (Random.Range(0, 6000) < unlockChance) {
+						SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
+						resourceLocation = 71;
+					}
+				} 
+				if (resourceLocation == 0) {
+					SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
+					resourceLocation = 79;
+				}
+			}
+		} else if (type == 6) {
+			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+			resourceLocation = 6;
+		} else if (type == 7) {
+			SaveGameController.currentData.resourceCollectedWoodType2 += amount;
+			resourceLocation = 7;
+		} else if (type == 8) {
+			SaveGameController.currentData.resourceCollectedWoodType3 += amount;
+			resourceLocation = 8;
+		} else if (type == 9) {
+			SaveGameController.currentData.resourceCollectedWoodType4 += amount;
+			resourceLocation = 9;
+		} else if (type == 10) {
+			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+			resourceLocation = 10;
+		} else if (type == 11) {
+			SaveGameController.currentData.resourceCollectedWoodType2 += amount;
+			resourceLocation = 11;
+		} else if (type == 12) {
+			SaveGameController.currentData.resourceCollectedWoodType3 += amount;
+			resourceLocation = 12;
+		} else if (type == 13) {
+			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
+			resourceLocation = 13;
+		} else if (type == 14) {
+			SaveGameController.currentData.resourceCollectedOreType1 += amount;
+			resourceLocation = 14;
+		} else if (type == 15) {
+			SaveGameController.currentData.resourceCollectedOreType2 += amount;
+			resourceLocation = 15;
+		} else if (type == 16) {
+			SaveGameController.currentData.resourceCollectedOreType3 += amount;
+			resourceLocation = 16;
+		} else if (type == 17) {
+			SaveGameController.currentData.resourceCollectedOreType4 += amount;
+			resourceLocation = 17;
+		} else if (type == 18) {
+			SaveGameController.currentData.resourceCollectedMeatType1 += amount;
+			resourceLocation = 18;
+		} else if (type == 19) {
+			SaveGameController.currentData.resourceCollectedMeatType2 += amount;
+			resourceLocation = 19;
+		} else if (type == 20) {
+			SaveGameController.currentData.resourceCollectedMeatType3 += amount;
+			resourceLocation = 20;
+		} else if (type == 21) {
+			SaveGameController.currentData.resourceCollectedMeatType4 += amount;
+			resourceLocation = 21;
+		} else if (type == 68) {
+			SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
+			resourceLocation = 68;
+		} else if (type == 71) {
+			SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
+			resourceLocation = 71;
+		} else if (type == 70) {
+			SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
+			resourceLocation = 70;
+		} else if (type == 69) {
+			SaveGameController.currentData.resourceCollectedFarmingType4 += amount;
+			resourceLocation = 69;
+		} else if (type == 22) {
+			SaveGameController.currentData.resourceCollectedSmithyType1 += amount;
+			resourceLocation = 22;
+		} else if (type == 23) {
+			SaveGameController.currentData.resourceCollectedSmithyType2 += amount;
+			resourceLocation = 23;
+		} else if (type == 24) {
+			SaveGameController.currentData.resourceCollectedSmithyType3 += amount;
+			resourceLocation = 24;
+		} else if (type == 25) {
+			SaveGameController.currentData.resourceCollectedSmithyType4 += amount;
+			resourceLocation = 25;
+		} else if (type == 26) {
+			SaveGameController.currentData.resourceCollectedSmithyType5 += amount;
+			resourceLocation = 26;
+		} else if (type == 27) {
+			SaveGameController.currentData.resourceCollectedSmithyType6 += amount;
+			resourceLocation = 27;
+		} else if (type == 28) {
+			SaveGameController.currentData.resourceCollectedKitchenType1 += amount;
+			resourceLocation = 28;
+		} else if (type == 29) {
+			SaveGameController.currentData.resourceCollectedKitchenType2 += amount;
+			resourceLocation = 29;
+		} else if (type == 30) {
+			SaveGameController.currentData.resourceCollectedKitchenType3 += amount;
+			resourceLocation = 30;
+		} else if (type == 31) {
+			SaveGameController.currentData.resourceCollectedKitchenType4 += amount;
+			resourceLocation = 31;
+		} else if (type == 72) {
+			SaveGameController.currentData.resourceCollectedWoodworkType1 += amount;
+			resourceLocation = 72;
+		} else if (type == 73) {
+			SaveGameController.currentData.resourceCollectedWoodworkType2 += amount;
+			resourceLocation = 73;
+		} else if (type == 74) {
+			SaveGameController.currentData.resourceCollectedWoodworkType3 += amount;
+			resourceLocation = 74;
+		} else if (type == 75) {
+			SaveGameController.currentData.resourceCollectedVegFooderyType1 += amount;
+			resourceLocation = 75;
+		} else if (type == 76) {
+			SaveGameController.currentData.resourceCollectedVegFooderyType2 += amount;
+			resourceLocation = 76;
+		} else if (type == 77) {
+			SaveGameController.currentData.resourceCollectedVegFooderyType3 += amount;
+			resourceLocation = 77;
+		} else if (type == 78) {
+			SaveGameController.currentData.resourceCollectedVegFooderyType4 += amount;
+			resourceLocation = 78;
+		} else if (type == 79) {
+			SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
+			resourceLocation = 79;
+		} else if (type == 81) {
+			SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
+			resourceLocation = 81;
+		} else if (type == 82) {
+			SaveGameController.currentData.resourceCollectedOreType1 += amount;
+			resourceLocation = 82;
+		} else if (type == 83) {
+			SaveGameController.currentData.resourceCollectedBrewingType1 += amount;
+			resourceLocation = 83;
+		} else if (type == 84) {
+			SaveGameController.currentData.resourceCollectedBrewingType2 += amount;
+			resourceLocation = 84;
+		} else if (type == 85) {
+			SaveGameController.currentData.resourceCollectedBrewingType3 += amount;
+			resourceLocation = 85;
+		} else if (type == 86) {
+			SaveGameController.currentData.resourceCollectedBrewingType4 += amount;
+			resourceLocation = 86;
+		} else if (type == 87) {
+			SaveGameController.currentData.resourceCollectedBrewingType5 += amount;
+			resourceLocation = 87;
+		} else if (type == 88) {
+			SaveGameController.currentData.resourceCollectedBrewingType6 += amount;
+			resourceLocation = 88;
+		} else if (type == 89) {
+			SaveGameController.currentData.resourceCollectedClothingType1 += amount;
+			resourceLocation = 89;
+		} else if (type == 90) {
+			SaveGameController.currentData.resourceCollectedClothingType2 += amount;
+			resourceLocation = 90;
+		} else if (type == 91) {
+			SaveGameController.currentData.resourceCollectedClothingType3 += amount;
+			resourceLocation = 91;
+		} else if (type == 92) {
+			SaveGameController.currentData.resourceCollectedClothingType4 += amount;
+			resourceLocation = 92;
+		} else if (type == 93) {
+			SaveGameController.currentData.resourceCollectedClothingType5 += amount;
+			resourceLocation = 93;
+		} else if (type == 94) {
+			SaveGameController.currentData.resourceCollectedClothingType6 += amount;
+			resourceLocation = 94;
+		} else if (type == 36) {
+			SaveGameController.currentData.resourceCollectedSpecialType5 += amount;
+			resourceLocation = 36;
+		} else if (type == 32) {
+			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
+			resourceLocation = 32;
+		} else if (type == 33) {
+			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
+			resourceLocation = 33;
+		} else if (type == 34) {
+			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
+			resourceLocation = 34;
+		} else if (type == 35) {
+			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
+			resourceLocation = 35;
+		} else if (type == 37) {
+			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
+			resourceLocation = 37;
+		} else if (type == 38) {
+			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
+			resourceLocation = 38;
+		} else if (type == 39) {
+			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
+			resourceLocation = 39;
+		} else if (type == 40) {
+			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
+			resourceLocation = 40;
+		} else if (type == 41) {
+			SaveGameController.currentData.resourceCollectedSpecialType10 += amount;
+			resourceLocation = 41;
+		} else if (type == 42) {
+			SaveGameController.currentData.resourceCollectedSpecialType11 += amount;
+			resourceLocation = 42;
+		} else if (type == 43) {
+			SaveGameController.currentData.resourceCollectedSpecialType12 += amount;
+			resourceLocation = 43;
+		} else if (type == 44) {
+			SaveGameController.currentData.resourceCollectedSpecialType13 += amount;
+			resourceLocation = 44;
+		} else if (type == 45) {
+			SaveGameController.currentData.resourceCollectedSpecialType14 += amount;
+			resourceLocation = 45;
+		} else if (type == 46) {
+			SaveGameController.currentData.resourceCollectedSpecialType15 += amount;
+			resourceLocation = 46;
+		} else if (type == 47) {
+			SaveGameController.currentData.resourceCollectedSpecialType16 += amount;
+			resourceLocation = 47;
+		} else if (type == 48) {
+			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
+			resourceLocation = 48;
+		} else if (type == 49) {
+			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
+			resourceLocation = 49;
+		} else if (type == 50) {
+			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
+			resourceLocation = 50;
+		} else if (type == 51) {
+			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
+			resourceLocation = 51;
+		} else if (type == 52) {
+			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
+			resourceLocation = 52;
+		} else if (type == 53) {
+			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
+			resourceLocation = 53;
+		} else if (type == 54) {
+			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
+			resourceLocation = 54;
+		} else if (type == 55) {
+			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
+			resourceLocation = 55;
+		} else if (type == 56) {
+			SaveGameController.currentData.resourceCollectedSpecialType10 += amount;
+			resourceLocation = 56;
+		} else if (type == 57) {
+			SaveGameController.currentData.resourceCollectedSpecialType11 += amount;
+			resourceLocation = 57;
+		} else if (type == 58) {
+			SaveGameController.currentData.resourceCollectedSpecialType12 += amount;
+			resourceLocation = 58;
+		} else if (type == 59) {
+			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
+			resourceLocation = 59;
+		} else if (type == 60) {
+			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
+			resourceLocation = 60;
+		} else if (type == 61) {
+			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
+			resourceLocation = 61;
+		} else if (type == 62) {
+			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
+			resourceLocation = 62;
+		} else if (type == 63) {
+			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
+			resourceLocation = 63;
+		} else if (type == 64) {
+			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
+			resourceLocation = 64;
+		} else if (type == 65) {
+			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
+			resourceLocation = 65;
+		} else if (type == 66) {
+			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
+			resourceLocation = 66;
+		} else if (type == 5) {
+			SaveGameController.currentData.resourceCollectedGold += amount;
+			resourceLocation = 5;
+		} 
+
+		return resourceLocation;
+	}
+
+	public static int getResourceLocation() {
+		
+		int resourceLocation = 0;
+		
+		if (SaveGameController.currentData.currentMap == 0) {
+			switch (SaveGameController.currentData.currentActivity) {
+				case 0: resourceLocation = 1; break;
+				case 1: resourceLocation = 2; break;
+				case 2: resourceLocation = 3; break;
+				case 5: resourceLocation = 4; break;
+			}
+		} else if (SaveGameController.currentData.currentMap == 1) {
+			switch (SaveGameController.currentData.currentActivity) {
+				case 0: resourceLocation = 1; break;
+				case 3: resourceLocation = 2; break;
+				case 4: resourceLocation = 3; break;
+				case 7: resourceLocation = 4; break;
+			}
+		} else if (SaveGameController.currentData.currentMap == 2) {
+			switch (SaveGameController.currentData.currentActivity) {
+				case 2: resourceLocation = 1; break;
+				case 3: resourceLocation = 2; break;
+				case 0: resourceLocation = 3; break;
+				case 6: resourceLocation = 4; break;
+			}
+		}
+		
+		return resourceLocation;
+	}
+
+	public static string getMonsterName(int monsterID) {
+		string monsterName = string.Empty;
+		switch (monsterID) {
+			case 1: monsterName = "Monk"; break;
+			case 2: monsterName = "Finfolk"; break;
+			case 3: monsterName = "Selkiefolk"; break;
+			case 4: monsterName = "Witch"; break;
+			case 5: monsterName = "Merman"; break;
+			case 6: monsterName = "Hobgoon"; break;
+			case 7: monsterName = "Giant"; break;
+			case 8: monsterName = "Trow"; break;
+			case 9: monsterName = "Moor Goblin"; break;
+			case 10: monsterName = "Outlaw"; break;
+			case 11: monsterName = "Hedgefolk"; break;
+			case 12: monsterName = "Vordr Warden"; break;
+			case 13: monsterName = "Troll"; break;
+			case 14: monsterName = "Draugr"; break;
+			case 15: monsterName = "Leprechaun"; break;
+			case 16: monsterName = "Sidhe"; break;
+			case 17: monsterName = "Banshee"; break;
+			case 18: monsterName = "Abratach Dwarf"; break;
+			case 19: monsterName = "Cluricaun"; break;
+			case 20: monsterName = "Far Darrig"; break;
+			case 21: monsterName = "Fear Gorta"; break;
+			default: Debug.LogError("monsterID invalid: " + monsterID); break;
+		}
+		return monsterName;
+	}
+
+	public static string getMonsterDescription(int monsterID) {
+		string monsterDescription = string.Empty;
+		switch (monsterID) {
+			case 1: monsterDescription = "Unlocked from the outset, these people will drop: bones, robes, wood, ore and meat.\n\nAlso, having unlocked via an improvement at the storytelling pit: maps."; break;
+			case 2: monsterDescription = "These are unlocked at the temple. When killed they drop bones, milk, wood, ore and meat."; break;
+			case 3: monsterDescription = "You can unlock these via forest exploration. They will drop the following items: bones, sapphires, logs, ore and meat."; break;
+			case 4: monsterDescription = "These are unlocked after an upgrade at the Storytelling Pit. They will drop bones, bone dice, wood, ore and meat."; break;
+			case 5: monsterDescription = "Unlocked at the Storytelling Pit, these creatures will drop bones, tridents, wood, ore and meat.\n\nAlso, having unlocked via an improvement at the storytelling pit: maps."; break;
+			case 6: monsterDescription = "This particularly fearsome enemies can be unlocked after an upgrade at the Hobgoon Lair. They will drop bones, gold, wood, ore and meat."; break;
+			case 7: monsterDescription = "These lofty people are unlocked after restoring the Giant's Cave. They will drop bones, charms, wood, ore and meat."; break;
+			case 8: monsterDescription = "This creature is unlocked via an upgrade at the Odin's Longhouse and will drop bones, candlesticks, wood, ore and meat."; break;
+			case 9: monsterDescription = "Moor Goblins are unlocked after building the raiding outpost. They will drop innards, bones, logs, farming produce and gold."; break;
+			case 10: monsterDescription = "Outlaws are unlocked after purchasing an improvemnt at the dog kennels. They drop leather grips, bones, wood, farming produce and gold."; break;
+			case 11: monsterDescription = "These folk are unlocked as a part of the 'Explore the caverns' upgrades. They will drop nettles, rakes, wood, farming produce and gold."; break;
+			case 12: monsterDescription = "These are unlocked Sleipnir's stable and will drop tree bark, warden roots, wood, farming produce, and gold."; break;
+			case 13: monsterDescription = "These beasts are unlocked after an upgrade at Loki's gift shop. They will drop silver pendantes, knives, wood, farming produce and gold."; break;
+			case 14: monsterDescription = "These are unlocked as a part of the 'Explore the caverns' upgrades. They will drop nuts, allspice, wood, farming produce and gold."; break;
+			case 15: monsterDescription = "These short chaps are available from the outset and will drop bear fur, bones, grapes, farming produce and wood."; break;
+			case 16: monsterDescription = "These are available as a part of the 'Thor's Great Hunt' upgrade and will drop juniper, bones, rune animal skin, farming produce and wood."; break;
+			case 17: monsterDescription = "These screaming beings are available as a part of the 'Thor's Great Hunt' upgrade and will drop eyes of bog myrtle, bones, rune animal skin, farming produce and wood."; break;
+			case 18: monsterDescription = "These hardy people are available as a part of the 'Thor's Great Hunt' upgrade and will drop horns, bones, rune animal skin, farming produce and wood."; break;
+			case 19: monsterDescription = "These are available as a part of the 'Thor's Great Hunt' upgrade and will drop yarrow, bones, animal skin, farming produce and wood."; break;
+			case 20: monsterDescription = "These are available as a part of the 'Thor's Great Hunt' upgrade and will drop grapes, bones, animal skin, farming produce and wood."; break;
+			case 21: monsterDescription = "These are available as a part of the 'Thor's Great Hunt' upgrade and will drop yarrow, bones, animal skin, farming produce and wood."; break;
+			default: Debug.LogError("monsterID invalid: " + monsterID); break;
+		}
+		return monsterDescription;
+	}
+}

@@ -1,0 +1,1311 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class CityBuildingAdvancement : MonoBehaviour
+{
+    public static void advanceBuildStatus(int buildingID)
+    {
+        int incoming = GameData.getBuildingStatus(buildingID);
+        bool tutAdvanceCheck = false;
+
+        switch(buildingID)
+        {
+            case 0:
+                SaveGameController.currentData.build1Progress = 99;
+
+                tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(40);
+
+                if (tutAdvanceCheck == true)
+                {
+                    TutorialTooltip.generateTooltip("Now the recruitment tab is unlocked. Head there now (click on the icon of the man at the top of the screen).", 4);
+
+                    NavigationButtonInitialise.startButtonPulse = true;
+                }
+
+                if (SaveGameController.currentData.tutorialProgress == 185)
+                {
+                    SaveGameController.currentData.build2Progress = 1;
+                    SaveGameController.currentData.build3Progress = 1;
+                    SaveGameController.currentData.build4Progress = 1;
+                    SaveGameController.currentData.build5Progress = 1;
+                    SaveGameController.currentData.build6Progress = 1;
+                    SaveGameController.currentData.build7Progress = 1;
+                    SaveGameController.currentData.build8Progress = 1;
+                    SaveGameController.currentData.build9Progress = 1;
+                    SaveGameController.currentData.build10Progress = 1;
+                }
+
+                NavigationButtonInitialise.updateNavigationButtons = true;
+                break;
+            case 1:
+                SaveGameController.currentData.build2Progress = 99;
+
+                tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(80);
+
+                if (tutAdvanceCheck == true)
+                {
+                    TutorialTooltip.generateTooltip("The trading post is now available. Click on the icon of a barrel to go there now.", 2);
+                }
+
+                NavigationButtonInitialise.updateNavigationButtons = true;
+                NavigationButtonInitialise.startButtonPulse = true;
+                break;
+            case 2:
+                SaveGameController.currentData.build3Progress = 99;
+
+                if(SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                {
+                    tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
+
+                    if (tutAdvanceCheck == true)
+                    {
+                        TutorialTooltip.generateTooltip("Nice work! Now that all four are unlocked, head to the resource screen to proceed.", 2);
+                        NavigationButtonInitialise.startButtonPulse = true;
+                    }                    
+                }
+                break;
+            case 3:
+                SaveGameController.currentData.build4Progress = 99;
+
+                if (SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                {
+                    tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
+
+                    if (tutAdvanceCheck == true)
+                    {
+                        TutorialTooltip.generateTooltip("Nice work! Now that all four are unlocked, head to the resource screen to proceed.", 2);
+                        NavigationButtonInitialise.startButtonPulse = true;
+                    }
+                }
+                break;
+            case 4:
+                SaveGameController.currentData.build5Progress = 99;
+
+                if (SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                {
+                    tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
+
+                    if (tutAdvanceCheck == true)
+                    {
+                        TutorialTooltip.generateTooltip("Nice work! Now that all four are unlocked, head to the resource screen to proceed.", 2);
+                        NavigationButtonInitialise.startButtonPulse = true;
+                    }
+                }
+                break;
+            case 5:
+                SaveGameController.currentData.build6Progress = 99;
+                break;
+            case 6:
+                SaveGameController.currentData.build7Progress = 99;
+                break;
+            case 7:
+                SaveGameController.currentData.build8Progress = 99;
+                break;
+            case 8:
+                SaveGameController.currentData.build9Progress = 99;
+
+                tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(155);
+
+                if (tutAdvanceCheck == true)
+                {
+                    TutorialTooltip.generateTooltip("You've now unlocked the final screen: production. Click on the icon of the anvil to go there now.", 0);
+                }
+
+                NavigationButtonInitialise.startButtonPulse = true;
+                NavigationButtonInitialise.updateNavigationButtons = true;
+                break;
+            case 9:
+                SaveGameController.currentData.build10Progress = 99;
+
+                SaveGameController.currentData.build11Progress = 1;
+                SaveGameController.currentData.build12Progress = 1;
+                SaveGameController.currentData.build13Progress = 1;
+                SaveGameController.currentData.build14Progress = 1;
+                SaveGameController.currentData.build15Progress = 1;
+                SaveGameController.currentData.build16Progress = 1;
+                SaveGameController.currentData.build17Progress = 1;
+                SaveGameController.currentData.build18Progress = 1;
+                SaveGameController.currentData.build19Progress = 1;
+                SaveGameController.currentData.build20Progress = 1;
+                SaveGameController.currentData.build21Progress = 1;
+                SaveGameController.currentData.build22Progress = 1;
+                SaveGameController.currentData.build23Progress = 1;
+                SaveGameController.currentData.build24Progress = 1;
+                SaveGameController.currentData.build25Progress = 1;
+                SaveGameController.currentData.build26Progress = 1;
+                break;
+            case 10: //smithing
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    SaveGameController.currentData.smithyItem3Status = 1;
+                }
+                else if(incoming == 2)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    SaveGameController.currentData.smithyItem4Status = 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    SaveGameController.currentData.smithyItem5Status = 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    SaveGameController.currentData.smithyItem6Status = 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    ProductionUpdater.production1DurationRefresh = true;
+                }
+                else if (incoming == 6) //7 available totally
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                    ProductionUpdater.production1DurationRefresh = true;
+                }
+                else if (incoming == 7)
+                {
+                    SaveGameController.currentData.build11Progress = 99;
+                    ProductionUpdater.production1DurationRefresh = true;
+                }
+                break;
+            case 11: //woodwork
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build12Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                }
+                break;
+            case 12:
+                SaveGameController.currentData.build13Progress = 99;
+                GatheringUpdater.gatherDurationRefresh1 = true;
+                GatheringUpdater.gatherDurationRefresh2 = true;
+                GatheringUpdater.gatherDurationRefresh3 = true;
+                GatheringUpdater.gatherDurationRefresh4 = true;
+                ProductionUpdater.production1DurationRefresh = true;
+                ProductionUpdater.production2DurationRefresh = true;
+                break;
+            case 13: //forestry
+                if(incoming == 1)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build14Progress = 99;
+                }
+                break;
+            case 14: //stone
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build15Progress = 99;
+                }
+                break;
+            case 15: //rest
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build16Progress = 99;
+                }
+                break;
+            case 16: //combat
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 200000);
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build17Progress = 99;
+                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 500000);
+                }
+                break;
+            case 17: //workbench
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 7)
+                {
+                    SaveGameController.currentData.build18Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                break;
+            case 18: //kitchen
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+
+                    if(SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build19Progress = 99;
+                }
+                break;
+            case 19: //book
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+
+                    if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build20Progress = 99;
+                }
+                break;
+            case 20: //herb
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+
+                    if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+                    GameData.giveResourceByType(ResourceType.SUPER_COIN, 5000);
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build21Progress = 99;
+                }
+                break;
+            case 21: //glassblower
+                SaveGameController.currentData.build22Progress = 99;
+
+                SaveGameController.currentData.kitchenItem4Status = 1;
+                break;
+            case 22: //book journey system1
+                SaveGameController.currentData.build23Progress = 99;
+                break;
+            case 23: //herb system2
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build24Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build24Progress = 99;
+                    SaveGameController.currentData.currentEventID = 101;
+                    NavigationButtonInitialise.startButtonPulse = true;
+                }
+                break;
+            case 24:  //glassblower system3
+                SaveGameController.currentData.build25Progress = 99;
+                break;
+            case 25: //alchemy
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                    SaveGameController.currentData.build27Progress = 1;
+                }
+                else if (incoming == 2)
+                { 
+                    SaveGameController.currentData.build26Progress += 1;
+                    ProductionUpdater.production2DurationRefresh = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                    ProductionUpdater.production2DurationRefresh = true;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                }
+                else if (incoming == 7)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                }
+                else if (incoming == 8)
+                {
+                    SaveGameController.currentData.build26Progress += 1;
+                    CitySceneInitialiseV2.displayPopUp = true;
+                    CitySceneInitialiseV2.popUpTextID = 2;
+                    CitySceneInitialiseV2.popupType = 0;
+                    CitySceneInitialiseV2.popUpItemImageID = -1;
+                    CitySceneInitialiseV2.popUpMonsterImageID = -1;
+                }
+                else if (incoming == 9)
+                {
+                    SaveGameController.currentData.build26Progress = 99;
+                }
+                break;
+            case 26: // rat cage
+                SaveGameController.currentData.build27Progress = 99;
+                //give rat
+                GameData.giveResourceByType(ResourceType.RAT, 1);
+                CitySceneInitialiseV2.displayPopUp = true;
+                CitySceneInitialiseV2.popUpTextID = 3;
+                CitySceneInitialiseV2.popupType = 0;
+                CitySceneInitialiseV2.popUpItemImageID = -1;
+                CitySceneInitialiseV2.popUpMonsterImageID = -1;
+                break;
+                //LINE BREAK - NOW DOING CITY 2//
+            case 27:
+                SaveGameController.currentData.build1Progress = 99;
+                SaveGameController.currentData.build5Progress = 1;
+                break;
+            case 28:
+                SaveGameController.currentData.build2Progress = 99;
+                SaveGameController.currentData.build6Progress = 1;
+                break;
+            case 29:
+                SaveGameController.currentData.build3Progress = 99;
+                SaveGameController.currentData.build7Progress = 1;
+                break;
+            case 30:
+                SaveGameController.currentData.build4Progress = 99;
+                break;
+            case 31:
+                SaveGameController.currentData.build5Progress = 99;
+                break;
+            case 32:
+                SaveGameController.currentData.build6Progress = 99;
+                break;
+            case 33:
+                SaveGameController.currentData.build7Progress = 99;
+                SaveGameController.currentData.build8Progress = 1;
+                SaveGameController.currentData.build9Progress = 1;
+                SaveGameController.currentData.build10Progress = 1;
+                SaveGameController.currentData.build11Progress = 1;
+                SaveGameController.currentData.build12Progress = 1;
+                SaveGameController.currentData.build13Progress = 1;
+                SaveGameController.currentData.build14Progress = 1;
+                SaveGameController.currentData.build15Progress = 1;
+                SaveGameController.currentData.build16Progress = 1;
+                SaveGameController.currentData.build19Progress = 1;
+                SaveGameController.currentData.build20Progress = 1;
+                break;
+            case 34:
+                SaveGameController.currentData.build8Progress = 99;
+                break;
+            case 35:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build9Progress++;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build9Progress = 99;
+                }
+                break;
+            case 36:
+                if(incoming == 1)
+                {
+                    SaveGameController.currentData.build10Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build10Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build10Progress = 99;
+                }
+                break;
+            case 37:
+                if(incoming == 1)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if(incoming == 2)
+                {
+                    SaveGameController.currentData.build11Progress = 99;
+                }
+                break;
+            case 38:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    SaveGameController.currentData.build17Progress = 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    SaveGameController.currentData.build18Progress = 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 7)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 8)
+                {
+                    SaveGameController.currentData.build12Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                break;
+            case 39:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 7)
+                {
+                    SaveGameController.currentData.build13Progress = 99;
+                    SaveGameController.currentData.build24Progress = 1;
+                    SaveGameController.currentData.build26Progress = 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                    ProductionUpdater.production1DurationRefresh = true;
+                    ProductionUpdater.production2DurationRefresh = true;                    
+                }
+                break;
+            case 40:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build14Progress = 99;
+                }
+                break;
+            case 41:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                    SaveGameController.currentData.build21Progress = 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build15Progress = 99;
+                    SaveGameController.currentData.build22Progress = 1;
+                    SaveGameController.currentData.build23Progress = 1;
+                }
+                break;
+            case 42:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+
+                    if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build16Progress = 99;
+                }
+                break;
+            case 43:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build17Progress = 99;
+                }
+                break;
+            case 44:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build18Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                break;
+            case 45:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build19Progress = 99;
+                }
+                break;
+            case 46:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 240000);
+                }
+                else if(incoming == 2)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build20Progress = 99;
+                }
+                break;
+            case 47:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build21Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                    ProductionUpdater.production1DurationRefresh = true;
+                    ProductionUpdater.production2DurationRefresh = true;
+                }
+                else if (incoming == 2)
+                {
+                    //resource increase
+                    SaveGameController.currentData.build21Progress = 99;
+                    GameData.giveResourceByType(ResourceType.GOLDEN_LEAF, 120000);
+                    GameData.giveResourceByType(ResourceType.ANCIENT_WHISKER, 30000);
+                    GameData.giveResourceByType(ResourceType.FOREST_EEL, 30000);
+                    GameData.giveResourceByType(ResourceType.MOSSY_RING, 30000);                    
+                    GameData.giveResourceByType(ResourceType.PLATINUM_BEETLE, 30000);
+                }
+                break;
+            case 48: //book wide
+                SaveGameController.currentData.build22Progress = 99;
+                break;
+            case 49:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build23Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                    GatheringUpdater.gatherDurationRefresh3 = true;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                    ProductionUpdater.production1DurationRefresh = true;
+                    ProductionUpdater.production2DurationRefresh = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build23Progress += 1;
+                    SaveGameController.currentData.build25Progress = 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build23Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build23Progress = 99;
+                }
+                break;
+            case 50:  //glass blower gets more items
+                SaveGameController.currentData.build24Progress = 99;
+                break;
+            case 51: //alchemy 2 gets tag cloud
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build25Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build25Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build25Progress += 1;
+
+                    SaveGameController.currentData.vegFooderyUnlockItem2Status = 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build25Progress += 1;
+
+                    SaveGameController.currentData.vegFooderyUnlockItem3Status = 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build25Progress = 99;
+
+                    SaveGameController.currentData.vegFooderyUnlockItem4Status = 1;
+                }
+                break;
+            case 52: //rat cage 2
+                SaveGameController.currentData.build26Progress = 99;
+
+                GameData.giveResourceByType(ResourceType.FLINTS, 1);
+                CitySceneInitialiseV2.displayPopUp = true;
+                CitySceneInitialiseV2.popUpTextID = 4;
+                CitySceneInitialiseV2.popupType = 0;
+                CitySceneInitialiseV2.popUpItemImageID = -1;
+                CitySceneInitialiseV2.popUpMonsterImageID = -1;
+                break;
+                //LINE BREAK - NOW DOING CITY 3//
+            case 53:
+                SaveGameController.currentData.build1Progress = 99;
+                SaveGameController.currentData.build5Progress = 1;
+                break;
+            case 54:
+                SaveGameController.currentData.build2Progress = 99;
+                SaveGameController.currentData.build6Progress = 1;
+                break;
+            case 55:
+                SaveGameController.currentData.build3Progress = 99;
+                SaveGameController.currentData.build7Progress = 1;
+                break;
+            case 56:
+                SaveGameController.currentData.build4Progress = 99;
+                break;
+            case 57:
+                SaveGameController.currentData.build5Progress = 99;
+                break;
+            case 58:
+                SaveGameController.currentData.build6Progress = 99;
+                break;
+            case 59: 
+                SaveGameController.currentData.build7Progress = 99;
+                break;
+            case 60:
+                SaveGameController.currentData.build8Progress = 99;
+                break;
+            case 61:
+                SaveGameController.currentData.build9Progress = 99;
+                break;
+            case 62:
+                SaveGameController.currentData.build10Progress = 99;
+                SaveGameController.currentData.build11Progress = 1;
+                SaveGameController.currentData.build12Progress = 1;
+                SaveGameController.currentData.build13Progress = 1;
+                SaveGameController.currentData.build14Progress = 1;
+                SaveGameController.currentData.build15Progress = 1;
+                SaveGameController.currentData.build16Progress = 1;
+                SaveGameController.currentData.build17Progress = 1;
+                SaveGameController.currentData.build18Progress = 1;
+                SaveGameController.currentData.build19Progress = 1;
+                SaveGameController.currentData.build20Progress = 1;
+                SaveGameController.currentData.build21Progress = 1;
+                SaveGameController.currentData.build22Progress = 1;
+                SaveGameController.currentData.build23Progress = 1;
+                SaveGameController.currentData.build24Progress = 1;
+                break;
+            case 63:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build11Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build11Progress = 99;
+
+                    if (SaveGameController.currentData.build12Progress == 99) //if the other smithy upgrade is done, then make the miner passive income upgrade
+                    {
+                        SaveGameController.currentData.build25Progress = 1;
+                    }
+                }
+                break;
+            case 64:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build12Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build12Progress = 99;
+
+                    if(SaveGameController.currentData.build11Progress == 99) //if the other smithy upgrade is done, then make the miner passive income upgrade
+                    {
+                        SaveGameController.currentData.build25Progress = 1;
+                    }
+                }
+                break;
+            case 65:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build13Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build13Progress = 99;
+                }
+                break;
+            case 66:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build14Progress = 99;
+                }
+                break;
+            case 67:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build15Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build15Progress = 99;
+                }
+                break;
+            case 68:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build16Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build16Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh1 = true;
+                }
+                break;
+            case 69:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+
+                    SaveGameController.currentData.clothingUnlockItem2Status = 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+
+                    SaveGameController.currentData.clothingUnlockItem3Status = 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+
+                    SaveGameController.currentData.clothingUnlockItem4Status = 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build17Progress += 1;
+
+                    SaveGameController.currentData.clothingUnlockItem5Status = 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build17Progress = 99;
+
+                    SaveGameController.currentData.clothingUnlockItem6Status = 1;
+                }
+                break;
+            case 70:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+
+                    if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if(incoming == 2)
+                {
+                    SaveGameController.currentData.build18Progress += 1;
+
+                    SpecialResourceUpdater.specialResourceRefresh = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build18Progress = 99;
+                }
+                break;
+            case 71:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build19Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build19Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh2 = true;
+                }
+                break;
+            case 72:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build20Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build20Progress = 99;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
+                }
+                break;
+            case 73:
+                SaveGameController.currentData.build21Progress = 99;
+
+                if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                {
+                    SpecialResourceUpdater.specialResourceInitiate = 1;
+                }
+                break;
+            case 74:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build22Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build22Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build22Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build22Progress += 1;
+                }
+                else if (incoming == 5)
+                {
+                    SaveGameController.currentData.build22Progress += 1;
+                }
+                else if (incoming == 6)
+                {
+                    SaveGameController.currentData.build22Progress = 99;
+                }
+                break;
+            case 75:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build23Progress += 1;
+
+                    if (SpecialResourceUpdater.specialResourceInitiate == 0)
+                    {
+                        SpecialResourceUpdater.specialResourceInitiate = 1;
+                    }
+                }
+                else if(incoming == 2)
+                {
+                    SaveGameController.currentData.build23Progress += 1;
+
+                    SpecialResourceUpdater.specialResourceRefresh = true;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build23Progress = 99;
+                }
+                break;
+            case 76:
+                if (incoming == 1)
+                {
+                    SaveGameController.currentData.build24Progress += 1;
+                }
+                else if (incoming == 2)
+                {
+                    SaveGameController.currentData.build24Progress += 1;
+                }
+                else if (incoming == 3)
+                {
+                    SaveGameController.currentData.build24Progress += 1;
+                }
+                else if (incoming == 4)
+                {
+                    SaveGameController.currentData.build24Progress = 99;
+                }
+                break;
+            case 77:
+                SaveGameController.currentData.build25Progress = 99;
+
+                break;
+            default:
+                Debug.LogError("buildingID invalid: " + buildingID);
+                break;
+        }
+
+        
+    }
+
+    public static void advanceCityCheck() //check to see if an additional have been unlocked here in the event DIDN'T advanceBuildStatus()
+    {
+        if(SaveGameController.currentData.currentMap == 0)
+        {
+            if (GameData.getBuildingStatus(25) == 99 && SaveGameController.currentData.citiesUnlocked != 2)
+            {
+                SaveGameController.currentData.citiesUnlocked = 2;
+                CitySceneInitialiseV2.displayPopUp = true;
+                CitySceneInitialiseV2.popupType = 0;
+                CitySceneInitialiseV2.popUpTextID = 6;
+                CitySceneInitialiseV2.popUpItemImageID = -1;
+                CitySceneInitialiseV2.popUpMonsterImageID = -1;                
+            }
+        }else
+        if (SaveGameController.currentData.currentMap == 1)
+        {
+            if (GameData.getBuildingStatus(50) == 99 && SaveGameController.currentData.citiesUnlocked != 3)
+            {
+                SaveGameController.currentData.citiesUnlocked = 3;
+                CitySceneInitialiseV2.displayPopUp = true;
+                CitySceneInitialiseV2.popupType = 0;
+                CitySceneInitialiseV2.popUpTextID = 7;
+                CitySceneInitialiseV2.popUpItemImageID = -1;
+                CitySceneInitialiseV2.popUpMonsterImageID = -1;
+            }
+        }else
+        if (SaveGameController.currentData.currentMap == 2)
+        {
+            if (GameData.getBuildingStatus(77) == 99 && SaveGameController.currentData.citiesUnlocked != 4)
+            {
+                SaveGameController.currentData.citiesUnlocked = 4;
+                CitySceneInitialiseV2.displayPopUp = true;
+                CitySceneInitialiseV2.popupType = 0;
+                CitySceneInitialiseV2.popUpTextID = 5;
+                CitySceneInitialiseV2.popUpItemImageID = -1;
+                CitySceneInitialiseV2.popUpMonsterImageID = -1;
+            }
+        }
+    }
+
+    //structure update check for next city
+    public static bool checkAllBuildingsCompleted()
+    {
+        bool trueCheck = false;
+
+        if(SaveGameController.currentData.currentMap == 0)
+        {
+            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
+                SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
+                SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
+                SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
+                SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
+                SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
+                SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
+                SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
+                SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
+                SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
+                SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
+                SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
+                SaveGameController.currentData.build25Progress == 99 && SaveGameController.currentData.build26Progress == 99 &&
+                SaveGameController.currentData.build27Progress == 99)
+            {
+                trueCheck = true;
+            }
+        }else
+        if (SaveGameController.currentData.currentMap == 1)
+        {
+            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
+               SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
+               SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
+               SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
+               SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
+               SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
+               SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
+               SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
+               SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
+               SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
+               SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
+               SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
+               SaveGameController.currentData.build25Progress == 99 && SaveGameController.currentData.build26Progress == 99)
+            {
+                trueCheck = true;
+            }
+        }else
+        if (SaveGameController.currentData.currentMap == 2)
+        {
+            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
+              SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
+              SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
+              SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
+              SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
+              SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
+              SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
+              SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
+              SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
+              SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
+              SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
+              SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99)
+            {
+                trueCheck = true;
+            }
+        }
+
+        return trueCheck;
+    }
+}
