@@ -59,7 +59,7 @@ public class OfflineProgression : MonoBehaviour {
 			giveOfflineItems(SaveGameController.currentData.minersPurchased, minutesPassed, 2, GameData.getGatherOreQuantity(2), 
 			                 out item4Given, out item5Given, out item6Given, out item2Qty);
 			// item 3:
-			giveOfflineItems(SaveGameController.currentData.huntersPurchased, minutesPassed, 3, GameData.getGatherWoodQuantity(2),
+			giveOfflineItems(SaveGameController.currentData.huntersPurchased, minutesPassed, 3, GameData.getGatherMeatQuantity(2),
 			                 out item7Given, out item8Given, out item9Given, out item3Qty);
 		}
 		else if(SaveGameController.currentData.currentMap == 1){
@@ -77,7 +77,7 @@ public class OfflineProgression : MonoBehaviour {
 		else if(SaveGameController.currentData.currentMap == 2){
 			
 			// item 1:
-			giveOfflineItems(SaveGameController.currentData.minersPurchased, minutesPassed, 82, GameData.getGatherOreQuantity(2),
+			giveOfflineItems(SaveGameController.currentData.huntersPurchased, minutesPassed, 82, GameData.getGatherMeatQuantity(2),
 			                 out item1Given, out item2Given, out item3Given, out item1Qty);
 			// item 2:
 			giveOfflineItems(SaveGameController.currentData.farmersPurchased, minutesPassed, 67, GameData.getGatherFarmingQuantity(2), 

@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class GameData 
+public partial class GameData 
 {
 
 

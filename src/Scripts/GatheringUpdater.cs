@@ -40,12 +40,12 @@ public class GatheringUpdater : MonoBehaviour {
     public static bool stopCoroutines;
 
     public static bool tempBoostTriggerGather;
-    public static int tempBoostDurationGather;
-    public static int tempBoostTimeReductionGather;
+    public static float tempBoostDurationGather;
+    public static float tempBoostTimeReductionGather;
 
     public static bool tempBoostTriggerPPC;
     public static int tempBoostExtraPPC;
-    public static int tempBoostDurationPPC;
+    public static float tempBoostDurationPPC;
 
     //---------------------------------------------------------
 

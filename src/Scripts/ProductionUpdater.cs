@@ -22,7 +22,7 @@ public class ProductionUpdater : MonoBehaviour {
     public static bool stopCoroutines;
 
     public static bool tempBoostTrigger;
-    public static int tempBoostTimeReduction;
+    public static float tempBoostTimeReduction;
 
     public static bool productionUpdaterCreated = false;
 

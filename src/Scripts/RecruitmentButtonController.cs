@@ -128,7 +128,7 @@ public class RecruitmentButtonController : MonoBehaviour {
 
         totalHireCost = getRecursiveHireCost(RecruitmentSceneInitialise.purchaseMultiplier, hireResourceID, currentHires, out limitedAmountHire);
 
-        currentGoldValue = GameData.getTotalResourceByType(5);
+        currentGoldValue = GameData.getTotalResourceByType(5, true);
 
         Debug.Log("limited amount to hire: " + limitedAmountHire);
 

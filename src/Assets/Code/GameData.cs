@@ -1,6 +1,5 @@
 using System;
 using UnityEngine;
-using UnityEngine.SceneManagement;
 
 public partial class GameData
 {
@@ -138,11 +137,11 @@ public partial class GameData
                 }
                 else if (buttonNum == 2)
                 {
-                    giveXP(6, eventRewardMult(250));
+                    giveXP(6, eventRewardMult(500));
                 }
                 else
                 {
-                    giveXP(7, eventRewardMult(250));
+                    giveXP(7, eventRewardMult(400));
                 }
                 break;
             case 7:
@@ -935,6 +934,194 @@ public partial class GameData
         }
 
         return closePopup;
+    }
+
+    public static float getCurrentXP(int skillID)
+    {
+        float currentXP = 0;
+
+        switch (skillID)
+        {
+            case 0:
+                currentXP = SaveGameController.currentData.treefellingXP;
+                break;
+            case 1:
+                currentXP = SaveGameController.currentData.diggingXP;
+                break;
+            case 2:
+                currentXP = SaveGameController.currentData.huntingXP;
+                break;
+            case 3:
+                currentXP = SaveGameController.currentData.farmingXP;
+                break;
+            case 4:
+                currentXP = SaveGameController.currentData.tradingXP;
+                break;
+            case 5:
+                currentXP = SaveGameController.currentData.weaponskillXP;
+                break;
+            case 6:
+                currentXP = SaveGameController.currentData.berserkingXP;
+                break;
+            case 7:
+                currentXP = SaveGameController.currentData.ballisticsXP;
+                break;
+            case 8:
+                currentXP = SaveGameController.currentData.smithingXP;
+                break;
+            case 9:
+                currentXP = SaveGameController.currentData.cookingXP;
+                break;
+            case 10:
+                currentXP = SaveGameController.currentData.brewingXP;
+                break;
+            case 11:
+                currentXP = SaveGameController.currentData.woodworkingXP;
+                break;
+            case 12:
+                currentXP = SaveGameController.currentData.clothierXP;
+                break;
+        }
+
+        return currentXP;
+    }
+
+    public static void giveXP(int skillID, int amount)    //no cap here: callers check it, events and cheats skip it
+    {
+        switch (skillID)
+        {
+            case 0:
+                SaveGameController.currentData.treefellingXP += amount;
+                break;
+            case 1:
+                SaveGameController.currentData.diggingXP += amount;
+                break;
+            case 2:
+                SaveGameController.currentData.huntingXP += amount;
+                break;
+            case 3:
+                SaveGameController.currentData.farmingXP += amount;
+                break;
+            case 4:
+                SaveGameController.currentData.tradingXP += amount;
+                break;
+            case 5:
+                SaveGameController.currentData.weaponskillXP += amount;
+                break;
+            case 6:
+                SaveGameController.currentData.berserkingXP += amount;
+                break;
+            case 7:
+                SaveGameController.currentData.ballisticsXP += amount;
+                break;
+            case 8:
+                SaveGameController.currentData.smithingXP += amount;
+                break;
+            case 9:
+                SaveGameController.currentData.cookingXP += amount;
+                break;
+            case 10:
+                SaveGameController.currentData.brewingXP += amount;
+                break;
+            case 11:
+                SaveGameController.currentData.woodworkingXP += amount;
+                break;
+            case 12:
+                SaveGameController.currentData.clothierXP += amount;
+                break;
+            default:
+                Debug.LogError("skill id invalid: " + skillID);
+                break;
+        }
+    }
+
+    public static float convertLeveltoXP(int level)  //level 1 at 0 xp, level 2 at 100, level 95 at 883,600
+    {
+        return 100f * (level - 1) * (level - 1);
+    }
+
+    public static int convertXPtoLevel(float xp)
+    {
+        int level = 1;
+
+        while (level < 95 && convertLeveltoXP(level + 1) <= xp)
+        {
+            level++;
+        }
+
+        return level;
+    }
+
+    public static float getRemainingXP(int skillID)
+    {
+        float remainingXP = 0;
+        int level = convertXPtoLevel(getCurrentXP(skillID));
+
+        if (level < 95)
+        {
+            remainingXP = convertLeveltoXP(level + 1) - getCurrentXP(skillID);
+        }
+
+        return remainingXP;
+    }
+
+    public static int getLevelCap(int mapID)
+    {
+        int levelCap = 0;
+
+        switch (mapID)
+        {
+            case 0:
+                levelCap = 40;
+                break;
+            case 1:
+                levelCap = 70;
+                break;
+            case 2:
+                levelCap = 95;
+                break;
+            default:
+                Debug.LogError("mapID invalid: " + mapID);
+                break;
+        }
+
+        return levelCap;
+    }
+
+    public static int getHeroXPAmount(int source, int skillID)
+    {
+        int xpAmount = 0;
+        int level = convertXPtoLevel(getCurrentXP(skillID));
+
+        switch (source)
+        {
+            case 1:     //player click
+                xpAmount = 5 * level;
+                break;
+            case 3:     //hero
+                xpAmount = 10 * level;
+                break;
+            default:
+                Debug.LogError("source invalid: " + source);
+                break;
+        }
+
+        return xpAmount;
+    }
+
+    public static float getHeroGainXPDuration()  //seconds
+    {
+        return 5f;
+    }
+
+    public static float getHeroGainItemDuration()    //seconds
+    {
+        return 10f;
+    }
+
+    public static bool heroAssignedToProduction()   //production skills are 8-12
+    {
+        return SaveGameController.currentData.currentActivity >= 8 && SaveGameController.currentData.currentActivity <= 12;
     }
 
     public static bool eventTriggerChance(int source)// 1 = scene transition, 2 = manual button press

@@ -1,7 +1,5 @@
 using UnityEngine.UI;
 using UnityEngine;
-using UnityEngine.SceneManagement;
-using UnityEngine.Audio;
 
 public class BlessingsScreenInitialise : MonoBehaviour
 {

@@ -44,10 +44,10 @@ public class CityButtonControllerV2 : MonoBehaviour {
 
 		int buildingState;
 
-		int map1ResQty;
-		int map2ResQty;
-		int map3ResQty;
-		int map4ResQty;
+		long map1ResQty;
+		long map2ResQty;
+		long map3ResQty;
+		long map4ResQty;
 
 		// 99 = maxed, 0 = locked
 		buildingState = GameData.getBuildingStatus(buildingNum);

@@ -16,6 +16,7 @@ public class CityStartSetup : MonoBehaviour {
             // Stop coroutines.
             GatheringUpdater.stopCoroutines = true;
             SpecialResourceUpdater.stopCoroutines = true;
+            SpecialResourceUpdater.specialResourceInitiate = 0;
             ProductionUpdater.stopCoroutines = true;
             HeroGainController.stopCoroutines = true;
 

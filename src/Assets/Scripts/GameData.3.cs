@@ -640,6 +640,255 @@ public partial class GameData {
 		return duration;
 	}
 	
+	public static int getGatherWoodQuantity(int source){
+		return getGatherQuantity(source, (int)SkillIDs.treefelling, SaveGameController.currentData.woodsmanPurchased);
+	}
+	
+	public static int getGatherOreQuantity(int source){
+		return getGatherQuantity(source, (int)SkillIDs.digging, SaveGameController.currentData.minersPurchased);
+	}
+	
+	//meat on the first map, skins on the third
+	public static int getGatherMeatQuantity(int source){
+		return getGatherQuantity(source, (int)SkillIDs.hunting, SaveGameController.currentData.huntersPurchased);
+	}
+	
+	public static int getGatherFarmingQuantity(int source){
+		return getGatherQuantity(source, (int)SkillIDs.farming, SaveGameController.currentData.farmersPurchased);
+	}
+	
+	//the trade training gives gold
+	public static int getGatherAgilityQuantity(int source){
+		return getGatherQuantity(source, (int)SkillIDs.trading, SaveGameController.currentData.trainersPurchased);
+	}
+	
+	//source 1: a click, 2: the hired workers, 3: the hero
+	static int getGatherQuantity(int source, int skillID, int workersHired){
+		int quantity = 0;
+		
+		switch(source){
+		case (int)SourceIDs.playerClick:
+			quantity = convertXPtoLevel(getCurrentXP(skillID)) + GatheringUpdater.tempBoostExtraPPC;
+			break;
+		case (int)SourceIDs.gatherer:
+			quantity = workersHired;
+			break;
+		case (int)SourceIDs.hero:
+			quantity = Mathf.Max(1, convertXPtoLevel(getCurrentXP(skillID)) / 2);
+			break;
+		default:
+			Debug.LogError ("source invalid: " + source);
+			break;
+		}
+		
+		return quantity;
+	}
+	
+	//seconds for one cycle of the workers: 1 wood, 2 ore, 3 meat, 4 loot, 5 gold, 67 produce, 82 skins
+	public static int getResourceBaseDuration(int resourceType){
+		int duration = 20;
+		
+		if(resourceType == (int)ItemIDs.loot){
+			duration = 30;
+		}
+		
+		if(SaveGameController.currentData.currentMap == 0){
+			if(resourceType == (int)ItemIDs.wood){
+				if(getBuildingStatus(13) > 1)//bronze hatchets
+					duration -= 2;
+				if(getBuildingStatus(13) > 2)//iron adzes
+					duration -= 2;
+			}
+			else if(resourceType == (int)ItemIDs.ore){
+				if(getBuildingStatus(14) > 2)//bronze pickaxes
+					duration -= 2;
+				if(getBuildingStatus(14) > 4)//iron chisels
+					duration -= 2;
+			}
+			else if(resourceType == (int)ItemIDs.meat){
+				for(int i = 1; i <= 3; i++){//nets, tracking, trapping
+					if(getBuildingStatus(11) > i)
+						duration -= 2;
+				}
+			}
+			else if(resourceType == (int)ItemIDs.loot){
+				for(int i = 1; i <= 7; i++){//combat training
+					if(getBuildingStatus(17) > i)
+						duration -= 2;
+				}
+				if(getBuildingStatus(25) > 4)//navigate on land
+					duration -= 2;
+			}
+			
+			//everything is faster
+			if(getBuildingStatus(12) > 1)
+				duration -= 3;
+		}
+		else if(SaveGameController.currentData.currentMap == 1){
+			if(resourceType == (int)ItemIDs.wood){
+				if(getBuildingStatus(44) > 1)//mounted woodsmen
+					duration -= 2;
+			}
+			else if(resourceType == (int)ItemIDs.farmingProduce){
+				for(int i = 5; i <= 8; i++){//ploughing to bigger carts
+					if(getBuildingStatus(38) > i)
+						duration -= 2;
+				}
+				if(getBuildingStatus(43) > 1)//dog training
+					duration -= 2;
+			}
+			else if(resourceType == (int)ItemIDs.loot){
+				if(getBuildingStatus(39) > 1)
+					duration -= 2;
+				if(getBuildingStatus(39) > 2)
+					duration -= 2;
+				if(getBuildingStatus(40) > 1)
+					duration -= 2;
+				if(getBuildingStatus(40) > 2)
+					duration -= 2;
+				if(getBuildingStatus(43) > 2)
+					duration -= 2;
+			}
+			
+			//everything is faster, unless the mead has been shared
+			if(getBuildingStatus(39) != 99){
+				if(getBuildingStatus(47) > 1)
+					duration -= 3;
+				if(getBuildingStatus(49) > 1)
+					duration -= 3;
+			}
+		}
+		else if(SaveGameController.currentData.currentMap == 2){
+			if(resourceType == (int)ItemIDs.animalSkin){
+				for(int i = 1; i <= 6; i++){
+					if(getBuildingStatus(68) > i)
+						duration -= 2;
+				}
+			}
+			else if(resourceType == (int)ItemIDs.farmingProduce){
+				for(int i = 1; i <= 4; i++){
+					if(getBuildingStatus(71) > i)
+						duration -= 2;
+				}
+			}
+			else if(resourceType == (int)ItemIDs.loot){
+				for(int i = 1; i <= 4; i++){
+					if(getBuildingStatus(72) > i)
+						duration -= 2;
+				}
+			}
+		}
+		
+		return Mathf.Max(5, duration);
+	}
+	
+	//7 rangers, 8 berserkers: true if one died on this trip
+	public static bool chanceLoseHiredPerson(int personType){
+		bool personLost = false;
+		int chance = 5;//percent
+		
+		if(personType == (int)PeopleTypeIDs.rangedWarrior){
+			if(getBuildingStatus(45) > 1)//tribute to Hel
+				chance = 2;
+			
+			//never the last one
+			if(SaveGameController.currentData.rangedWarriorsPurchased > 1 && Random.Range(0, 100) < chance){
+				SaveGameController.currentData.rangedWarriorsPurchased -= 1;
+				personLost = true;
+			}
+		}
+		else if(personType == (int)PeopleTypeIDs.mageWarrior){
+			if(SaveGameController.currentData.mageWarriorsPurchased > 1 && Random.Range(0, 100) < chance){
+				SaveGameController.currentData.mageWarriorsPurchased -= 1;
+				personLost = true;
+			}
+		}
+		else{
+			Debug.LogError ("personType invalid: " + personType);
+		}
+		
+		return personLost;
+	}
+	
+	//cost of the nth worker of a kind, nth counted from 0
+	public static long getSingularHireCost(int personType, int nth){
+		long baseCost = 0;
+		
+		switch(personType){
+		case (int)PeopleTypeIDs.woodsman: baseCost = 5; break;
+		case (int)PeopleTypeIDs.miner: baseCost = 15; break;
+		case (int)PeopleTypeIDs.hunter: baseCost = 25; break;
+		case (int)PeopleTypeIDs.meleeWarrior: baseCost = 50; break;
+		case (int)PeopleTypeIDs.farmer: baseCost = 100; break;
+		case (int)PeopleTypeIDs.trainer: baseCost = 250; break;
+		case (int)PeopleTypeIDs.rangedWarrior: baseCost = 500; break;
+		case (int)PeopleTypeIDs.mageWarrior: baseCost = 1000; break;
+		default: Debug.LogError ("personType invalid: " + personType); break;
+		}
+		
+		//each one costs a tenth more than the one before, rounded up
+		decimal cost = baseCost;
+		for(int i = 0; i < nth; i++){
+			cost *= 1.1m;
+			
+			//capped so that the callers' sums of up to 100 stay positive
+			if(cost > long.MaxValue / 1000)
+				return long.MaxValue / 1000;
+		}
+		
+		return (long)decimal.Ceiling(cost);
+	}
+	
+	//how many workers one hire gives
+	public static int getModifiedHireAmount(int personType){
+		int amount = 1;
+		
+		if(personType == (int)PeopleTypeIDs.rangedWarrior){
+			if(getBuildingStatus(40) == 99)//rapid shot training
+				amount = 4;
+			else if(getBuildingStatus(40) > 5)//keen eye training
+				amount = 2;
+		}
+		
+		return amount;
+	}
+	
+	public static string getWorkerSpeech(int profession){
+		string[] lines = null;
+		
+		switch(profession){
+		case (int)PeopleTypeIDs.woodsman:
+			lines = new string[] {"Timber!", "Mind your heads!", "Another log for the pile."};
+			break;
+		case (int)PeopleTypeIDs.miner:
+			lines = new string[] {"Deeper, lads, deeper!", "Is that tin I see?", "Mind the rocks!"};
+			break;
+		case (int)PeopleTypeIDs.hunter:
+			lines = new string[] {"Quiet, you'll scare them off!", "Fresh meat for the hall!", "The hunt is on!"};
+			break;
+		case (int)PeopleTypeIDs.meleeWarrior:
+			lines = new string[] {"For Odin!", "My axe is thirsty!", "Shields up, lads!"};
+			break;
+		case (int)PeopleTypeIDs.farmer:
+			lines = new string[] {"Freyr bless this harvest!", "The soil is good here.", "A little rain would help."};
+			break;
+		case (int)PeopleTypeIDs.trainer:
+			lines = new string[] {"A fair price, friend!", "Coin for the clan!", "Buy low, sell high."};
+			break;
+		case (int)PeopleTypeIDs.rangedWarrior:
+			lines = new string[] {"Arrows ready!", "Loose!", "I never miss. Mostly."};
+			break;
+		case (int)PeopleTypeIDs.mageWarrior:
+			lines = new string[] {"Blood for Thor!", "The runes speak of war.", "Rrraaagh!"};
+			break;
+		default:
+			Debug.LogError ("profession invalid: " + profession);
+			return string.Empty;
+		}
+		
+		return lines[Random.Range(0, lines.Length)];
+	}
+	
 	public static int getAutoSellDuration(){
 		int duration = 0;
 		

@@ -106,6 +106,248 @@ public partial class GameData {
         }
         return happinessClan3;
     }
+
+    public static int getHappinessClan1() {
+        int happinessClan1 = 0;
+        if (SaveGameController.currentData.build1Progress == 99)
+        {
+            happinessClan1 += 3;
+        }
+        if (SaveGameController.currentData.build2Progress == 99)
+        {
+            happinessClan1 += 6;
+        }
+        if (SaveGameController.currentData.build3Progress == 99)
+        {
+            happinessClan1 += 9;
+        }
+        if (SaveGameController.currentData.build4Progress == 99)
+        {
+            happinessClan1 += 12;
+        }
+        if (SaveGameController.currentData.build5Progress == 99)
+        {
+            happinessClan1 += 15;
+        }
+        if (SaveGameController.currentData.build6Progress == 99)
+        {
+            happinessClan1 += 18;
+        }
+        if (SaveGameController.currentData.build7Progress == 99)
+        {
+            happinessClan1 += 21;
+        }
+        if (SaveGameController.currentData.build8Progress == 99)
+        {
+            happinessClan1 += 24;
+        }
+        if (SaveGameController.currentData.build9Progress == 99)
+        {
+            happinessClan1 += 27;
+        }
+        if (SaveGameController.currentData.build10Progress == 99)
+        {
+            happinessClan1 += 30;
+        }
+        if (SaveGameController.currentData.build11Progress == 99)
+        {
+            happinessClan1 += 33;
+        }
+        if (SaveGameController.currentData.build12Progress == 99)
+        {
+            happinessClan1 += 36;
+        }
+        if (SaveGameController.currentData.build13Progress == 99)
+        {
+            happinessClan1 += 39;
+        }
+        if (SaveGameController.currentData.build14Progress == 99)
+        {
+            happinessClan1 += 42;
+        }
+        if (SaveGameController.currentData.build15Progress == 99)
+        {
+            happinessClan1 += 45;
+        }
+        if (SaveGameController.currentData.build16Progress == 99)
+        {
+            happinessClan1 += 48;
+        }
+        if (SaveGameController.currentData.build17Progress == 99)
+        {
+            happinessClan1 += 51;
+        }
+        if (SaveGameController.currentData.build18Progress == 99)
+        {
+            happinessClan1 += 54;
+        }
+        if (SaveGameController.currentData.build19Progress == 99)
+        {
+            happinessClan1 += 57;
+        }
+        if (SaveGameController.currentData.build20Progress == 99)
+        {
+            happinessClan1 += 60;
+        }
+        if (SaveGameController.currentData.build21Progress == 99)
+        {
+            happinessClan1 += 63;
+        }
+        if (SaveGameController.currentData.build22Progress == 99)
+        {
+            happinessClan1 += 66;
+        }
+        if (SaveGameController.currentData.build23Progress == 99)
+        {
+            happinessClan1 += 69;
+        }
+        if (SaveGameController.currentData.build24Progress == 99)
+        {
+            happinessClan1 += 72;
+        }
+        if (SaveGameController.currentData.build25Progress == 99)
+        {
+            happinessClan1 += 75;
+        }
+        if (SaveGameController.currentData.build26Progress == 99)
+        {
+            happinessClan1 += 78;
+        }
+        if (SaveGameController.currentData.build27Progress == 99)
+        {
+            happinessClan1 += 81;
+        }
+        return happinessClan1;
+    }
+
+    public static int getHappinessClan2() {
+        int happinessClan2 = 0;
+        if (SaveGameController.currentData.build1Progress == 99)
+        {
+            happinessClan2 += 3;
+        }
+        if (SaveGameController.currentData.build2Progress == 99)
+        {
+            happinessClan2 += 6;
+        }
+        if (SaveGameController.currentData.build3Progress == 99)
+        {
+            happinessClan2 += 9;
+        }
+        if (SaveGameController.currentData.build4Progress == 99)
+        {
+            happinessClan2 += 12;
+        }
+        if (SaveGameController.currentData.build5Progress == 99)
+        {
+            happinessClan2 += 15;
+        }
+        if (SaveGameController.currentData.build6Progress == 99)
+        {
+            happinessClan2 += 18;
+        }
+        if (SaveGameController.currentData.build7Progress == 99)
+        {
+            happinessClan2 += 21;
+        }
+        if (SaveGameController.currentData.build8Progress == 99)
+        {
+            happinessClan2 += 24;
+        }
+        if (SaveGameController.currentData.build9Progress == 99)
+        {
+            happinessClan2 += 27;
+        }
+        if (SaveGameController.currentData.build10Progress == 99)
+        {
+            happinessClan2 += 30;
+        }
+        if (SaveGameController.currentData.build11Progress == 99)
+        {
+            happinessClan2 += 33;
+        }
+        if (SaveGameController.currentData.build12Progress == 99)
+        {
+            happinessClan2 += 36;
+        }
+        if (SaveGameController.currentData.build13Progress == 99)
+        {
+            happinessClan2 += 39;
+        }
+        if (SaveGameController.currentData.build14Progress == 99)
+        {
+            happinessClan2 += 42;
+        }
+        if (SaveGameController.currentData.build15Progress == 99)
+        {
+            happinessClan2 += 45;
+        }
+        if (SaveGameController.currentData.build16Progress == 99)
+        {
+            happinessClan2 += 48;
+        }
+        if (SaveGameController.currentData.build17Progress == 99)
+        {
+            happinessClan2 += 51;
+        }
+        if (SaveGameController.currentData.build18Progress == 99)
+        {
+            happinessClan2 += 54;
+        }
+        if (SaveGameController.currentData.build19Progress == 99)
+        {
+            happinessClan2 += 57;
+        }
+        if (SaveGameController.currentData.build20Progress == 99)
+        {
+            happinessClan2 += 60;
+        }
+        if (SaveGameController.currentData.build21Progress == 99)
+        {
+            happinessClan2 += 63;
+        }
+        if (SaveGameController.currentData.build22Progress == 99)
+        {
+            happinessClan2 += 66;
+        }
+        if (SaveGameController.currentData.build23Progress == 99)
+        {
+            happinessClan2 += 69;
+        }
+        if (SaveGameController.currentData.build24Progress == 99)
+        {
+            happinessClan2 += 72;
+        }
+        if (SaveGameController.currentData.build25Progress == 99)
+        {
+            happinessClan2 += 75;
+        }
+        if (SaveGameController.currentData.build26Progress == 99)
+        {
+            happinessClan2 += 78;
+        }
+        return happinessClan2;
+    }
+
+    public static int getHappinessGoal(int mapID) {  //every building of that map complete
+        int happinessGoal = 0;
+        switch (mapID)
+        {
+            case 0:
+                happinessGoal = 1134;
+                break;
+            case 1:
+                happinessGoal = 1053;
+                break;
+            case 2:
+                happinessGoal = 975;
+                break;
+            default:
+                Debug.LogError("mapID invalid: " + mapID);
+                break;
+        }
+        return happinessGoal;
+    }
     
     
     //event titles

@@ -1055,7 +1055,7 @@ public class ProductionButtonController : MonoBehaviour {
 		int produce1type = 0;
 		int produce2type = 0;
 		int produce3type = 0;
-		int itemID = getActiveItemID(cancelProductionPlace);
+		int itemID = cancelProductionPlace == 1 ? SaveGameController.currentData.producing1ItemID : SaveGameController.currentData.producing2ItemID;
 		GameData.getProductionItemCost(itemID, 
 			out mineral1RequirementPercent, 
 			out mineral2RequirementPercent, 

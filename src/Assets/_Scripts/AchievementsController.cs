@@ -151,7 +151,7 @@ public class AchievementsController : MonoBehaviour {
     }
 
     //updates local achievements setting with completion status of achievement
-    public static void updateAchievementStatus(int achievementID, int value)
+    public static void updateAchievementStatus(int achievementID, int value = -1)
     {
         switch (achievementID)
         {
@@ -246,7 +246,7 @@ public class AchievementsController : MonoBehaviour {
     }
 
     //updates local statistics setting with the new value of statistic X
-    public static void updateStatisticValue(int statisticID, long value)
+    public static void updateStatisticValue(int statisticID, long value = -1)
     {
         switch (statisticID)
         {

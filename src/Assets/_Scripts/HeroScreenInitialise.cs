@@ -1,6 +1,5 @@
 using UnityEngine;
 using UnityEngine.UI;
-using UnityEngine.SocialPlatforms;
 
 public class HeroScreenInitialise : MonoBehaviour
 {
@@ -163,31 +162,31 @@ public class HeroScreenInitialise : MonoBehaviour
     //set activity icons
     void setSkillIcons()
     {
-        skillIconObject1.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.treefellingTrait);
+        skillIconObject1.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.treefelling);
 
-        skillIconObject2.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.diggingTrait);
+        skillIconObject2.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.digging);
 
-        skillIconObject3.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.huntingTrait);
+        skillIconObject3.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.hunting);
 
-        skillIconObject4.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.farmingTrait);
+        skillIconObject4.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.farming);
 
-        skillIconObject5.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.tradingTrait);
+        skillIconObject5.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.trading);
 
-        skillIconObject6.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.weaponskillTrait);
+        skillIconObject6.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.weaponskill);
 
-        skillIconObject7.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.berserkingTrait);
+        skillIconObject7.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.berserking);
 
-        skillIconObject8.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.ballisticsTrait);
+        skillIconObject8.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.ballistics);
 
-        skillIconObject9.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.smithingTrait);
+        skillIconObject9.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.smithing);
 
-        skillIconObject10.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.cookingTrait);
+        skillIconObject10.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.cooking);
 
-        skillIconObject11.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.brewingTrait);
+        skillIconObject11.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.brewing);
 
-        skillIconObject12.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.woodworkingTrait);
+        skillIconObject12.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.woodwork);
 
-        skillIconObject13.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.clothierTrait);
+        skillIconObject13.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.clothier);
     }
 
     //set text for activity levels
@@ -258,7 +257,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.treefellingXP < maxXP)
         {
-            skillRemainXPTextObject1.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.treefellingTrait));
+            skillRemainXPTextObject1.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.treefelling));
         }
         else
         {
@@ -267,7 +266,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.diggingXP < maxXP)
         {
-            skillRemainXPTextObject2.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.diggingTrait)); 
+            skillRemainXPTextObject2.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.digging)); 
         }
         else
         {
@@ -276,7 +275,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.huntingXP < maxXP)
         {
-            skillRemainXPTextObject3.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.huntingTrait));
+            skillRemainXPTextObject3.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.hunting));
         }
         else
         {
@@ -285,7 +284,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.farmingXP < maxXP)
         {
-            skillRemainXPTextObject4.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.farmingTrait));
+            skillRemainXPTextObject4.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.farming));
         }
         else
         {
@@ -294,7 +293,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.tradingXP < maxXP)
         {
-            skillRemainXPTextObject5.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.tradingTrait));
+            skillRemainXPTextObject5.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.trading));
         }
         else
         {
@@ -303,7 +302,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.weaponskillXP < maxXP)
         {
-            skillRemainXPTextObject6.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.weaponskillTrait));
+            skillRemainXPTextObject6.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.weaponskill));
         }
         else
         {
@@ -312,7 +311,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.berserkingXP < maxXP)
         {
-            skillRemainXPTextObject7.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.berserkingTrait));
+            skillRemainXPTextObject7.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.berserking));
         }
         else
         {
@@ -321,7 +320,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.ballisticsXP < maxXP)
         {
-            skillRemainXPTextObject8.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.ballisticsTrait));
+            skillRemainXPTextObject8.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.ballistics));
         }
         else
         {
@@ -330,7 +329,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.smithingXP < maxXP)
         {
-            skillRemainXPTextObject9.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.smithingTrait));
+            skillRemainXPTextObject9.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.smithing));
         }
         else
         {
@@ -339,7 +338,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.cookingXP < maxXP)
         {
-            skillRemainXPTextObject10.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.cookingTrait));
+            skillRemainXPTextObject10.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.cooking));
         }
         else
         {
@@ -348,7 +347,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.brewingXP < maxXP)
         {
-            skillRemainXPTextObject11.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.brewingTrait));
+            skillRemainXPTextObject11.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.brewing));
         }
         else
         {
@@ -357,7 +356,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.woodworkingXP < maxXP)
         {
-            skillRemainXPTextObject12.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.woodworkingTrait));
+            skillRemainXPTextObject12.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.woodwork));
         }
         else
         {
@@ -366,7 +365,7 @@ public class HeroScreenInitialise : MonoBehaviour
 
         if (SaveGameController.currentData.clothierXP < maxXP)
         {
-            skillRemainXPTextObject13.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP(TraitData.clothierTrait));
+            skillRemainXPTextObject13.GetComponent<Text>().text = "Till next: " + GameData.abbreviateValue((long)GameData.getRemainingXP((int)GameData.SkillIDs.clothier));
         }
         else
         {
@@ -378,45 +377,45 @@ public class HeroScreenInitialise : MonoBehaviour
     {
         if (SaveGameController.currentData.currentMap == 0)
         {
-            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.treefellingTrait);
+            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.treefelling);
 
-            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.diggingTrait);
+            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.digging);
 
-            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.huntingTrait);
+            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.hunting);
 
-            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.weaponskillTrait);
+            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.weaponskill);
 
-            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.smithingTrait);
+            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.smithing);
 
-            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.cookingTrait);
+            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.cooking);
         }
         else if (SaveGameController.currentData.currentMap == 1)
         {
-            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.treefellingTrait);
+            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.treefelling);
 
-            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.farmingTrait);
+            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.farming);
 
-            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.tradingTrait);
+            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.trading);
 
-            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.ballisticsTrait);
+            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.ballistics);
 
-            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.woodworkingTrait);
+            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.woodwork);
 
-            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.cookingTrait);
+            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.cooking);
         }
         else if (SaveGameController.currentData.currentMap == 2)
         {
-            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.huntingTrait);
+            activity1ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.hunting);
 
-            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.farmingTrait);
+            activity2ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.farming);
 
-            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.treefellingTrait);
+            activity3ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.treefelling);
 
-            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.berserkingTrait);
+            activity4ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.berserking);
 
-            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.clothierTrait);
+            activity5ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.clothier);
 
-            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(TraitData.brewingTrait);
+            activity6ButtonIcon.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon((int)GameData.SkillIDs.brewing);
         }
     }
 
@@ -437,22 +436,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     activity1Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.diggingTrait:
+                case (int)GameData.SkillIDs.digging:
                     activity2Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.huntingTrait:
+                case (int)GameData.SkillIDs.hunting:
                     activity3Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.weaponskillTrait:
+                case (int)GameData.SkillIDs.weaponskill:
                     activity4Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.smithingTrait:
+                case (int)GameData.SkillIDs.smithing:
                     activity5Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.cookingTrait:
+                case (int)GameData.SkillIDs.cooking:
                     activity6Button.GetComponent<Image>().color = activeColour;
                     break;
             }
@@ -461,22 +460,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     activity1Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.farmingTrait:
+                case (int)GameData.SkillIDs.farming:
                     activity2Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.tradingTrait:
+                case (int)GameData.SkillIDs.trading:
                     activity3Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.ballisticsTrait:
+                case (int)GameData.SkillIDs.ballistics:
                     activity4Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.woodworkingTrait:
+                case (int)GameData.SkillIDs.woodwork:
                     activity5Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.cookingTrait:
+                case (int)GameData.SkillIDs.cooking:
                     activity6Button.GetComponent<Image>().color = activeColour;
                     break;
             }
@@ -485,22 +484,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.huntingTrait:
+                case (int)GameData.SkillIDs.hunting:
                     activity1Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.farmingTrait:
+                case (int)GameData.SkillIDs.farming:
                     activity2Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     activity3Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.berserkingTrait:
+                case (int)GameData.SkillIDs.berserking:
                     activity4Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.clothierTrait:
+                case (int)GameData.SkillIDs.clothier:
                     activity5Button.GetComponent<Image>().color = activeColour;
                     break;
-                case TraitData.brewingTrait:
+                case (int)GameData.SkillIDs.brewing:
                     activity6Button.GetComponent<Image>().color = activeColour;
                     break;
             }
@@ -543,7 +542,7 @@ public class HeroScreenInitialise : MonoBehaviour
                 activity5Button.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(49) < 2)
+            if(GameData.getBuildingStatus(51) < 2)
             {
                 activity6Button.SetActive(false);
             }
@@ -584,22 +583,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     benefitText = "<b><size=12>Treefelling</size></b> - you're assigned to cutting logs. You'll now gain treefelling XP and automatically gather logs.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.diggingTrait:
+                case (int)GameData.SkillIDs.digging:
                     benefitText = "<b><size=12>Digging</size></b> - you're assigned to digging for ore. You'll gain digging XP and automatically gather ore.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.huntingTrait:
+                case (int)GameData.SkillIDs.hunting:
                     benefitText = "<b><size=12>Hunting</size></b> - you're assigned to hunting. You'll gain hunting XP and automatically gather meat.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.weaponskillTrait:
+                case (int)GameData.SkillIDs.weaponskill:
                     benefitText = "<b><size=12>Weaponskill</size></b> - you're assigned to exploring and fighting for loot. You'll gain weaponskill XP and automatically gain loot.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.smithingTrait:
+                case (int)GameData.SkillIDs.smithing:
                     benefitText = "<b><size=12>Metalworking</size></b> - you're assigned to metalworking. You'll gradually gain metalworking XP.\nThe higher your level the less time it takes to produce items.";
                     break;
-                case TraitData.cookingTrait:
+                case (int)GameData.SkillIDs.cooking:
                     benefitText = "<b><size=12>Cooking</size></b> - you're assigned to cooking. You'll gradually gain cooking XP.\nThe higher your level the less time it takes to cook items.";
                     break;
                 default:
@@ -611,22 +610,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     benefitText = "<b><size=12>Treefelling</size></b> - you're assigned to cutting logs. You'll gain treefelling XP and automatically gather logs.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.farmingTrait:
+                case (int)GameData.SkillIDs.farming:
                     benefitText = "<b><size=12>Farming</size></b> - you're assigned to farming. You'll gain farming XP and automatically gather farming produce.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.tradingTrait:
+                case (int)GameData.SkillIDs.trading:
                     benefitText = "<b><size=12>Trading</size></b> - you're assigned to the trading training. You'll gain trading XP and automatically gain coins.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.ballisticsTrait:
+                case (int)GameData.SkillIDs.ballistics:
                     benefitText = "<b><size=12>Ballistics</size></b> - you're assigned to fighting foes. You'll gain ballistics XP and automatically gain loot.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.woodworkingTrait:
+                case (int)GameData.SkillIDs.woodwork:
                     benefitText = "<b><size=12>Bowcrafting</size></b> - you're assigned to crafting ranged weapons. You'll gradually gain bowcraft XP.\nThe higher your level the less time it takes to craft items.";
                     break;
-                case TraitData.cookingTrait:
+                case (int)GameData.SkillIDs.cooking:
                     benefitText = "<b><size=12>Cooking</size></b> - you're assigned to cooking. You'll gradually gain cooking XP.\nThe higher your level the less time it takes to cook items.";
                     break;
                 default:
@@ -638,22 +637,22 @@ public class HeroScreenInitialise : MonoBehaviour
         {
             switch (SaveGameController.currentData.currentActivity)
             {
-                case TraitData.huntingTrait:
+                case (int)GameData.SkillIDs.hunting:
                     benefitText = "<b><size=12>Hunting</size></b> - you're assigned to gathering animal skins. You'll gain hunting XP and automatically gather animal skins.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.farmingTrait:
+                case (int)GameData.SkillIDs.farming:
                     benefitText = "<b><size=12>Farming</size></b> - you're assigned to farming brewing ingredients. You'll gain farming XP and automatically gather ingredients.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.treefellingTrait:
+                case (int)GameData.SkillIDs.treefelling:
                     benefitText = "<b><size=12>Treefelling</size></b> - you're assigned to cutting logs. You'll gain treefelling XP and automatically gather logs.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.berserkingTrait:
+                case (int)GameData.SkillIDs.berserking:
                     benefitText = "<b><size=12>Berserking</size></b> - you're assigned to fighting foes. You'll gain berserking XP and automatically gain loot.\nThe higher your level, the more of the resource you'll gain from clicking on the resource spot.";
                     break;
-                case TraitData.clothierTrait:
+                case (int)GameData.SkillIDs.clothier:
                     benefitText = "<b><size=12>Clothing-making</size></b> - you're assigned to making clothing from skins. You'll gradually gain clothier XP.\nThe higher your level the less time it takes to produce clothing.";
                     break;
-                case TraitData.brewingTrait:
+                case (int)GameData.SkillIDs.brewing:
                     benefitText = "<b><size=12>Brewing</size></b> - you're assigned to making beverages. You'll gradually gain brewing XP.\nThe higher your level the less time it takes to make potions.";
                     break;
                 default:

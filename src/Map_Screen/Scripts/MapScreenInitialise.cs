@@ -109,7 +109,7 @@ public class MapScreenInitialise : MonoBehaviour
 			
 						//give text prompt for user to click on Odin
 						if (SaveGameController.currentData.tutorialProgress == 0 || SaveGameController.currentData.tutorialProgress == 5) {
-								TutorialTooltip.generateTooltip ("Either click on 'Odin's' settlement or the icon of a hand at the top to go to the resource gathering screen.", TutorialTooltip.tooltipSize.small);
+								TutorialTooltip.generateTooltip ("Either click on 'Odin's' settlement or the icon of a hand at the top to go to the resource gathering screen.", (int)TutorialTooltip.ScreenPos.topLeft);
 						}
 				}
 		}

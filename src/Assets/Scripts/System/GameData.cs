@@ -520,7 +520,7 @@ public partial class GameData {
 				
 				baseDuration = 300; //5 min
 				
-				baseDuration-=(int)(convertXPtoLevel(SaveGameController.currentData.farmingXP)*3f*getBlessingProductionDurMultiplier(10));
+				baseDuration-=(int)(convertXPtoLevel(SaveGameController.currentData.brewingXP)*3f*getBlessingProductionDurMultiplier(10));
 				
 			}
 			else{

@@ -613,12 +613,12 @@ public class InfoPanelInitialise : MonoBehaviour {
 			}
 			
 			
-			if(GameData.getBuildingStatus(8) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(8) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5aGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(8) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(8) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5bGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5bGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -644,22 +644,22 @@ public class InfoPanelInitialise : MonoBehaviour {
 				resource5fGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
 			
-			if(GameData.getBuildingStatus(9) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(9) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6aGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(9) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(9) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6bGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6bGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(9) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(9) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6cGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6cGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(21) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(21) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6dGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6dGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -805,17 +805,17 @@ public class InfoPanelInitialise : MonoBehaviour {
 				resource2dGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
 			
-			if(GameData.getBuildingStatus(34) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(34) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5aGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(34) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(34) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5cGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5cGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(34) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(34) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5eGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5eGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -842,7 +842,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 				resource6dGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
 			
-			if(GameData.getBuildingStatus(29) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(29) != (int)GameData.BuildingStatus.completelyFixed){
 				resource7aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7aGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -967,7 +967,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 				resource3cGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
 			
-			if(GameData.getBuildingStatus(60) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(60) != (int)GameData.BuildingStatus.completelyFixed){
 				resource5aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource5aGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -998,32 +998,32 @@ public class InfoPanelInitialise : MonoBehaviour {
 				resource5fGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
 			
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6aGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6aGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6bGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6bGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6cGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6cGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6dGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6dGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6eGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6eGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource6fGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource6fGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -1054,17 +1054,17 @@ public class InfoPanelInitialise : MonoBehaviour {
 			}else{
 				resource7fGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource7gGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7gGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(61) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed){
 				resource7hGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7hGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(73) != (int)BuildingConstruction.BuildingStatus.complete){
+			if(GameData.getBuildingStatus(73) != (int)GameData.BuildingStatus.completelyFixed){
 				resource7iGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7iGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -1121,7 +1121,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 		}
 		
 		//the third resource tab and the bestiary tab are available later in the tutorial, or once building 4 is complete
-		if(SaveGameController.currentData.tutorialProgress >= 180 || GameData.getBuildingStatus(4) == (int)BuildingConstruction.BuildingStatus.complete){
+		if(SaveGameController.currentData.tutorialProgress >= 180 || GameData.getBuildingStatus(4) == (int)GameData.BuildingStatus.completelyFixed){
 			resourceButton3.SetActive(true);
 			bestiaryButton.SetActive(true);
 		}else{

@@ -631,6 +631,491 @@ public partial class GameData
         return name;
     }
 
+    public static string getBlessingName(int blessingID)
+    {
+        string name = string.Empty;
+        switch (blessingID)
+        {
+            case 1:
+                name = "Dagur's Illumination";
+                break;
+            case 2:
+                name = "Dawn of Delling";
+                break;
+            case 3:
+                name = "Forseti's Valor";
+                break;
+            case 4:
+                name = "Nerpus' Aptitude";
+                break;
+            case 5:
+                name = "Baldur's Innocence";
+                break;
+            case 6:
+                name = "Sif's Harvest";
+                break;
+            case 7:
+                name = "Buri's Knowledge";
+                break;
+            case 8:
+                name = "Mani's Moonlight";
+                break;
+            case 9:
+                name = "Thruer's Patience";
+                break;
+            case 10:
+                name = "Hoenir's Patience";
+                break;
+            case 11:
+                name = "Borr's Cunning";
+                break;
+            case 12:
+                name = "Snortra's Prudence";
+                break;
+            case 13:
+                name = "Gefjun's Virility";
+                break;
+            case 14:
+                name = "Heimdallur's Protection";
+                break;
+            case 15:
+                name = "Ve's Creativity";
+                break;
+            case 16:
+                name = "Magni's Strength";
+                break;
+            case 17:
+                name = "Lofn's Passion";
+                break;
+            case 18:
+                name = "Elli's Experience";
+                break;
+            case 19:
+                name = "Birth of Eostre";
+                break;
+            case 20:
+                name = "Vali's Vengeance";
+                break;
+            case 21:
+                name = "Bragi's Innovation";
+                break;
+            case 22:
+                name = "Hel's Darkness";
+                break;
+            case 23:
+                name = "Yggdrasil's Connections";
+                break;
+            case 24:
+                name = "Sol's Enlightenment";
+                break;
+            case 25:
+                name = "Nott's Seclusion";
+                break;
+            case 26:
+                name = "Mimir's Insight";
+                break;
+            case 27:
+                name = "Eir's Healing Touch";
+                break;
+            case 28:
+                name = "Var's Commitment";
+                break;
+            case 29:
+                name = "Tyr's Courage";
+                break;
+            case 30:
+                name = "Freya's Fertility";
+                break;
+            case 31:
+                name = "Ullr's Prowess";
+                break;
+            case 32:
+                name = "Ran's Sealegs";
+                break;
+            case 33:
+                name = "Vor's Wisdom";
+                break;
+            case 34:
+                name = "Saga's Farsight";
+                break;
+            case 35:
+                name = "Fulla's Servitude";
+                break;
+            case 36:
+                name = "Sjofn's Affection";
+                break;
+            case 37:
+                name = "Joro's Maternal Instinct";
+                break;
+            case 38:
+                name = "Nana's Joy";
+                break;
+            case 39:
+                name = "Kvasir's Inspiration";
+                break;
+            default:
+                Debug.LogError("blessingID invalid: " + blessingID);
+                break;
+        }
+
+        return name;
+    }
+
+    public static string getBlessingDescription(int blessingID)   //blessing b serves skill (b-1) % 13
+    {
+        string description = string.Empty;
+        switch (blessingID)
+        {
+            case 1:
+            case 14:
+            case 27:
+                description = "Logs gathered by clicks and by your hero are multiplied by 1 + the number of treefelling blessings you hold.";
+                break;
+            case 2:
+            case 15:
+            case 28:
+                description = "Ore gathered by clicks and by your hero is multiplied by 1 + the number of digging blessings you hold.";
+                break;
+            case 3:
+            case 16:
+            case 29:
+                description = "Meat and skins gathered by clicks and by your hero are multiplied by 1 + the number of hunting blessings you hold.";
+                break;
+            case 4:
+            case 17:
+            case 30:
+                description = "Farming produce gathered by clicks and by your hero is multiplied by 1 + the number of farming blessings you hold.";
+                break;
+            case 5:
+            case 18:
+            case 31:
+                description = "Coins gathered by clicks and by your hero are multiplied by 1 + the number of trading blessings you hold.";
+                break;
+            case 6:
+            case 19:
+            case 32:
+                description = "Loot from weaponskill fights is multiplied by 1 + the number of weaponskill blessings you hold.";
+                break;
+            case 7:
+            case 20:
+            case 33:
+                description = "Loot from berserking fights is multiplied by 1 + the number of berserking blessings you hold.";
+                break;
+            case 8:
+            case 21:
+            case 34:
+                description = "Loot from ballistics fights is multiplied by 1 + the number of ballistics blessings you hold.";
+                break;
+            case 9:
+            case 22:
+            case 35:
+                description = "Your metalworking level cuts 1.5% more time from smithy items for each metalworking blessing you hold.";
+                break;
+            case 10:
+            case 23:
+            case 36:
+                description = "Your cooking level cuts 1.5% more time from cooked items for each cooking blessing you hold.";
+                break;
+            case 11:
+            case 24:
+            case 37:
+                description = "Your brewing level cuts 1.5% more time from brewed items for each brewing blessing you hold.";
+                break;
+            case 12:
+            case 25:
+            case 38:
+                description = "Your bowcraft level cuts 1.5% more time from crafted ranged weapons for each bowcraft blessing you hold.";
+                break;
+            case 13:
+            case 26:
+            case 39:
+                description = "Your clothier level cuts 1.5% more time from clothing for each clothier blessing you hold.";
+                break;
+            default:
+                Debug.LogError("blessingID invalid: " + blessingID);
+                break;
+        }
+
+        return description;
+    }
+
+    public static bool getBlessingStatus(int blessingID)
+    {
+        bool unlocked = false;
+        switch (blessingID)
+        {
+            case 1:
+                unlocked = SaveGameController.currentData.blessing01Unlocked;
+                break;
+            case 2:
+                unlocked = SaveGameController.currentData.blessing02Unlocked;
+                break;
+            case 3:
+                unlocked = SaveGameController.currentData.blessing03Unlocked;
+                break;
+            case 4:
+                unlocked = SaveGameController.currentData.blessing04Unlocked;
+                break;
+            case 5:
+                unlocked = SaveGameController.currentData.blessing05Unlocked;
+                break;
+            case 6:
+                unlocked = SaveGameController.currentData.blessing06Unlocked;
+                break;
+            case 7:
+                unlocked = SaveGameController.currentData.blessing07Unlocked;
+                break;
+            case 8:
+                unlocked = SaveGameController.currentData.blessing08Unlocked;
+                break;
+            case 9:
+                unlocked = SaveGameController.currentData.blessing09Unlocked;
+                break;
+            case 10:
+                unlocked = SaveGameController.currentData.blessing10Unlocked;
+                break;
+            case 11:
+                unlocked = SaveGameController.currentData.blessing11Unlocked;
+                break;
+            case 12:
+                unlocked = SaveGameController.currentData.blessing12Unlocked;
+                break;
+            case 13:
+                unlocked = SaveGameController.currentData.blessing13Unlocked;
+                break;
+            case 14:
+                unlocked = SaveGameController.currentData.blessing14Unlocked;
+                break;
+            case 15:
+                unlocked = SaveGameController.currentData.blessing15Unlocked;
+                break;
+            case 16:
+                unlocked = SaveGameController.currentData.blessing16Unlocked;
+                break;
+            case 17:
+                unlocked = SaveGameController.currentData.blessing17Unlocked;
+                break;
+            case 18:
+                unlocked = SaveGameController.currentData.blessing18Unlocked;
+                break;
+            case 19:
+                unlocked = SaveGameController.currentData.blessing19Unlocked;
+                break;
+            case 20:
+                unlocked = SaveGameController.currentData.blessing20Unlocked;
+                break;
+            case 21:
+                unlocked = SaveGameController.currentData.blessing21Unlocked;
+                break;
+            case 22:
+                unlocked = SaveGameController.currentData.blessing22Unlocked;
+                break;
+            case 23:
+                unlocked = SaveGameController.currentData.blessing23Unlocked;
+                break;
+            case 24:
+                unlocked = SaveGameController.currentData.blessing24Unlocked;
+                break;
+            case 25:
+                unlocked = SaveGameController.currentData.blessing25Unlocked;
+                break;
+            case 26:
+                unlocked = SaveGameController.currentData.blessing26Unlocked;
+                break;
+            case 27:
+                unlocked = SaveGameController.currentData.blessing27Unlocked;
+                break;
+            case 28:
+                unlocked = SaveGameController.currentData.blessing28Unlocked;
+                break;
+            case 29:
+                unlocked = SaveGameController.currentData.blessing29Unlocked;
+                break;
+            case 30:
+                unlocked = SaveGameController.currentData.blessing30Unlocked;
+                break;
+            case 31:
+                unlocked = SaveGameController.currentData.blessing31Unlocked;
+                break;
+            case 32:
+                unlocked = SaveGameController.currentData.blessing32Unlocked;
+                break;
+            case 33:
+                unlocked = SaveGameController.currentData.blessing33Unlocked;
+                break;
+            case 34:
+                unlocked = SaveGameController.currentData.blessing34Unlocked;
+                break;
+            case 35:
+                unlocked = SaveGameController.currentData.blessing35Unlocked;
+                break;
+            case 36:
+                unlocked = SaveGameController.currentData.blessing36Unlocked;
+                break;
+            case 37:
+                unlocked = SaveGameController.currentData.blessing37Unlocked;
+                break;
+            case 38:
+                unlocked = SaveGameController.currentData.blessing38Unlocked;
+                break;
+            case 39:
+                unlocked = SaveGameController.currentData.blessing39Unlocked;
+                break;
+            default:
+                Debug.LogError("blessingID invalid: " + blessingID);
+                break;
+        }
+
+        return unlocked;
+    }
+
+    public static void grantBlessing(int blessingID)  //prestige counts itself, only the flag is set here
+    {
+        switch (blessingID)
+        {
+            case 1:
+                SaveGameController.currentData.blessing01Unlocked = true;
+                break;
+            case 2:
+                SaveGameController.currentData.blessing02Unlocked = true;
+                break;
+            case 3:
+                SaveGameController.currentData.blessing03Unlocked = true;
+                break;
+            case 4:
+                SaveGameController.currentData.blessing04Unlocked = true;
+                break;
+            case 5:
+                SaveGameController.currentData.blessing05Unlocked = true;
+                break;
+            case 6:
+                SaveGameController.currentData.blessing06Unlocked = true;
+                break;
+            case 7:
+                SaveGameController.currentData.blessing07Unlocked = true;
+                break;
+            case 8:
+                SaveGameController.currentData.blessing08Unlocked = true;
+                break;
+            case 9:
+                SaveGameController.currentData.blessing09Unlocked = true;
+                break;
+            case 10:
+                SaveGameController.currentData.blessing10Unlocked = true;
+                break;
+            case 11:
+                SaveGameController.currentData.blessing11Unlocked = true;
+                break;
+            case 12:
+                SaveGameController.currentData.blessing12Unlocked = true;
+                break;
+            case 13:
+                SaveGameController.currentData.blessing13Unlocked = true;
+                break;
+            case 14:
+                SaveGameController.currentData.blessing14Unlocked = true;
+                break;
+            case 15:
+                SaveGameController.currentData.blessing15Unlocked = true;
+                break;
+            case 16:
+                SaveGameController.currentData.blessing16Unlocked = true;
+                break;
+            case 17:
+                SaveGameController.currentData.blessing17Unlocked = true;
+                break;
+            case 18:
+                SaveGameController.currentData.blessing18Unlocked = true;
+                break;
+            case 19:
+                SaveGameController.currentData.blessing19Unlocked = true;
+                break;
+            case 20:
+                SaveGameController.currentData.blessing20Unlocked = true;
+                break;
+            case 21:
+                SaveGameController.currentData.blessing21Unlocked = true;
+                break;
+            case 22:
+                SaveGameController.currentData.blessing22Unlocked = true;
+                break;
+            case 23:
+                SaveGameController.currentData.blessing23Unlocked = true;
+                break;
+            case 24:
+                SaveGameController.currentData.blessing24Unlocked = true;
+                break;
+            case 25:
+                SaveGameController.currentData.blessing25Unlocked = true;
+                break;
+            case 26:
+                SaveGameController.currentData.blessing26Unlocked = true;
+                break;
+            case 27:
+                SaveGameController.currentData.blessing27Unlocked = true;
+                break;
+            case 28:
+                SaveGameController.currentData.blessing28Unlocked = true;
+                break;
+            case 29:
+                SaveGameController.currentData.blessing29Unlocked = true;
+                break;
+            case 30:
+                SaveGameController.currentData.blessing30Unlocked = true;
+                break;
+            case 31:
+                SaveGameController.currentData.blessing31Unlocked = true;
+                break;
+            case 32:
+                SaveGameController.currentData.blessing32Unlocked = true;
+                break;
+            case 33:
+                SaveGameController.currentData.blessing33Unlocked = true;
+                break;
+            case 34:
+                SaveGameController.currentData.blessing34Unlocked = true;
+                break;
+            case 35:
+                SaveGameController.currentData.blessing35Unlocked = true;
+                break;
+            case 36:
+                SaveGameController.currentData.blessing36Unlocked = true;
+                break;
+            case 37:
+                SaveGameController.currentData.blessing37Unlocked = true;
+                break;
+            case 38:
+                SaveGameController.currentData.blessing38Unlocked = true;
+                break;
+            case 39:
+                SaveGameController.currentData.blessing39Unlocked = true;
+                break;
+            default:
+                Debug.LogError("blessingID invalid: " + blessingID);
+                break;
+        }
+    }
+
+    public static int getBlessingQtyMultiplier(int skillID)   //1 + the number of that skill's blessings unlocked
+    {
+        int blessingsUnlocked = 0;
+
+        for (int blessingID = 1; blessingID <= 39; blessingID++)
+        {
+            if ((blessingID - 1) % 13 == skillID && getBlessingStatus(blessingID))
+            {
+                blessingsUnlocked++;
+            }
+        }
+
+        return 1 + blessingsUnlocked;
+    }
+
+    public static float getBlessingProductionDurMultiplier(int skillID)    //scales the time cut by level, 1.5% per blessing of that skill
+    {
+        return 1f + 0.015f * (getBlessingQtyMultiplier(skillID) - 1);
+    }
+
     public static string getStatisticName(int statisticID)
     {
         string name = string.Empty;
@@ -679,5 +1164,49 @@ public partial class GameData
         }
 
         return name;
+    }
+
+    public static string abbreviateValue(long value)    //e.g. 1234 = "1.2k", 200000 = "200k", 2500000 = "2.5M"
+    {
+        string abbreviated = value.ToString();  //plain digits under 1000
+        long unit = 0;
+        string suffix = string.Empty;
+
+        if (value >= 1000000000000)
+        {
+            unit = 1000000000000;
+            suffix = "T";
+        }
+        else if (value >= 1000000000)
+        {
+            unit = 1000000000;
+            suffix = "B";
+        }
+        else if (value >= 1000000)
+        {
+            unit = 1000000;
+            suffix = "M";
+        }
+        else if (value >= 1000)
+        {
+            unit = 1000;
+            suffix = "k";
+        }
+
+        if (unit != 0)
+        {
+            long tenths = value / (unit / 10);  //truncated, not rounded
+
+            if (tenths < 1000 && tenths % 10 != 0)    //one decimal while under 100 of the unit, ".0" dropped
+            {
+                abbreviated = (tenths / 10) + "." + (tenths % 10) + suffix;
+            }
+            else
+            {
+                abbreviated = (value / unit) + suffix;
+            }
+        }
+
+        return abbreviated;
     }
 }

@@ -535,6 +535,142 @@ public partial class GameData {
 		return monsterName;
 	}
 
+	// Only the current map's monsters can be available
+	public static bool getMonsterAvailability(int monsterID) {
+		bool monsterAvailable = false;
+		int currentMap = SaveGameController.currentData.currentMap;
+		switch (monsterID) {
+			case 1: monsterAvailable = currentMap == 0; break;
+			case 2: monsterAvailable = currentMap == 0 && getBuildingStatus(18) > 2; break;
+			case 3: monsterAvailable = currentMap == 0 && getBuildingStatus(13) == 99; break;
+			case 4: monsterAvailable = currentMap == 0 && getBuildingStatus(20) > 1; break;
+			case 5: monsterAvailable = currentMap == 0 && getBuildingStatus(20) > 3; break;
+			case 6: monsterAvailable = currentMap == 0 && getBuildingStatus(24) == 99; break;
+			case 7: monsterAvailable = currentMap == 0 && getBuildingStatus(22) == 99; break;
+			case 8: monsterAvailable = currentMap == 0 && getBuildingStatus(25) > 6; break;
+			case 9: monsterAvailable = currentMap == 1 && getBuildingStatus(29) == 99; break;
+			case 10: monsterAvailable = currentMap == 1 && getBuildingStatus(43) == 99; break;
+			case 11: monsterAvailable = currentMap == 1 && getBuildingStatus(37) > 1; break;
+			case 12: monsterAvailable = currentMap == 1 && getBuildingStatus(44) == 99; break;
+			case 13: monsterAvailable = currentMap == 1 && getBuildingStatus(46) == 99; break;
+			case 14: monsterAvailable = currentMap == 1 && getBuildingStatus(37) == 99; break;
+			case 15: monsterAvailable = currentMap == 2; break;
+			case 16: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 1; break;
+			case 17: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 2; break;
+			case 18: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 3; break;
+			case 19: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 4; break;
+			case 20: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 5; break;
+			case 21: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 6; break;
+			default: Debug.LogError("monsterID invalid: " + monsterID); break;
+		}
+		return monsterAvailable;
+	}
+
+	// One fight: a random available monster, a random one of its drops
+	public static void giveGuardItems(out int itemID, out int quantity, int source) {
+		itemID = 0;
+		quantity = 0;
+		int skillID = 0;
+		int warriors = 0;
+		int firstMonster = 0;
+		int lastMonster = 0;
+		int[] commonDrops = null;
+
+		// Map1
+		if (SaveGameController.currentData.currentMap == 0) {
+			skillID = (int)SkillIDs.weaponskill;
+			warriors = SaveGameController.currentData.meleeWarriorsPurchased;
+			firstMonster = 1;
+			lastMonster = 8;
+			commonDrops = new int[] {(int)ItemIDs.bones, (int)ItemIDs.wood, (int)ItemIDs.ore, (int)ItemIDs.meat};
+
+			// Map2
+		} else if (SaveGameController.currentData.currentMap == 1) {
+			skillID = (int)SkillIDs.ballistics;
+			warriors = SaveGameController.currentData.rangedWarriorsPurchased;
+			firstMonster = 9;
+			lastMonster = 14;
+			commonDrops = new int[] {(int)ItemIDs.wood, (int)ItemIDs.farmingProduce, (int)ItemIDs.gold};
+
+			// Map3
+		} else if (SaveGameController.currentData.currentMap == 2) {
+			skillID = (int)SkillIDs.berserking;
+			warriors = SaveGameController.currentData.mageWarriorsPurchased;
+			firstMonster = 15;
+			lastMonster = 21;
+			commonDrops = new int[] {(int)ItemIDs.bones, (int)ItemIDs.farmingProduce, (int)ItemIDs.wood, (int)ItemIDs.animalSkin};
+		} else {
+			Debug.LogError("currentMap invalid: " + SaveGameController.currentData.currentMap);
+			return;
+		}
+
+		// Quantity by source, with the map's combat skill and warriors
+		quantity = getGatherQuantity(source, skillID, warriors);
+		if (source != (int)SourceIDs.gatherer) {
+			quantity *= getBlessingQtyMultiplier(skillID);
+		}
+
+		// Monster
+		int[] availableMonsters = new int[8];
+		int availableCount = 0;
+		for (int i = firstMonster; i <= lastMonster; i++) {
+			if (getMonsterAvailability(i)) {
+				availableMonsters[availableCount] = i;
+				availableCount++;
+			}
+		}
+		int monsterID = 0;
+		if (availableCount > 0) {
+			monsterID = availableMonsters[Random.Range(0, availableCount)];
+		}
+
+		// Its own drops (none when no monster is available: only the common ones)
+		int[] monsterDrops = new int[0];
+		switch (monsterID) {
+			case 1:
+				if (getBuildingStatus(20) > 4) {
+					monsterDrops = new int[] {(int)ItemIDs.robes, (int)ItemIDs.map};
+				} else {
+					monsterDrops = new int[] {(int)ItemIDs.robes};
+				}
+				break;
+			case 2: monsterDrops = new int[] {(int)ItemIDs.milk}; break;
+			case 3: monsterDrops = new int[] {(int)ItemIDs.sapphire}; break;
+			case 4: monsterDrops = new int[] {(int)ItemIDs.boneDice}; break;
+			case 5:
+				if (getBuildingStatus(20) == 99) {
+					monsterDrops = new int[] {(int)ItemIDs.trident, (int)ItemIDs.map};
+				} else {
+					monsterDrops = new int[] {(int)ItemIDs.trident};
+				}
+				break;
+			case 6: monsterDrops = new int[] {(int)ItemIDs.gold}; break;
+			case 7: monsterDrops = new int[] {(int)ItemIDs.charm}; break;
+			case 8: monsterDrops = new int[] {(int)ItemIDs.candlestick}; break;
+			case 9: monsterDrops = new int[] {(int)ItemIDs.innards, (int)ItemIDs.bones}; break;
+			case 10: monsterDrops = new int[] {(int)ItemIDs.leatherGrip, (int)ItemIDs.bones}; break;
+			case 11: monsterDrops = new int[] {(int)ItemIDs.nettles, (int)ItemIDs.rake}; break;
+			case 12: monsterDrops = new int[] {(int)ItemIDs.treeBark, (int)ItemIDs.wardenRoots}; break;
+			case 13: monsterDrops = new int[] {(int)ItemIDs.silverPendant, (int)ItemIDs.knife}; break;
+			case 14: monsterDrops = new int[] {(int)ItemIDs.nuts, (int)ItemIDs.allspice}; break;
+			case 15: monsterDrops = new int[] {(int)ItemIDs.grapes}; break;
+			case 16: monsterDrops = new int[] {(int)ItemIDs.juniper}; break;
+			case 17: monsterDrops = new int[] {(int)ItemIDs.bogMyrtle}; break;
+			case 18: monsterDrops = new int[] {(int)ItemIDs.horn}; break;
+			case 19: monsterDrops = new int[] {(int)ItemIDs.yarrow}; break;
+			case 20: monsterDrops = new int[] {(int)ItemIDs.grapes, (int)ItemIDs.juniper}; break;
+			case 21: monsterDrops = new int[] {(int)ItemIDs.yarrow, (int)ItemIDs.bogMyrtle}; break;
+		}
+
+		// Drop
+		int drop = Random.Range(0, commonDrops.Length + monsterDrops.Length);
+		if (drop < commonDrops.Length) {
+			itemID = giveResourceByType(commonDrops[drop], quantity);
+		} else {
+			itemID = giveResourceByType(monsterDrops[drop - commonDrops.Length], quantity);
+		}
+	}
+
 	public static string getMonsterDescription(int monsterID) {
 		string monsterDescription = string.Empty;
 		switch (monsterID) {

@@ -218,6 +218,10 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 5)
                 {
+                    SaveGameController.currentData.build14Progress += 1;
+                }
+                else if (incoming == 6)
+                {
                     SaveGameController.currentData.build14Progress = 99;
                 }
                 break;
@@ -267,12 +271,12 @@ public class CityBuildingAdvancement : MonoBehaviour
                 else if (incoming == 2)
                 {
                     SaveGameController.currentData.build17Progress += 1;
-                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 200000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.gold, 200000);
                 }
                 else if (incoming == 3)
                 {
                     SaveGameController.currentData.build17Progress = 99;
-                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 500000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.gold, 500000);
                 }
                 break;
             case 17: //workbench
@@ -379,7 +383,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 else if (incoming == 5)
                 {
                     SaveGameController.currentData.build21Progress += 1;
-                    GameData.giveResourceByType(ResourceType.SUPER_COIN, 5000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.robes, 5000);
                 }
                 else if (incoming == 6)
                 {
@@ -459,7 +463,7 @@ public class CityBuildingAdvancement : MonoBehaviour
             case 26: // rat cage
                 SaveGameController.currentData.build27Progress = 99;
                 //give rat
-                GameData.giveResourceByType(ResourceType.RAT, 1);
+                GameData.giveResourceByType((int)GameData.ItemIDs.hagstone, 1);
                 CitySceneInitialiseV2.displayPopUp = true;
                 CitySceneInitialiseV2.popUpTextID = 3;
                 CitySceneInitialiseV2.popupType = 0;
@@ -731,7 +735,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 if (incoming == 1)
                 {
                     SaveGameController.currentData.build20Progress += 1;
-                    GameData.giveResourceByType(ResourceType.RED_MAGPIE_SOUL, 240000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.gold, 240000);
                 }
                 else if(incoming == 2)
                 {
@@ -757,11 +761,11 @@ public class CityBuildingAdvancement : MonoBehaviour
                 {
                     //resource increase
                     SaveGameController.currentData.build21Progress = 99;
-                    GameData.giveResourceByType(ResourceType.GOLDEN_LEAF, 120000);
-                    GameData.giveResourceByType(ResourceType.ANCIENT_WHISKER, 30000);
-                    GameData.giveResourceByType(ResourceType.FOREST_EEL, 30000);
-                    GameData.giveResourceByType(ResourceType.MOSSY_RING, 30000);                    
-                    GameData.giveResourceByType(ResourceType.PLATINUM_BEETLE, 30000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.wood, 120000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.wheat, 30000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.carrot, 30000);
+                    GameData.giveResourceByType((int)GameData.ItemIDs.apple, 30000);                    
+                    GameData.giveResourceByType((int)GameData.ItemIDs.barley, 30000);
                 }
                 break;
             case 48: //book wide
@@ -826,7 +830,7 @@ public class CityBuildingAdvancement : MonoBehaviour
             case 52: //rat cage 2
                 SaveGameController.currentData.build26Progress = 99;
 
-                GameData.giveResourceByType(ResourceType.FLINTS, 1);
+                GameData.giveResourceByType((int)GameData.ItemIDs.asgersDagger, 1);
                 CitySceneInitialiseV2.displayPopUp = true;
                 CitySceneInitialiseV2.popUpTextID = 4;
                 CitySceneInitialiseV2.popupType = 0;

@@ -1,0 +1,109 @@
+using System.Collections.Generic;
+using Xunit;
+
+public class GatheringRulesTests
+{
+	[Fact]
+	public void hireCostGrowsWithEachWorkerHired ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+
+		// the tutorial gives 5 gold for the first woodsman
+		Assert.True (GameData.getSingularHireCost (1, 0) <= 5);
+
+		for (int type = 1; type <= 8; type++) {
+			for (int nth = 0; nth < 200; nth++) {
+				long cost = GameData.getSingularHireCost (type, nth);
+				Assert.True (cost > 0);
+				Assert.True (GameData.getSingularHireCost (type, nth + 1) >= cost);
+				Assert.True (GameData.getSingularHireCost (type, nth + 10) > cost);
+			}
+		}
+
+		// a tenth more each time, rounded up: the ten woodsmen after the first cost 92
+		long tenMore = 0;
+		for (int nth = 1; nth <= 10; nth++) {
+			tenMore += GameData.getSingularHireCost (1, nth);
+		}
+		Assert.Equal (92L, tenMore);
+		Assert.Equal (55L, GameData.getSingularHireCost (4, 1));
+	}
+
+	[Fact]
+	public void aFightsLootComesOnlyFromAvailableMonstersDrops ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 0;
+		SaveGameController.currentData.meleeWarriorsPurchased = 3;
+		Assert.True (GameData.getMonsterAvailability (1));
+		for (int monster = 2; monster <= 21; monster++) {
+			Assert.False (GameData.getMonsterAvailability (monster));
+		}
+
+		// monster 1: bones, robes, and wood, ore and meat as giveResourceByType turns them into tiers
+		HashSet<int> monster1Drops = new HashSet<int> {
+			36, 39,
+			6, 7, 8, 9, 34,
+			14, 15, 16, 17, 32,
+			18, 19, 20, 21
+		};
+		bool robesSeen = false;
+		for (int fight = 0; fight < 2000; fight++) {
+			GameData.giveGuardItems (out int itemID, out int quantity, 2);
+			Assert.Contains (itemID, monster1Drops);
+			Assert.Equal (3, quantity);
+			robesSeen |= itemID == 39;
+		}
+		Assert.True (robesSeen);
+	}
+
+	[Fact]
+	public void withNoMonsterOnTheSecondMapAFightGivesOnlyTheCommonDrops ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 1;
+		SaveGameController.currentData.rangedWarriorsPurchased = 2;
+
+		// wood 10-12, produce 68-71, gold 5
+		HashSet<int> commonDrops = new HashSet<int> { 10, 11, 12, 68, 69, 70, 71, 5 };
+		for (int fight = 0; fight < 1000; fight++) {
+			GameData.giveGuardItems (out int itemID, out int quantity, 2);
+			Assert.Contains (itemID, commonDrops);
+		}
+	}
+
+	[Fact]
+	public void anUpgradePromisingFasterGatheringShortensTheCycle ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 0;
+		Assert.Equal (20, GameData.getResourceBaseDuration (1));
+		Assert.Equal (30, GameData.getResourceBaseDuration (4));
+
+		// building 13's first two upgrades: hatchets, adzes
+		SaveGameController.currentData.build14Progress = 2;
+		Assert.Equal (18, GameData.getResourceBaseDuration (1));
+		SaveGameController.currentData.build14Progress = 3;
+		Assert.Equal (16, GameData.getResourceBaseDuration (1));
+		Assert.Equal (20, GameData.getResourceBaseDuration (2));
+
+		// building 12 makes everything faster
+		SaveGameController.currentData.build13Progress = 99;
+		Assert.Equal (13, GameData.getResourceBaseDuration (1));
+		Assert.Equal (17, GameData.getResourceBaseDuration (2));
+	}
+
+	[Fact]
+	public void theCycleNeverGoesUnderFiveSeconds ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 1;
+
+		// every produce upgrade of buildings 38 and 43, and both "everything is faster" ones (47, 49)
+		SaveGameController.currentData.build12Progress = 99;
+		SaveGameController.currentData.build17Progress = 99;
+		SaveGameController.currentData.build21Progress = 99;
+		SaveGameController.currentData.build23Progress = 99;
+		Assert.Equal (5, GameData.getResourceBaseDuration (67));
+	}
+}
