@@ -1,6 +1,7 @@
 // A stand-in for the Unity engine: Object, GameObject and Component, the scene's objects, with no renderer.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace UnityEngine
@@ -216,6 +217,11 @@ namespace UnityEngine
 				return (T)(object)AddComponent (typeof(T));
 			}
 			return null;
+		}
+
+		public T[] GetComponents<T> () where T : class
+		{
+			return components.Where (component => !component.destroyed).OfType<T> ().ToArray ();
 		}
 
 		public T GetComponentInParent<T> () where T : class

@@ -72,34 +72,8 @@ namespace UnityEngine
 			return g;
 		}
 
-		// every public field of an engine object type that is still empty gets a blank object named after the field
-		public static void fillBlanks (GameObject holder)
-		{
-			foreach (MonoBehaviour script in holder.components.OfType<MonoBehaviour> ()) {
-				foreach (FieldInfo field in script.GetType ().GetFields (BindingFlags.Instance | BindingFlags.Public)) {
-					if (!typeof(Object).IsAssignableFrom (field.FieldType) || (Object)field.GetValue (script) != null) {
-						continue;
-					}
-					field.SetValue (script, blankFor (field.FieldType, field.Name));
-				}
-			}
-		}
-
-		static Object blankFor (Type type, string name)
-		{
-			if (type == typeof(GameObject)) {
-				return blank (name);
-			}
-			if (typeof(Component).IsAssignableFrom (type)) {
-				Type part = type.IsAbstract ? typeof(UI.Image) : type;
-				return blank (name).AddComponent (part);
-			}
-			Object asset = (Object)Activator.CreateInstance (type, true);
-			asset.name = name;
-			return asset;
-		}
-
-		public static void frame ()
+		// one frame; true when a scene was loaded as it ended
+		public static bool frame ()
 		{
 			frameCount++;
 			now += frameTime;
@@ -128,7 +102,7 @@ namespace UnityEngine
 					send (due.target, due.methodName);
 				}
 			}
-			endFrame ();
+			return endFrame ();
 		}
 
 		// frames until the given seconds have passed on the simulated clock
@@ -155,7 +129,7 @@ namespace UnityEngine
 				.Where (b => b.awake && !b.destroyPending && !b.destroyed);
 		}
 
-		static void endFrame ()
+		static bool endFrame ()
 		{
 			foreach (Object o in destroyAtFrameEnd.ToArray ()) {
 				finishDestroy (o);
@@ -166,7 +140,7 @@ namespace UnityEngine
 				levelToLoad = null;
 				if (index < 0) {
 					Debug.LogError ("Scene couldn't be loaded because it has not been added to the build settings");
-					return;
+					return false;
 				}
 				foreach (GameObject g in objects.ToArray ()) {
 					if (g.transform.parent == null && !g.persistent) {
@@ -174,7 +148,9 @@ namespace UnityEngine
 					}
 				}
 				loadScene (index);
+				return true;
 			}
+			return false;
 		}
 
 		static void finishDestroy (Object o)

@@ -1,0 +1,354 @@
+// The host that plays the Unity player's part: the build's scene list with what each scene holds, the frame loop
+// on the engine stand-in's simulated clock, and the typed commands of a player (see README.md).
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+public static class Player
+{
+	// the build's scene list, in GameData.SceneIDs order
+	public static readonly string[] scenes = {
+		"map_scene", "resource_scene", "building_scene", "shop_scene", "recruitment_scene", "production_scene",
+		"hero_scene", "settings_scene", "character_create_scene", "prestige_scene", "blessings_scene", "achievements_scene"
+	};
+
+	// panels a scene holds hidden until the game opens them
+	static readonly string[] hiddenAtStart = {
+		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject"
+	};
+
+	// the buttons that call a handler with an argument, where the game hides a button that is locked
+	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
+		{ "NavigationButtonController.navigationButtonClick", new[] {
+				"mapButton", "resourceButton", "buildingsButton", "shopButton", "recruitmentButton", "productionButton", "heroButton", "settingsButton"
+			} },
+		{ "HeroButtonController.activitySelectButtonClick", new[] {
+				"activity1Button", "activity2Button", "activity3Button", "activity4Button", "activity5Button", "activity6Button"
+			} }
+	};
+
+	// the blanks of the scene being built, by name: fields of one name in one scene share one object
+	static Dictionary<string, GameObject> sceneParts;
+	static List<GameObject> holders;
+
+	public static void Main (string[] args)
+	{
+		start ();
+		string line;
+		while ((line = Console.ReadLine ()) != null) {
+			if (!command (line.Trim ())) {
+				break;
+			}
+		}
+	}
+
+	public static void start ()
+	{
+		PlayerLoop.scenes = scenes;
+		PlayerLoop.sceneBuilder = buildScene;
+		PlayerLoop.start ();
+		settle ();
+	}
+
+	// frames until one loads no new scene, so that what a command started has run
+	static void settle ()
+	{
+		while (PlayerLoop.frame ()) {
+		}
+	}
+
+	static void buildScene (int index)
+	{
+		sceneParts = new Dictionary<string, GameObject> ();
+		holders = new List<GameObject> ();
+		switch (index) {
+		case 0:
+			put ("spriteHandlerObject", typeof(ResourceIconHandler));
+			put ("SaveControllerObject", typeof(SaveGameController));
+			put ("gatheringUpdaterObject", typeof(GatheringUpdater));
+			put ("productionUpdaterObject", typeof(ProductionUpdater));
+			put ("specialResourceUpdaterObject", typeof(SpecialResourceUpdater));
+			put ("heroGainControllerObject", typeof(HeroGainController));
+			put ("kongregateControllerObject", typeof(KongregateStatController));
+			put ("mapScreen", typeof(MapScreenInitialise), typeof(MapButtonController));
+			break;
+		case 1:
+			put ("resourceScreen", typeof(ResourceSceneInitialise), typeof(ResourceButtonController));
+			eventPopup ();
+			infoPanel ();
+			break;
+		case 2:
+			put ("buildingScreen", typeof(CitySceneInitialiseV2), typeof(CityButtonControllerV2));
+			buildingButtonPrefab ();
+			infoPanel ();
+			break;
+		case 3:
+			put ("shopScreen", typeof(StoreSceneInitialise), typeof(StoreButtonController));
+			infoPanel ();
+			break;
+		case 4:
+			put ("recruitmentScreen", typeof(RecruitmentSceneInitialise), typeof(RecruitmentButtonController), typeof(WorkerSpawner));
+			sceneParts ["workerPrefab"] = PlayerLoop.prefab ("workerPrefab");
+			sceneParts ["workerPrefab"].AddComponent<WorkerBehaviour> ();
+			infoPanel ();
+			break;
+		case 5:
+			put ("productionScreen", typeof(ProductionSceneInitialiser), typeof(ProductionButtonController));
+			infoPanel ();
+			break;
+		case 6:
+			put ("heroScreen", typeof(HeroScreenInitialise), typeof(HeroButtonController));
+			eventPopup ();
+			break;
+		case 7:
+			put ("settingsScreen", typeof(SaveButtons));
+			put ("debugPanel", typeof(CheatButtons));
+			break;
+		case 8:
+			put ("characterCreateScreen", typeof(CharacterCreateSceneInitialise));
+			put ("heroNameInputField", typeof(CharacterCreateButtonController));
+			break;
+		case 9:
+			put ("prestigeScreen", typeof(PrestigeSceneInitialise), typeof(PrestigeButtonController));
+			break;
+		case 10:
+			put ("blessingsScreen", typeof(BlessingsScreenInitialise), typeof(BlessingsButtonController));
+			break;
+		case 11:
+			put ("achievementsScreen", typeof(AchievementsSceneInitialise));
+			break;
+		}
+		if (index != (int)GameData.SceneIDs.characterCreate) {
+			put ("navigationBar", typeof(NavigationButtonInitialise), typeof(NavigationButtonController));
+		}
+		put ("tutorial", typeof(TutorialTooltip));
+		foreach (GameObject holder in holders) {
+			fillBlanks (holder);
+		}
+		// what shows inside another part: a popup's text and image in the popup, a count beside its icon
+		foreach (string name in sceneParts.Keys.ToArray ()) {
+			string within = name == "popUpTextComponent" || name == "popUpImageObject" ? "popUpPanel" : name.Replace ("TextComponent", "GraphicComponent");
+			if (within != name && sceneParts.ContainsKey (within)) {
+				sceneParts [name].transform.SetParent (sceneParts [within].transform, false);
+			}
+		}
+		foreach (string name in hiddenAtStart) {
+			if (sceneParts.ContainsKey (name)) {
+				sceneParts [name].SetActive (false);
+			}
+		}
+		// the scene is in place: Awake for every active part
+		foreach (GameObject holder in holders) {
+			holder.SetActive (!hiddenAtStart.Contains (holder.name));
+		}
+	}
+
+	// an object of the scene holding these scripts; it is not awake until the scene is in place
+	static GameObject put (string name, params Type[] scripts)
+	{
+		GameObject holder = PlayerLoop.blank (name);
+		holder.SetActive (false);
+		foreach (Type script in scripts) {
+			holder.AddComponent (script);
+		}
+		sceneParts [name] = holder;
+		holders.Add (holder);
+		return holder;
+	}
+
+	// the event popup panel: its own buttons' script and the screen's event button open it
+	static void eventPopup ()
+	{
+		GameObject panel = put ("eventPopupObject", typeof(EventPopupInitialise), typeof(EventButtonController));
+		sceneParts ["eventPanel"] = panel;
+		sceneParts ["eventPopUpPanel"] = panel;
+		sceneParts ["descriptionText"] = part ("eventDescriptionObject", panel);
+	}
+
+	// a building's button: pressed, it repairs or upgrades the building; its info button opens the building's popup
+	static void buildingButtonPrefab ()
+	{
+		GameObject prefab = PlayerLoop.prefab ("buildingButtonPrefab");
+		prefab.AddComponent<Button> ().onClick.AddListener (prefab.AddComponent<CityButtonControllerV2> ().buildingButtonClickList);
+		GameObject info = PlayerLoop.blank ("buildingInfoButton");
+		info.transform.SetParent (prefab.transform, false);
+		info.AddComponent<Button> ().onClick.AddListener (info.AddComponent<CityButtonControllerV2> ().buildingInfoButtonClick);
+		sceneParts ["buildingButtonPrefab"] = prefab;
+	}
+
+	static void infoPanel ()
+	{
+		put ("infoPanel", typeof(InfoPanelInitialise), typeof(InfoButtonController));
+	}
+
+	// every public field of an engine object type that is still empty gets the scene's blank of that name
+	static void fillBlanks (GameObject holder)
+	{
+		foreach (MonoBehaviour script in holder.GetComponents<MonoBehaviour> ()) {
+			foreach (FieldInfo field in script.GetType ().GetFields (BindingFlags.Instance | BindingFlags.Public)) {
+				if (!typeof(UnityEngine.Object).IsAssignableFrom (field.FieldType) || (UnityEngine.Object)field.GetValue (script) != null) {
+					continue;
+				}
+				field.SetValue (script, blankFor (field.FieldType, field.Name, holder));
+			}
+		}
+	}
+
+	static UnityEngine.Object blankFor (Type type, string name, GameObject holder)
+	{
+		if (type == typeof(Sprite) || type == typeof(Font)) {
+			UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance (type);
+			asset.name = name;
+			return asset;
+		}
+		GameObject blank = part (name, holder);
+		if (type == typeof(GameObject)) {
+			return blank;
+		}
+		if (type == typeof(Graphic)) {
+			return (UnityEngine.Object)blank.GetComponent<Graphic> () ?? blank.GetComponent<Image> ();
+		}
+		return (UnityEngine.Object)typeof(GameObject).GetMethod ("GetComponent").MakeGenericMethod (type).Invoke (blank, null);
+	}
+
+	static GameObject part (string name, GameObject holder)
+	{
+		if (!sceneParts.TryGetValue (name, out GameObject blank)) {
+			blank = name.EndsWith ("Prefab") ? PlayerLoop.prefab (name) : PlayerLoop.blank (name);
+			if (!name.EndsWith ("Prefab")) {
+				blank.transform.SetParent (holder.transform, false);
+			}
+			sceneParts [name] = blank;
+		}
+		return blank;
+	}
+
+	// one typed command; false when the player quits
+	public static bool command (string line)
+	{
+		string[] words = line.Split (' ', 3, StringSplitOptions.RemoveEmptyEntries);
+		if (words.Length == 0) {
+			return true;
+		}
+		switch (words [0]) {
+		case "click":
+			click (words [1], words.Length > 2 ? words [2] : null);
+			settle ();
+			break;
+		case "press":
+			Button button = find (words [1])?.GetComponent<Button> ();
+			if (button == null) {
+				Console.WriteLine ("no button " + words [1] + " on the screen");
+			}
+			else {
+				button.onClick.Invoke ();
+			}
+			settle ();
+			break;
+		case "close":
+			find (words [1])?.SetActive (false);
+			settle ();
+			break;
+		case "type":
+			MonoBehaviour typedInto = script (words [1]);
+			if (typedInto != null) {
+				typedInto.gameObject.GetComponent<InputField> ().text = words.Length > 2 ? words [2] : "";
+			}
+			settle ();
+			break;
+		case "wait":
+			PlayerLoop.run (float.Parse (words [1], CultureInfo.InvariantCulture));
+			settle ();
+			break;
+		case "screen":
+			screen ();
+			break;
+		case "quit":
+			PlayerLoop.quit ();
+			return false;
+		default:
+			Console.WriteLine ("unknown command: " + line);
+			break;
+		}
+		return true;
+	}
+
+	// the handler a button of that script calls, on the script's instance in the loaded scene
+	static void click (string handler, string argument)
+	{
+		string[] names = handler.Split ('.');
+		MonoBehaviour target = script (names [0]);
+		if (target == null || names.Length != 2) {
+			return;
+		}
+		MethodInfo method = target.GetType ().GetMethod (names [1]);
+		if (method == null) {
+			Console.WriteLine ("no handler " + handler);
+			return;
+		}
+		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
+		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [(int)arguments [0] - 1]].activeInHierarchy) {
+			Console.WriteLine (buttonNames [(int)arguments [0] - 1] + " is not on the screen");
+			return;
+		}
+		try {
+			method.Invoke (target, arguments);
+		}
+		catch (TargetInvocationException e) {
+			PlayerLoop.errors.Add (e.InnerException);
+			Console.Error.WriteLine (e.InnerException);
+		}
+	}
+
+	static MonoBehaviour script (string name)
+	{
+		MonoBehaviour found = PlayerLoop.sceneObjects
+			.Where (g => g.activeInHierarchy)
+			.SelectMany (g => g.GetComponents<MonoBehaviour> ())
+			.FirstOrDefault (s => s.GetType ().Name == name);
+		if (found == null) {
+			Console.WriteLine ("no " + name + " on the screen");
+		}
+		return found;
+	}
+
+	// an active object by name, or by a path of names joined by '/'
+	static GameObject find (string path)
+	{
+		string[] names = path.Split ('/');
+		GameObject found = PlayerLoop.sceneObjects.FirstOrDefault (g => g.activeInHierarchy && g.name == names [0]);
+		for (int i = 1; i < names.Length && found != null; i++) {
+			found = PlayerLoop.sceneObjects.FirstOrDefault (g => g.activeInHierarchy && g.name == names [i] && g.transform.parent == found.transform);
+		}
+		if (found == null) {
+			Console.WriteLine ("no " + path + " on the screen");
+		}
+		return found;
+	}
+
+	// an object made while playing is named with the objects it was made under, up to the scene's own parts
+	static string path (GameObject g)
+	{
+		string name = g.name;
+		for (Transform t = g.transform.parent; t != null && !sceneParts.ContainsValue (t.gameObject); t = t.parent) {
+			name = t.gameObject.name + "/" + name;
+		}
+		return name;
+	}
+
+	// the loaded scene and what every active text on it says
+	static void screen ()
+	{
+		Console.WriteLine ("scene: " + PlayerLoop.loadedScene);
+		foreach (GameObject g in PlayerLoop.sceneObjects.Where (g => g.activeInHierarchy)) {
+			Text text = g.GetComponents<Text> ().FirstOrDefault ();
+			if (text != null && text.text != "") {
+				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n"));
+			}
+		}
+	}
+}
