@@ -12,6 +12,9 @@ namespace UnityEngine
 	{
 		public const float frameTime = 0.02f;
 
+		// what a float's rounding may take from a wait (WaitForSeconds (0.1f) is five frames)
+		const double margin = 1e-5;
+
 		// the build's scene list, by build index, and what puts each scene's objects in place
 		public static string[] scenes = new string[0];
 		public static Action<int> sceneBuilder;
@@ -76,7 +79,7 @@ namespace UnityEngine
 		public static bool frame ()
 		{
 			frameCount++;
-			now += frameTime;
+			now = frameCount * (double)frameTime;
 			foreach (MonoBehaviour b in running ()) {
 				if (!b.started) {
 					b.started = true;
@@ -91,12 +94,12 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in running ()) {
 				foreach (Routine routine in b.routines.ToArray ()) {
-					if (!routine.stopped && frameCount >= routine.resumeFrame && now + 1e-9 >= routine.resumeAt) {
+					if (!routine.stopped && frameCount >= routine.resumeFrame && now + margin >= routine.resumeAt) {
 						step (b, routine);
 					}
 				}
 			}
-			foreach (Invocation due in invokes.Where (i => now + 1e-9 >= i.due).OrderBy (i => i.due).ToArray ()) {
+			foreach (Invocation due in invokes.Where (i => now + margin >= i.due).OrderBy (i => i.due).ToArray ()) {
 				invokes.Remove (due);
 				if (due.target != null) {
 					send (due.target, due.methodName);
@@ -108,7 +111,7 @@ namespace UnityEngine
 		// frames until the given seconds have passed on the simulated clock
 		public static void run (float seconds)
 		{
-			double end = now + seconds - 1e-9;
+			double end = now + seconds - margin;
 			while (now < end) {
 				frame ();
 			}
