@@ -52,6 +52,24 @@ public static class Player
 		PlayerLoop.sceneBuilder = buildScene;
 		PlayerLoop.start ();
 		settle ();
+		kongregateSignIn ();
+	}
+
+	// the Kongregate page's answer to initAPI, when KONGREGATE_USER holds a sign-in "userId|username|token" (a guest: "0|Guest|")
+	static void kongregateSignIn ()
+	{
+		string user = Environment.GetEnvironmentVariable ("KONGREGATE_USER");
+		KongregateStatController page = PlayerLoop.sceneObjects.FirstOrDefault (g => g.name == "kongregateControllerObject")?.GetComponent<KongregateStatController> ();
+		if (user == null || page == null) {
+			return;
+		}
+		try {
+			typeof(KongregateStatController).GetMethod ("OnKongregateAPILoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke (page, new object[] { user });
+		}
+		catch (TargetInvocationException e) {
+			PlayerLoop.errors.Add (e.InnerException);
+			Console.Error.WriteLine (e.InnerException);
+		}
 	}
 
 	// frames until one loads no new scene, so that what a command started has run

@@ -525,16 +525,20 @@ public class GatheringUpdater : MonoBehaviour {
         switch(gatherID)
         {
             case 1:
-                ResourceSceneInitialise.resource1SliderStatic.value = (float)Mathf.RoundToInt(gather1ProgressValue);
+                if (ResourceSceneInitialise.resource1SliderStatic != null)
+                    ResourceSceneInitialise.resource1SliderStatic.value = (float)Mathf.RoundToInt(gather1ProgressValue);
                 break;
             case 2:
-                ResourceSceneInitialise.resource2SliderStatic.value = (float)Mathf.RoundToInt(gather2ProgressValue);
+                if (ResourceSceneInitialise.resource2SliderStatic != null)
+                    ResourceSceneInitialise.resource2SliderStatic.value = (float)Mathf.RoundToInt(gather2ProgressValue);
                 break;
             case 3:
-                ResourceSceneInitialise.resource3SliderStatic.value = (float)Mathf.RoundToInt(gather3ProgressValue);
+                if (ResourceSceneInitialise.resource3SliderStatic != null)
+                    ResourceSceneInitialise.resource3SliderStatic.value = (float)Mathf.RoundToInt(gather3ProgressValue);
                 break;
             case 4:
-                ResourceSceneInitialise.resource4SliderStatic.value = (float)Mathf.RoundToInt(gather4ProgressValue);
+                if (ResourceSceneInitialise.resource4SliderStatic != null)
+                    ResourceSceneInitialise.resource4SliderStatic.value = (float)Mathf.RoundToInt(gather4ProgressValue);
                 break;
             default:
                 Debug.LogError("gather ID is invalid " + gatherID);
