@@ -22,7 +22,10 @@ public static class Player
 	};
 
 	// the buttons that call a handler with an argument, where the game hides a button that is locked
+	// (a handler without one: the panel its button sits in, there only while the panel is open)
 	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
+		{ "MapButtonController.confirmationAcceptButtonClick", new[] { "confirmationPanel" } },
+		{ "MapButtonController.confirmationDeclineButtonClick", new[] { "confirmationPanel" } },
 		{ "NavigationButtonController.navigationButtonClick", new[] {
 				"mapButton", "resourceButton", "buildingsButton", "shopButton", "recruitmentButton", "productionButton", "heroButton", "settingsButton"
 			} },
@@ -291,8 +294,9 @@ public static class Player
 			return;
 		}
 		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
-		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [(int)arguments [0] - 1]].activeInHierarchy) {
-			Console.WriteLine (buttonNames [(int)arguments [0] - 1] + " is not on the screen");
+		int buttonIndex = arguments == null ? 0 : (int)arguments [0] - 1;
+		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [buttonIndex]].activeInHierarchy) {
+			Console.WriteLine (buttonNames [buttonIndex] + " is not on the screen");
 			return;
 		}
 		try {
@@ -340,10 +344,13 @@ public static class Player
 		return name;
 	}
 
-	// the loaded scene and what every active text on it says
+	// the loaded scene, the panels open on it, and what every active text on it says
 	static void screen ()
 	{
 		Console.WriteLine ("scene: " + PlayerLoop.loadedScene);
+		foreach (string name in hiddenAtStart.Where (name => sceneParts.ContainsKey (name) && sceneParts [name].activeInHierarchy)) {
+			Console.WriteLine ("open: " + name);
+		}
 		foreach (GameObject g in PlayerLoop.sceneObjects.Where (g => g.activeInHierarchy)) {
 			Text text = g.GetComponents<Text> ().FirstOrDefault ();
 			if (text != null && text.text != "") {

@@ -105,13 +105,13 @@ public class MapScreenInitialise : MonoBehaviour
 								"longhouse!\n\nOnce Odin's settlement is complete, you'll be able to move onto the next settlement, exploring new skills, adventures and challenges." +
 		
 								"";		//this string is stored and called from map dismiss button
+				}
 			
 			
 						//give text prompt for user to click on Odin
 						if (SaveGameController.currentData.tutorialProgress == 0 || SaveGameController.currentData.tutorialProgress == 5) {
 								TutorialTooltip.generateTooltip ("Either click on 'Odin's' settlement or the icon of a hand at the top to go to the resource gathering screen.", (int)TutorialTooltip.ScreenPos.topLeft);
 						}
-				}
 		}
 	
 		void FixedUpdate ()
