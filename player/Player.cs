@@ -18,7 +18,7 @@ public static class Player
 
 	// panels a scene holds hidden until the game opens them
 	static readonly string[] hiddenAtStart = {
-		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject"
+		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject", "benefitsPanel"
 	};
 
 	// the buttons that call a handler with an argument, where the game hides a button that is locked
@@ -82,7 +82,7 @@ public static class Player
 			infoPanel ();
 			break;
 		case 2:
-			put ("buildingScreen", typeof(CitySceneInitialiseV2), typeof(CityButtonControllerV2));
+			buildingScreen (put ("buildingScreen", typeof(CitySceneInitialiseV2)));
 			buildingButtonPrefab ();
 			infoPanel ();
 			break;
@@ -167,6 +167,20 @@ public static class Player
 		sceneParts ["eventPanel"] = panel;
 		sceneParts ["eventPopUpPanel"] = panel;
 		sceneParts ["descriptionText"] = part ("eventDescriptionObject", panel);
+	}
+
+	// the view buttons: the zoom slider, the list/map toggle and the benefits button; the list holds the building buttons
+	static void buildingScreen (GameObject screen)
+	{
+		put ("zoomSlider", typeof(CityButtonControllerV2));
+		GameObject toggle = sceneParts ["viewToggleButton"] = put ("toggleButtonObject", typeof(CityButtonControllerV2));
+		toggle.AddComponent<Button> ().onClick.AddListener (toggle.GetComponent<CityButtonControllerV2> ().listToggleButtonClick);
+		GameObject benefits = put ("benefitsButton", typeof(CityButtonControllerV2));
+		benefits.AddComponent<Button> ().onClick.AddListener (benefits.GetComponent<CityButtonControllerV2> ().benefitsButtonClick);
+		sceneParts ["mapPanel"] = part ("mapScrollLayerObject", screen);
+		sceneParts ["listPanel"] = part ("listViewTopPanel", screen);
+		part ("buttonPanel", sceneParts ["listPanel"]);
+		part ("benefitsTextObject", part ("benefitsPanel", screen));
 	}
 
 	// a building's button: pressed, it repairs or upgrades the building; its info button opens the building's popup

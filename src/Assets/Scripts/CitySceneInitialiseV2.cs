@@ -499,6 +499,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 	void setActiveView () {
 		
 		listViewTopPanel.SetActive(true);
+		SaveGameController.currentData.buildingScreenView = true;
 		zoomSlider.SetActive(false);
 		
 		plusIcon.SetActive(false);
