@@ -21,14 +21,15 @@ public static class Player
 		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject"
 	};
 
-	// the buttons that call a handler with an argument, where the game hides a button that is locked
+	// the buttons that call a handler (one per argument, from 1), where the game hides a button that is locked or not shown
 	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
 		{ "NavigationButtonController.navigationButtonClick", new[] {
 				"mapButton", "resourceButton", "buildingsButton", "shopButton", "recruitmentButton", "productionButton", "heroButton", "settingsButton"
 			} },
 		{ "HeroButtonController.activitySelectButtonClick", new[] {
 				"activity1Button", "activity2Button", "activity3Button", "activity4Button", "activity5Button", "activity6Button"
-			} }
+			} },
+		{ "ResourceButtonController.eventButtonPress", new[] { "eventButtonObject" } }
 	};
 
 	// the blanks of the scene being built, by name: fields of one name in one scene share one object
@@ -77,7 +78,8 @@ public static class Player
 			put ("mapScreen", typeof(MapScreenInitialise), typeof(MapButtonController));
 			break;
 		case 1:
-			put ("resourceScreen", typeof(ResourceSceneInitialise), typeof(ResourceButtonController));
+			// the event button sits in the screen's popup, shown when an event waits after offline progress
+			part ("eventButtonObject", part ("popUpPanel", put ("resourceScreen", typeof(ResourceSceneInitialise), typeof(ResourceButtonController))));
 			eventPopup ();
 			infoPanel ();
 			break;
@@ -129,9 +131,10 @@ public static class Player
 		foreach (GameObject holder in holders) {
 			fillBlanks (holder);
 		}
-		// what shows inside another part: a popup's text and image in the popup, a count beside its icon
+		// what shows inside another part: a popup's text and image in the popup, an event's option buttons in its options panel, a count beside its icon
 		foreach (string name in sceneParts.Keys.ToArray ()) {
-			string within = name == "popUpTextComponent" || name == "popUpImageObject" ? "popUpPanel" : name.Replace ("TextComponent", "GraphicComponent");
+			string within = name == "popUpTextComponent" || name == "popUpImageObject" ? "popUpPanel"
+				: name.StartsWith ("button") || name.StartsWith ("option") && name != "optionsPanel" ? "optionsPanel" : name.Replace ("TextComponent", "GraphicComponent");
 			if (within != name && sceneParts.ContainsKey (within)) {
 				sceneParts [name].transform.SetParent (sceneParts [within].transform, false);
 			}
@@ -291,8 +294,9 @@ public static class Player
 			return;
 		}
 		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
-		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [(int)arguments [0] - 1]].activeInHierarchy) {
-			Console.WriteLine (buttonNames [(int)arguments [0] - 1] + " is not on the screen");
+		int buttonIndex = arguments == null ? 0 : (int)arguments [0] - 1;
+		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [buttonIndex]].activeInHierarchy) {
+			Console.WriteLine (buttonNames [buttonIndex] + " is not on the screen");
 			return;
 		}
 		try {

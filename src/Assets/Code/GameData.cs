@@ -31,7 +31,7 @@ public partial class GameData
                 else if (buttonNum == 2)
                 {
                     GatheringUpdater.tempBoostTriggerGather = true;
-                    GatheringUpdater.tempBoostDurationGather = 60f;
+                    GatheringUpdater.tempBoostDurationGather = 120f;
                     GatheringUpdater.tempBoostTimeReductionGather = 10f;
                     closePopup = false;
                 }
@@ -100,7 +100,7 @@ public partial class GameData
                     giveXP(0, eventRewardMult(200));
                     giveXP(11, eventRewardMult(200));
                     giveXP(6, eventRewardMult(200));
-                    giveXP(1, eventRewardMult(20));
+                    giveXP(1, eventRewardMult(200));
                 }
                 else if (buttonNum == 2)
                 {
@@ -678,7 +678,7 @@ public partial class GameData
                 else if (buttonNum == 2)
                 {
                     GatheringUpdater.tempBoostTriggerPPC = true;
-                    GatheringUpdater.tempBoostDurationPPC = 60f;
+                    GatheringUpdater.tempBoostDurationPPC = 30f;
                     GatheringUpdater.tempBoostExtraPPC = eventRewardMult(2);
                 }
                 else
@@ -757,7 +757,7 @@ public partial class GameData
                 else if (buttonNum == 2)
                 {
                     GatheringUpdater.tempBoostTriggerPPC = true;
-                    GatheringUpdater.tempBoostDurationPPC = 60f;
+                    GatheringUpdater.tempBoostDurationPPC = 30f;
                     GatheringUpdater.tempBoostExtraPPC = eventRewardMult(3);
                 }
                 else
@@ -794,7 +794,7 @@ public partial class GameData
                 else
                 {
                     GatheringUpdater.tempBoostTriggerPPC = true;
-                    GatheringUpdater.tempBoostDurationPPC = 60f;
+                    GatheringUpdater.tempBoostDurationPPC = 30f;
                     GatheringUpdater.tempBoostExtraPPC = eventRewardMult(3);
                 }
                 break;
@@ -843,7 +843,7 @@ public partial class GameData
                 else
                 {
                     GatheringUpdater.tempBoostTriggerPPC = true;
-                    GatheringUpdater.tempBoostDurationPPC = 60f;
+                    GatheringUpdater.tempBoostDurationPPC = 30f;
                     GatheringUpdater.tempBoostExtraPPC = eventRewardMult(3);
                 }
                 break;

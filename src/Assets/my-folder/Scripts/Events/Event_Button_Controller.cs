@@ -148,6 +148,7 @@ public class EventButtonController : MonoBehaviour {
 			//stops events button notification flart
 			NavigationButtonInitialise.stopButtonPulse = true;
 			HeroScreenInitialise.stopEventButtonFlash = true;
+			ResourceSceneInitialise.showEventButton = false;
 			
 			//hides the option buttons
 			optionsPanel.SetActive (false);
