@@ -21,7 +21,7 @@ public static class Player
 		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject", "benefitsPanel"
 	};
 
-	// the buttons that call a handler with an argument, where the game hides a button that is locked
+	// the buttons that call a handler (one per argument, from 1), where the game hides a button that is locked or not shown
 	// (a handler without one: the panel its button sits in, there only while the panel is open)
 	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
 		{ "MapButtonController.confirmationAcceptButtonClick", new[] { "confirmationPanel" } },
@@ -31,7 +31,8 @@ public static class Player
 			} },
 		{ "HeroButtonController.activitySelectButtonClick", new[] {
 				"activity1Button", "activity2Button", "activity3Button", "activity4Button", "activity5Button", "activity6Button"
-			} }
+			} },
+		{ "ResourceButtonController.eventButtonPress", new[] { "eventButtonObject" } }
 	};
 
 	// the blanks of the scene being built, by name: fields of one name in one scene share one object
@@ -98,7 +99,8 @@ public static class Player
 			put ("mapScreen", typeof(MapScreenInitialise), typeof(MapButtonController));
 			break;
 		case 1:
-			put ("resourceScreen", typeof(ResourceSceneInitialise), typeof(ResourceButtonController));
+			// the event button sits in the screen's popup, shown when an event waits after offline progress
+			part ("eventButtonObject", part ("popUpPanel", put ("resourceScreen", typeof(ResourceSceneInitialise), typeof(ResourceButtonController))));
 			eventPopup ();
 			infoPanel ();
 			break;
@@ -150,9 +152,10 @@ public static class Player
 		foreach (GameObject holder in holders) {
 			fillBlanks (holder);
 		}
-		// what shows inside another part: a popup's text and image in the popup, a count beside its icon
+		// what shows inside another part: a popup's text and image in the popup, an event's option buttons in its options panel, a count beside its icon
 		foreach (string name in sceneParts.Keys.ToArray ()) {
-			string within = name == "popUpTextComponent" || name == "popUpImageObject" ? "popUpPanel" : name.Replace ("TextComponent", "GraphicComponent");
+			string within = name == "popUpTextComponent" || name == "popUpImageObject" ? "popUpPanel"
+				: name.StartsWith ("button") || name.StartsWith ("option") && name != "optionsPanel" ? "optionsPanel" : name.Replace ("TextComponent", "GraphicComponent");
 			if (within != name && sceneParts.ContainsKey (within)) {
 				sceneParts [name].transform.SetParent (sceneParts [within].transform, false);
 			}
