@@ -28,7 +28,11 @@ public static class Player
 			} },
 		{ "HeroButtonController.activitySelectButtonClick", new[] {
 				"activity1Button", "activity2Button", "activity3Button", "activity4Button", "activity5Button", "activity6Button"
-			} }
+			} },
+		{ "StoreButtonController.sellTradeButtonClick", Enumerable.Range (1, 40).Select (i => "resourceButton" + i).ToArray () },
+		{ "StoreButtonController.buyTradeButtonClick", Enumerable.Range (1, 16).Select (i => "buyResourceButton" + i).ToArray () },
+		{ "ProductionButtonController.panel1ItemSelectButtonClick", Enumerable.Range (1, 6).Select (i => "panel1Item" + i + "ButtonObject").ToArray () },
+		{ "ProductionButtonController.panel2ItemSelectButtonClick", Enumerable.Range (1, 6).Select (i => "panel2Item" + i + "ButtonObject").ToArray () }
 	};
 
 	// the blanks of the scene being built, by name: fields of one name in one scene share one object
@@ -87,7 +91,18 @@ public static class Player
 			infoPanel ();
 			break;
 		case 3:
-			put ("shopScreen", typeof(StoreSceneInitialise), typeof(StoreButtonController));
+			GameObject shop = put ("shopScreen", typeof(StoreSceneInitialise), typeof(StoreButtonController));
+			// each trade button in its list, with its price and quantity on it
+			for (int i = 1; i <= 40; i++) {
+				inside ("resourceButton" + i, i <= 12 ? "sellResourcePanel" : i <= 24 ? "sellProducePanel" : "sellLootPanel", shop);
+				inside ("resourceButton" + i + "Text", "resourceButton" + i, shop);
+				inside ("resourceButton" + i + "TextQty", "resourceButton" + i, shop);
+			}
+			for (int i = 1; i <= 16; i++) {
+				inside ("buyResourceButton" + i, i <= 6 ? "buyResourcePanel" : "buyLootPanel", shop);
+				inside ("buyResourceButton" + i + "Text", "buyResourceButton" + i, shop);
+				inside ("buyResourceButton" + i + "TextQty", "buyResourceButton" + i, shop);
+			}
 			infoPanel ();
 			break;
 		case 4:
@@ -97,7 +112,15 @@ public static class Player
 			infoPanel ();
 			break;
 		case 5:
-			put ("productionScreen", typeof(ProductionSceneInitialiser), typeof(ProductionButtonController));
+			GameObject production = put ("productionScreen", typeof(ProductionSceneInitialiser), typeof(ProductionButtonController));
+			// a claim button's label, which both scripts write; the second panel holds its own parts
+			sceneParts ["panel1ClaimButtonTextComponent"] = inside ("claimButtonTextObject1", "claimButtonObjectPanel1", production);
+			sceneParts ["panel2ClaimButtonTextComponent"] = inside ("claimButtonTextObject2", "claimButtonObjectPanel2", production);
+			foreach (string name in new[] { "claimButtonObjectPanel2", "productionStatusPanel2Text", "remainingTimePanel2Text", "panel2TitleComponent", "panel2RequiredTimeComponent" }
+				.Concat (Enumerable.Range (1, 10).Select (i => "panel2Required" + i + "TextComponent"))
+				.Concat (Enumerable.Range (1, 6).Select (i => "panel2Item" + i + "ButtonObject"))) {
+				inside (name, "panel2Object", production);
+			}
 			infoPanel ();
 			break;
 		case 6:
@@ -213,6 +236,14 @@ public static class Player
 			return (UnityEngine.Object)blank.GetComponent<Graphic> () ?? blank.GetComponent<Image> ();
 		}
 		return (UnityEngine.Object)typeof(GameObject).GetMethod ("GetComponent").MakeGenericMethod (type).Invoke (blank, null);
+	}
+
+	// a part of the scene inside another
+	static GameObject inside (string name, string parent, GameObject holder)
+	{
+		GameObject inner = part (name, holder);
+		inner.transform.SetParent (part (parent, holder).transform, false);
+		return inner;
 	}
 
 	static GameObject part (string name, GameObject holder)

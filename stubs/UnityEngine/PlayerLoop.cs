@@ -91,7 +91,7 @@ namespace UnityEngine
 			}
 			foreach (MonoBehaviour b in running ()) {
 				foreach (Routine routine in b.routines.ToArray ()) {
-					if (!routine.stopped && frameCount >= routine.resumeFrame && now + 1e-9 >= routine.resumeAt) {
+					if (!routine.stopped && frameCount >= routine.resumeFrame && now + 1e-6 >= routine.resumeAt) {
 						step (b, routine);
 					}
 				}

@@ -1056,6 +1056,7 @@ public class ProductionButtonController : MonoBehaviour {
 		int produce2type = 0;
 		int produce3type = 0;
 		int itemID = cancelProductionPlace == 1 ? SaveGameController.currentData.producing1ItemID : SaveGameController.currentData.producing2ItemID;
+		int batches = (cancelProductionPlace == 1 ? SaveGameController.currentData.production1QuantityToClaim : SaveGameController.currentData.production2QuantityToClaim) / GameData.getProductionQuantityMultiplier();
 		GameData.getProductionItemCost(itemID, 
 			out mineral1RequirementPercent, 
 			out mineral2RequirementPercent, 
@@ -1079,36 +1080,36 @@ public class ProductionButtonController : MonoBehaviour {
 			out produce2type,
 			out produce3type);
 		if (mineral1type != -1) {
-			GameData.giveResourceByType(mineral1type, mineral1RequirementPercent);
+			GameData.giveResourceByType(mineral1type, mineral1RequirementPercent * batches);
 		}
 		if (mineral2type != -1) {
-			GameData.giveResourceByType(mineral2type, mineral2RequirementPercent);
+			GameData.giveResourceByType(mineral2type, mineral2RequirementPercent * batches);
 		}
 		if (mineral3type != -1) {
-			GameData.giveResourceByType(mineral3type, mineral3RequirementPercent);
+			GameData.giveResourceByType(mineral3type, mineral3RequirementPercent * batches);
 		}
 		if (mineral4type != -1) {
-			GameData.giveResourceByType(mineral4type, mineral4RequirementPercent);
+			GameData.giveResourceByType(mineral4type, mineral4RequirementPercent * batches);
 		}
 
 		if (wood1type != -1) {
-			GameData.giveResourceByType(wood1type, wood1RequirementPercent);
+			GameData.giveResourceByType(wood1type, wood1RequirementPercent * batches);
 		}
 		if (wood2type != -1) {
-			GameData.giveResourceByType(wood2type, wood2RequirementPercent);
+			GameData.giveResourceByType(wood2type, wood2RequirementPercent * batches);
 		}
 		if (wood3type != -1) {
-			GameData.giveResourceByType(wood3type, wood3RequirementPercent);
+			GameData.giveResourceByType(wood3type, wood3RequirementPercent * batches);
 		}
 
 		if (produce1type != -1) {
-			GameData.giveResourceByType(produce1type, produce1RequirementPercent);
+			GameData.giveResourceByType(produce1type, produce1RequirementPercent * batches);
 		}
 		if (produce2type != -1) {
-			GameData.giveResourceByType(produce2type, produce2RequirementPercent);
+			GameData.giveResourceByType(produce2type, produce2RequirementPercent * batches);
 		}
 		if (produce3type != -1) {
-			GameData.giveResourceByType(produce3type, produce3RequirementPercent);
+			GameData.giveResourceByType(produce3type, produce3RequirementPercent * batches);
 		}
 		//stop it executing in the updater
 		if (cancelProductionPlace == 1) {
