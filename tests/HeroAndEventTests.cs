@@ -63,7 +63,7 @@ public class HeroAndEventTests
 			"click NavigationButtonController.navigationButtonClick 7",
 			"click HeroButtonController.activitySelectButtonClick 5",
 			"click HeroButtonController.activitySelectButtonClick 1",
-			"wait 60",
+			"wait 55",
 			"screen",
 			"click HeroButtonController.helpButton",
 			"screen",
