@@ -21,13 +21,18 @@ public static class Player
 		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject"
 	};
 
-	// the buttons that call a handler with an argument, where the game hides a button that is locked
+	// the buttons that call a handler, one per value of its int argument (or one, without), where the game hides a button that is locked
 	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
 		{ "NavigationButtonController.navigationButtonClick", new[] {
 				"mapButton", "resourceButton", "buildingsButton", "shopButton", "recruitmentButton", "productionButton", "heroButton", "settingsButton"
 			} },
 		{ "HeroButtonController.activitySelectButtonClick", new[] {
 				"activity1Button", "activity2Button", "activity3Button", "activity4Button", "activity5Button", "activity6Button"
+			} },
+		{ "ResourceButtonController.resourceButtonClick", new[] { "resource1Panel", "resource2Panel", "resource3Panel" } },
+		{ "ResourceButtonController.fightButtonClick", new[] { "resource4Panel" } },
+		{ "RecruitmentButtonController.performHire", new[] {
+				"resource1PanelObject", "resource2PanelObject", "resource3PanelObject", "resource4PanelObject"
 			} }
 	};
 
@@ -92,6 +97,11 @@ public static class Player
 			break;
 		case 4:
 			put ("recruitmentScreen", typeof(RecruitmentSceneInitialise), typeof(RecruitmentButtonController), typeof(WorkerSpawner));
+			// each hire button has its own script, whose cost text is its panel's
+			for (int i = 1; i <= 4; i++) {
+				GameObject panel = put ("resource" + i + "PanelObject", typeof(RecruitmentButtonController));
+				panel.GetComponent<RecruitmentButtonController> ().costTextComponent = part ("resource" + i + "HireCostText", panel).GetComponent<Text> ();
+			}
 			sceneParts ["workerPrefab"] = PlayerLoop.prefab ("workerPrefab");
 			sceneParts ["workerPrefab"].AddComponent<WorkerBehaviour> ();
 			infoPanel ();
@@ -291,9 +301,14 @@ public static class Player
 			return;
 		}
 		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
-		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [(int)arguments [0] - 1]].activeInHierarchy) {
-			Console.WriteLine (buttonNames [(int)arguments [0] - 1] + " is not on the screen");
-			return;
+		if (buttons.TryGetValue (handler, out string[] buttonNames)) {
+			GameObject button = sceneParts [buttonNames [arguments == null ? 0 : (int)arguments [0] - 1]];
+			if (!button.activeInHierarchy) {
+				Console.WriteLine (button.name + " is not on the screen");
+				return;
+			}
+			// a button that holds its own script calls the handler there
+			target = button.GetComponents<MonoBehaviour> ().FirstOrDefault (s => s.GetType () == target.GetType ()) ?? target;
 		}
 		try {
 			method.Invoke (target, arguments);
@@ -340,14 +355,14 @@ public static class Player
 		return name;
 	}
 
-	// the loaded scene and what every active text on it says
+	// the loaded scene and what every active text on it says, and its colour when not white
 	static void screen ()
 	{
 		Console.WriteLine ("scene: " + PlayerLoop.loadedScene);
 		foreach (GameObject g in PlayerLoop.sceneObjects.Where (g => g.activeInHierarchy)) {
 			Text text = g.GetComponents<Text> ().FirstOrDefault ();
 			if (text != null && text.text != "") {
-				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n"));
+				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n") + (text.color.Equals (Color.white) ? "" : " " + text.color));
 			}
 		}
 	}

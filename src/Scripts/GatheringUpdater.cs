@@ -522,6 +522,7 @@ public class GatheringUpdater : MonoBehaviour {
 
     private void updateGatherSlider(int gatherID)
     {
+        if (ResourceSceneInitialise.resource1SliderStatic == null) { return; } //no resource scene visited yet, or another scene is loaded
         switch(gatherID)
         {
             case 1:

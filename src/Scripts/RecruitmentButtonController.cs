@@ -277,7 +277,7 @@ public class RecruitmentButtonController : MonoBehaviour {
             InfoPanelInitialise.updateResourceDisplay = true;
             RecruitmentSceneInitialise.updateCostBenefitDisplay = true;
 
-            for(int i = 0; i < RecruitmentSceneInitialise.purchaseMultiplier; i++)
+            for(int i = 0; i < amountToHire; i++)
             {
                 WorkerSpawner.spawnWorker(workerDisplayPanelObject, hireResourceID);
             }

@@ -415,7 +415,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
 
             if (workerSpeechChanceCounter > 800)
             {
-                int tempRandomInt = UnityEngine.Random.Range(1, totalWorkersSpawned);
+                int tempRandomInt = UnityEngine.Random.Range(1, totalWorkersSpawned + 1);
 
                 string childName = "worker" + tempRandomInt;
                 Transform tempWorkerTransform = workerDisplayPanelObject.transform.FindChild(childName);

@@ -89,14 +89,15 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in running ().Where (b => b.started)) {
 				send (b, "Update");
 			}
+			// due within a float's rounding: WaitForSeconds (0.1f) is a hair over 0.1 s
 			foreach (MonoBehaviour b in running ()) {
 				foreach (Routine routine in b.routines.ToArray ()) {
-					if (!routine.stopped && frameCount >= routine.resumeFrame && now + 1e-9 >= routine.resumeAt) {
+					if (!routine.stopped && frameCount >= routine.resumeFrame && now + 1e-6 >= routine.resumeAt) {
 						step (b, routine);
 					}
 				}
 			}
-			foreach (Invocation due in invokes.Where (i => now + 1e-9 >= i.due).OrderBy (i => i.due).ToArray ()) {
+			foreach (Invocation due in invokes.Where (i => now + 1e-6 >= i.due).OrderBy (i => i.due).ToArray ()) {
 				invokes.Remove (due);
 				if (due.target != null) {
 					send (due.target, due.methodName);

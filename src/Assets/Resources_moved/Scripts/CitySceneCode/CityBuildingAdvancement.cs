@@ -627,10 +627,12 @@ public class CityBuildingAdvancement : MonoBehaviour
                 if (incoming == 1)
                 {
                     SaveGameController.currentData.build14Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
                 }
                 else if (incoming == 2)
                 {
                     SaveGameController.currentData.build14Progress += 1;
+                    GatheringUpdater.gatherDurationRefresh4 = true;
                 }
                 else if (incoming == 3)
                 {
