@@ -21,7 +21,7 @@ public static class Player
 		"popUpPanel", "confirmationPanel", "confirmationPopUpPanelObject", "eventPopupObject", "benefitsPanel"
 	};
 
-	// the buttons that call a handler (one per argument, from 1), where the game hides a button that is locked or not shown
+	// the buttons that call a handler, one per value of its int argument (from 1; one, without), where the game hides a button that is locked or not shown
 	// (a handler without one: the panel its button sits in, there only while the panel is open)
 	static readonly Dictionary<string, string[]> buttons = new Dictionary<string, string[]> {
 		{ "MapButtonController.confirmationAcceptButtonClick", new[] { "confirmationPanel" } },
@@ -36,7 +36,12 @@ public static class Player
 		{ "StoreButtonController.sellTradeButtonClick", Enumerable.Range (1, 40).Select (i => "resourceButton" + i).ToArray () },
 		{ "StoreButtonController.buyTradeButtonClick", Enumerable.Range (1, 16).Select (i => "buyResourceButton" + i).ToArray () },
 		{ "ProductionButtonController.panel1ItemSelectButtonClick", Enumerable.Range (1, 6).Select (i => "panel1Item" + i + "ButtonObject").ToArray () },
-		{ "ProductionButtonController.panel2ItemSelectButtonClick", Enumerable.Range (1, 6).Select (i => "panel2Item" + i + "ButtonObject").ToArray () }
+		{ "ProductionButtonController.panel2ItemSelectButtonClick", Enumerable.Range (1, 6).Select (i => "panel2Item" + i + "ButtonObject").ToArray () },
+		{ "ResourceButtonController.resourceButtonClick", new[] { "resource1Panel", "resource2Panel", "resource3Panel" } },
+		{ "ResourceButtonController.fightButtonClick", new[] { "resource4Panel" } },
+		{ "RecruitmentButtonController.performHire", new[] {
+				"resource1PanelObject", "resource2PanelObject", "resource3PanelObject", "resource4PanelObject"
+			} }
 	};
 
 	// the blanks of the scene being built, by name: fields of one name in one scene share one object
@@ -130,6 +135,11 @@ public static class Player
 			break;
 		case 4:
 			put ("recruitmentScreen", typeof(RecruitmentSceneInitialise), typeof(RecruitmentButtonController), typeof(WorkerSpawner));
+			// each hire button has its own script, whose cost text is its panel's
+			for (int i = 1; i <= 4; i++) {
+				GameObject panel = put ("resource" + i + "PanelObject", typeof(RecruitmentButtonController));
+				panel.GetComponent<RecruitmentButtonController> ().costTextComponent = part ("resource" + i + "HireCostText", panel).GetComponent<Text> ();
+			}
 			sceneParts ["workerPrefab"] = PlayerLoop.prefab ("workerPrefab");
 			sceneParts ["workerPrefab"].AddComponent<WorkerBehaviour> ();
 			infoPanel ();
@@ -360,10 +370,14 @@ public static class Player
 			return;
 		}
 		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
-		int buttonIndex = arguments == null ? 0 : (int)arguments [0] - 1;
-		if (buttons.TryGetValue (handler, out string[] buttonNames) && !sceneParts [buttonNames [buttonIndex]].activeInHierarchy) {
-			Console.WriteLine (buttonNames [buttonIndex] + " is not on the screen");
-			return;
+		if (buttons.TryGetValue (handler, out string[] buttonNames)) {
+			GameObject button = sceneParts [buttonNames [arguments == null ? 0 : (int)arguments [0] - 1]];
+			if (!button.activeInHierarchy) {
+				Console.WriteLine (button.name + " is not on the screen");
+				return;
+			}
+			// a button that holds its own script calls the handler there
+			target = button.GetComponents<MonoBehaviour> ().FirstOrDefault (s => s.GetType () == target.GetType ()) ?? target;
 		}
 		try {
 			method.Invoke (target, arguments);
@@ -410,7 +424,7 @@ public static class Player
 		return name;
 	}
 
-	// the loaded scene, the panels open on it, and what every active text on it says
+	// the loaded scene, the panels open on it, and what every active text on it says, and its colour when not white
 	static void screen ()
 	{
 		Console.WriteLine ("scene: " + PlayerLoop.loadedScene);
@@ -420,7 +434,7 @@ public static class Player
 		foreach (GameObject g in PlayerLoop.sceneObjects.Where (g => g.activeInHierarchy)) {
 			Text text = g.GetComponents<Text> ().FirstOrDefault ();
 			if (text != null && text.text != "") {
-				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n"));
+				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n") + (text.color.Equals (Color.white) ? "" : " " + text.color));
 			}
 		}
 	}

@@ -522,23 +522,20 @@ public class GatheringUpdater : MonoBehaviour {
 
     private void updateGatherSlider(int gatherID)
     {
+        if (ResourceSceneInitialise.resource1SliderStatic == null) { return; } //no resource scene visited yet, or another scene is loaded
         switch(gatherID)
         {
             case 1:
-                if (ResourceSceneInitialise.resource1SliderStatic != null)
-                    ResourceSceneInitialise.resource1SliderStatic.value = (float)Mathf.RoundToInt(gather1ProgressValue);
+                ResourceSceneInitialise.resource1SliderStatic.value = (float)Mathf.RoundToInt(gather1ProgressValue);
                 break;
             case 2:
-                if (ResourceSceneInitialise.resource2SliderStatic != null)
-                    ResourceSceneInitialise.resource2SliderStatic.value = (float)Mathf.RoundToInt(gather2ProgressValue);
+                ResourceSceneInitialise.resource2SliderStatic.value = (float)Mathf.RoundToInt(gather2ProgressValue);
                 break;
             case 3:
-                if (ResourceSceneInitialise.resource3SliderStatic != null)
-                    ResourceSceneInitialise.resource3SliderStatic.value = (float)Mathf.RoundToInt(gather3ProgressValue);
+                ResourceSceneInitialise.resource3SliderStatic.value = (float)Mathf.RoundToInt(gather3ProgressValue);
                 break;
             case 4:
-                if (ResourceSceneInitialise.resource4SliderStatic != null)
-                    ResourceSceneInitialise.resource4SliderStatic.value = (float)Mathf.RoundToInt(gather4ProgressValue);
+                ResourceSceneInitialise.resource4SliderStatic.value = (float)Mathf.RoundToInt(gather4ProgressValue);
                 break;
             default:
                 Debug.LogError("gather ID is invalid " + gatherID);

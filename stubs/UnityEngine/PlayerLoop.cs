@@ -92,6 +92,7 @@ namespace UnityEngine
 			foreach (MonoBehaviour b in running ().Where (b => b.started)) {
 				send (b, "Update");
 			}
+			// due within a float's rounding: WaitForSeconds (0.1f) is a hair over 0.1 s
 			foreach (MonoBehaviour b in running ()) {
 				foreach (Routine routine in b.routines.ToArray ()) {
 					if (!routine.stopped && frameCount >= routine.resumeFrame && now + margin >= routine.resumeAt) {
