@@ -25,7 +25,7 @@ public class BuildingTests
 
 		string[] screens = Host.play (saves, commands.ToArray ()).Split ("scene: ");
 
-		Assert.Contains ("buildingButton0/buildingNameText: Carpenter's Longhouse\n", screens [1]);
+		Assert.Contains ("buildingButton0/buildingNameText: Carpenter's Longhouse RGBA(0.000, 1.000, 0.000, 1.000)", screens [1]);
 		Assert.Contains ("buildingButton0/buildingBenefitText: Allows you to hire woodsmen to get wood for you.", screens [1]);
 		Assert.Contains ("buildingButton0/buildingCostText1: 10\n", screens [1]);
 		Assert.Contains ("buildingButton26/buildingNameText: Fight Svartalfar", screens [1]);
@@ -52,8 +52,8 @@ public class BuildingTests
 
 		string screen = Host.play (saves, "click NavigationButtonController.navigationButtonClick 3", "press buildingButton0", "screen");
 
-		Assert.Contains ("buildingButton0/buildingNameText: Carpenter's Longhouse\n", screen);
-		Assert.Contains ("buildingButton0/buildingCostText1: 10\n", screen);
+		Assert.Contains ("buildingButton0/buildingNameText: Carpenter's Longhouse RGBA(0.000, 1.000, 0.000, 1.000)", screen);
+		Assert.Contains ("buildingButton0/buildingCostText1: 10 RGBA(1.000, 0.000, 0.000, 1.000)", screen);
 		ProgressData save = Host.readSave (saves);
 		Assert.Equal (1, save.build1Progress);
 		Assert.Equal (9, save.resourceCollectedWoodType1);
