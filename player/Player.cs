@@ -80,7 +80,6 @@ public static class Player
 			typeof(KongregateStatController).GetMethod ("OnKongregateAPILoaded", BindingFlags.Instance | BindingFlags.NonPublic).Invoke (page, new object[] { user });
 		}
 		catch (TargetInvocationException e) {
-			PlayerLoop.errors.Add (e.InnerException);
 			Console.Error.WriteLine (e.InnerException);
 		}
 	}
@@ -383,7 +382,6 @@ public static class Player
 			method.Invoke (target, arguments);
 		}
 		catch (TargetInvocationException e) {
-			PlayerLoop.errors.Add (e.InnerException);
 			Console.Error.WriteLine (e.InnerException);
 		}
 	}

@@ -8,11 +8,6 @@ namespace UnityEngine
 {
 	public static class Time
 	{
-		public static float time
-		{
-			get { return (float)PlayerLoop.now; }
-		}
-
 		public static float deltaTime
 		{
 			get { return PlayerLoop.frameTime; }
@@ -167,22 +162,13 @@ namespace UnityEngine
 	public enum FontStyle
 	{
 		Normal,
-		Bold,
-		Italic,
-		BoldAndItalic
+		Bold
 	}
 
 	public enum TextAnchor
 	{
-		UpperLeft,
-		UpperCenter,
-		UpperRight,
 		MiddleLeft,
-		MiddleCenter,
-		MiddleRight,
-		LowerLeft,
-		LowerCenter,
-		LowerRight
+		MiddleCenter
 	}
 
 	// values are kept; there is no physics

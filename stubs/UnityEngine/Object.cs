@@ -52,11 +52,6 @@ namespace UnityEngine
 			return base.GetHashCode ();
 		}
 
-		public override string ToString ()
-		{
-			return name;
-		}
-
 		// destroyed when the frame ends; an object destroyed before its Start gets no Start or Update
 		public static void Destroy (Object o)
 		{

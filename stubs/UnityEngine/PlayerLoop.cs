@@ -19,9 +19,6 @@ namespace UnityEngine
 		public static string[] scenes = new string[0];
 		public static Action<int> sceneBuilder;
 
-		// exceptions the scripts threw; as in Unity, each is logged and the game goes on
-		public static readonly List<Exception> errors = new List<Exception> ();
-
 		internal static readonly List<GameObject> objects = new List<GameObject> ();
 		internal static readonly List<Object> destroyAtFrameEnd = new List<Object> ();
 		internal static readonly List<Invocation> invokes = new List<Invocation> ();
@@ -41,7 +38,6 @@ namespace UnityEngine
 			objects.Clear ();
 			destroyAtFrameEnd.Clear ();
 			invokes.Clear ();
-			errors.Clear ();
 			now = 0;
 			frameCount = 0;
 			levelToLoad = null;
@@ -228,9 +224,9 @@ namespace UnityEngine
 			return method;
 		}
 
+		// as in Unity, a script's exception is logged and the game goes on
 		static void logException (Exception e)
 		{
-			errors.Add (e);
 			Console.Error.WriteLine (e);
 		}
 	}

@@ -99,7 +99,7 @@ namespace UnityEngine
 			Vertical
 		}
 
-		public Vector2 sizeDelta { get; set; } = new Vector2 (100, 100);
+		internal Vector2 sizeDelta { get; set; } = new Vector2 (100, 100);
 
 		public Vector2 anchorMin { get; set; } = new Vector2 (0.5f, 0.5f);
 
@@ -107,7 +107,7 @@ namespace UnityEngine
 
 		public Rect rect
 		{
-			get { return new Rect (-sizeDelta.x / 2, -sizeDelta.y / 2, sizeDelta.x, sizeDelta.y); }
+			get { return new Rect (sizeDelta.x, sizeDelta.y); }
 		}
 
 		public void SetSizeWithCurrentAnchors (Axis axis, float size)
@@ -127,15 +127,11 @@ namespace UnityEngine
 
 	public struct Rect
 	{
-		public float x;
-		public float y;
 		public float width;
 		public float height;
 
-		public Rect (float x, float y, float width, float height)
+		internal Rect (float width, float height)
 		{
-			this.x = x;
-			this.y = y;
 			this.width = width;
 			this.height = height;
 		}

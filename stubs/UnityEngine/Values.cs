@@ -94,10 +94,6 @@ namespace UnityEngine
 
 	public struct Quaternion
 	{
-		public float x;
-		public float y;
-		public float z;
-		public float w;
 	}
 
 	public struct Color
