@@ -73,6 +73,59 @@ public class GatheringRulesTests
 	}
 
 	[Fact]
+	public void upgradesPromisingMoreGoldAndRangersLootGiveIt ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 1;
+		SaveGameController.currentData.trainersPurchased = 5;
+		SaveGameController.currentData.rangedWarriorsPurchased = 10;
+
+		// building 39's "trade with locals" is its fifth upgrade
+		SaveGameController.currentData.build13Progress = 5;
+		Assert.Equal (5, GameData.getGatherAgilityQuantity (2));
+		SaveGameController.currentData.build13Progress = 6;
+		Assert.Equal (10, GameData.getGatherAgilityQuantity (2));
+
+		// building 40's "Loki's blessing" and "angry warcry": half as much again each, for the rangers' own cycle
+		int[] statuses = { 3, 4, 5 };
+		int[] loot = { 10, 15, 20 };
+		for (int i = 0; i < statuses.Length; i++) {
+			SaveGameController.currentData.build14Progress = statuses [i];
+			GameData.giveGuardItems (out int itemID, out int quantity, 2);
+			Assert.Equal (loot [i], quantity);
+		}
+		GameData.giveGuardItems (out int heroItemID, out int heroQuantity, 3);
+		Assert.Equal (1, heroQuantity);
+	}
+
+	[Fact]
+	public void aMonumentFloorDoublesItsMonsterSpottedAndItsDrops ()
+	{
+		SaveGameController.currentData = new ProgressData ();
+		SaveGameController.currentData.currentMap = 2;
+		SaveGameController.currentData.mageWarriorsPurchased = 3;
+
+		// monster 15 drops grapes, Sidhe (16) juniper; the first floor doubles Sidhe
+		SaveGameController.currentData.build13Progress = 2;
+		SaveGameController.currentData.build22Progress = 2;
+		int grapes = 0;
+		int juniper = 0;
+		for (int fight = 0; fight < 6000; fight++) {
+			GameData.giveGuardItems (out int itemID, out int quantity, 2);
+			if (itemID == 61) {
+				grapes++;
+				Assert.Equal (3, quantity);
+			} else if (itemID == 59) {
+				juniper++;
+				Assert.Equal (6, quantity);
+			} else {
+				Assert.Equal (3, quantity);
+			}
+		}
+		Assert.InRange (juniper, grapes * 3 / 2, grapes * 3);
+	}
+
+	[Fact]
 	public void anUpgradePromisingFasterGatheringShortensTheCycle ()
 	{
 		SaveGameController.currentData = new ProgressData ();

@@ -659,7 +659,10 @@ public partial class GameData {
 	
 	//the trade training gives gold
 	public static int getGatherAgilityQuantity(int source){
-		return getGatherQuantity(source, (int)SkillIDs.trading, SaveGameController.currentData.trainersPurchased);
+		int quantity = getGatherQuantity(source, (int)SkillIDs.trading, SaveGameController.currentData.trainersPurchased);
+		if(getBuildingStatus(39) > 5)//trade with locals
+			quantity *= 2;
+		return quantity;
 	}
 	
 	//source 1: a click, 2: the hired workers, 3: the hero

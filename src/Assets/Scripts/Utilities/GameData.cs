@@ -794,17 +794,17 @@ public partial class GameData
             case 6:
             case 19:
             case 32:
-                description = "Loot from weaponskill fights is multiplied by 1 + the number of weaponskill blessings you hold.";
+                description = "Loot from weaponskill fights by clicks and by your hero is multiplied by 1 + the number of weaponskill blessings you hold.";
                 break;
             case 7:
             case 20:
             case 33:
-                description = "Loot from berserking fights is multiplied by 1 + the number of berserking blessings you hold.";
+                description = "Loot from berserking fights by clicks and by your hero is multiplied by 1 + the number of berserking blessings you hold.";
                 break;
             case 8:
             case 21:
             case 34:
-                description = "Loot from ballistics fights is multiplied by 1 + the number of ballistics blessings you hold.";
+                description = "Loot from ballistics fights by clicks and by your hero is multiplied by 1 + the number of ballistics blessings you hold.";
                 break;
             case 9:
             case 22:

@@ -610,13 +610,30 @@ public partial class GameData {
 			quantity *= getBlessingQtyMultiplier(skillID);
 		}
 
+		// Rangers: Loki's blessing and the angry warcry, half as much again each
+		if (source == (int)SourceIDs.gatherer && SaveGameController.currentData.currentMap == 1) {
+			int halves = 2;
+			if (getBuildingStatus(40) > 3) {
+				halves++;
+			}
+			if (getBuildingStatus(40) > 4) {
+				halves++;
+			}
+			quantity = quantity * halves / 2;
+		}
+
 		// Monster
-		int[] availableMonsters = new int[8];
+		int[] availableMonsters = new int[14];
 		int availableCount = 0;
 		for (int i = firstMonster; i <= lastMonster; i++) {
 			if (getMonsterAvailability(i)) {
 				availableMonsters[availableCount] = i;
 				availableCount++;
+				// Fear Gorta Monument: each floor doubles one monster of map 3 spotted
+				if (i > 15 && getBuildingStatus(74) > i - 15) {
+					availableMonsters[availableCount] = i;
+					availableCount++;
+				}
 			}
 		}
 		int monsterID = 0;
@@ -667,6 +684,10 @@ public partial class GameData {
 		if (drop < commonDrops.Length) {
 			itemID = giveResourceByType(commonDrops[drop], quantity);
 		} else {
+			// and its own drops
+			if (monsterID > 15 && getBuildingStatus(74) > monsterID - 15) {
+				quantity *= 2;
+			}
 			itemID = giveResourceByType(monsterDrops[drop - commonDrops.Length], quantity);
 		}
 	}
