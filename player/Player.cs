@@ -41,7 +41,14 @@ public static class Player
 		{ "ResourceButtonController.fightButtonClick", new[] { "resource4Panel" } },
 		{ "RecruitmentButtonController.performHire", new[] {
 				"resource1PanelObject", "resource2PanelObject", "resource3PanelObject", "resource4PanelObject"
-			} }
+			} },
+		{ "EventButtonController.eventOptionButtonPress", new[] { "option1ButtonObject", "option2ButtonObject", "option3ButtonObject" } },
+		{ "PrestigeButtonController.confirmPopUpPrestigeButtonClick", new[] { "confirmationPopUpPanelObject" } },
+		{ "PrestigeButtonController.declinePopUpPrestigeButtonClick", new[] { "confirmationPopUpPanelObject" } },
+		{ "InfoButtonController.infoButtonClick", new[] {
+				"infoPanel/resourceButton1", "infoPanel/resourceButton2", "infoPanel/resourceButton3", "infoPanel/bestiaryButton"
+			} },
+		{ "BlessingsButtonController.blessingIconButtonClick", Enumerable.Range (1, 39).Select (i => "blessingIcon" + i.ToString ("00")).ToArray () }
 	};
 
 	// the blanks of the scene being built, by name: fields of one name in one scene share one object
@@ -165,7 +172,9 @@ public static class Player
 			break;
 		case 8:
 			put ("characterCreateScreen", typeof(CharacterCreateSceneInitialise));
-			put ("heroNameInputField", typeof(CharacterCreateButtonController));
+			// the name field's On End Edit calls nameTypeReturnPress
+			GameObject nameField = put ("heroNameInputField", typeof(CharacterCreateButtonController));
+			nameField.GetComponent<InputField> ().onEndEdit.AddListener (text => nameField.GetComponent<CharacterCreateButtonController> ().nameTypeReturnPress ());
 			break;
 		case 9:
 			put ("prestigeScreen", typeof(PrestigeSceneInitialise), typeof(PrestigeButtonController));
@@ -250,9 +259,15 @@ public static class Player
 		sceneParts ["buildingButtonPrefab"] = prefab;
 	}
 
+	// its tab buttons are its own, though the shop's trade buttons have the first three's names
 	static void infoPanel ()
 	{
-		put ("infoPanel", typeof(InfoPanelInitialise), typeof(InfoButtonController));
+		GameObject panel = put ("infoPanel", typeof(InfoPanelInitialise), typeof(InfoButtonController));
+		foreach (string tab in new[] { "resourceButton1", "resourceButton2", "resourceButton3", "bestiaryButton" }) {
+			GameObject button = sceneParts ["infoPanel/" + tab] = PlayerLoop.blank (tab);
+			button.transform.SetParent (panel.transform, false);
+			typeof(InfoPanelInitialise).GetField (tab).SetValue (panel.GetComponent<InfoPanelInitialise> (), button);
+		}
 	}
 
 	// every public field of an engine object type that is still empty gets the scene's blank of that name
@@ -270,7 +285,7 @@ public static class Player
 
 	static UnityEngine.Object blankFor (Type type, string name, GameObject holder)
 	{
-		if (type == typeof(Sprite) || type == typeof(Font)) {
+		if (type == typeof(Sprite)) {
 			UnityEngine.Object asset = (UnityEngine.Object)Activator.CreateInstance (type);
 			asset.name = name;
 			return asset;
@@ -312,6 +327,10 @@ public static class Player
 		if (words.Length == 0) {
 			return true;
 		}
+		if (words.Length == 1 && new[] { "click", "press", "close", "type", "wait" }.Contains (words [0])) {
+			Console.WriteLine (words [0] + " needs what to " + words [0] + " (see README.md)");
+			return true;
+		}
 		switch (words [0]) {
 		case "click":
 			click (words [1], words.Length > 2 ? words [2] : null);
@@ -332,14 +351,21 @@ public static class Player
 			settle ();
 			break;
 		case "type":
+			// the text goes in, then leaving the field ends the edit
 			MonoBehaviour typedInto = script (words [1]);
 			if (typedInto != null) {
-				typedInto.gameObject.GetComponent<InputField> ().text = words.Length > 2 ? words [2] : "";
+				InputField field = typedInto.gameObject.GetComponent<InputField> ();
+				field.text = words.Length > 2 ? words [2] : "";
+				field.onEndEdit.Invoke (field.text);
 			}
 			settle ();
 			break;
 		case "wait":
-			PlayerLoop.run (float.Parse (words [1], CultureInfo.InvariantCulture));
+			if (!float.TryParse (words [1], NumberStyles.Float, CultureInfo.InvariantCulture, out float seconds)) {
+				Console.WriteLine ("wait needs a number of seconds: " + line);
+				break;
+			}
+			PlayerLoop.run (seconds);
 			settle ();
 			break;
 		case "screen":
@@ -368,9 +394,18 @@ public static class Player
 			Console.WriteLine ("no handler " + handler);
 			return;
 		}
-		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { int.Parse (argument ?? "0") };
+		int number = 1;
+		if (method.GetParameters ().Length > 0 && !int.TryParse (argument, out number)) {
+			Console.WriteLine (handler + " needs a number");
+			return;
+		}
+		object[] arguments = method.GetParameters ().Length == 0 ? null : new object[] { number };
 		if (buttons.TryGetValue (handler, out string[] buttonNames)) {
-			GameObject button = sceneParts [buttonNames [arguments == null ? 0 : (int)arguments [0] - 1]];
+			if (number < 1 || number > buttonNames.Length) {
+				Console.WriteLine ("no button " + number + " for " + handler);
+				return;
+			}
+			GameObject button = sceneParts [buttonNames [number - 1]];
 			if (!button.activeInHierarchy) {
 				Console.WriteLine (button.name + " is not on the screen");
 				return;
@@ -422,17 +457,23 @@ public static class Player
 		return name;
 	}
 
-	// the loaded scene, the panels open on it, and what every active text on it says, and its colour when not white
+	// the loaded scene, the panels open on it, the other objects the game has hidden, what every active text on it says,
+	// and its colour when not white, and every active image whose colour is not white
 	static void screen ()
 	{
 		Console.WriteLine ("scene: " + PlayerLoop.loadedScene);
 		foreach (string name in hiddenAtStart.Where (name => sceneParts.ContainsKey (name) && sceneParts [name].activeInHierarchy)) {
 			Console.WriteLine ("open: " + name);
 		}
+		Console.WriteLine ("hidden: " + string.Join (", ", PlayerLoop.sceneObjects.Where (g => !g.activeSelf && !hiddenAtStart.Contains (g.name)).Select (path)));
 		foreach (GameObject g in PlayerLoop.sceneObjects.Where (g => g.activeInHierarchy)) {
 			Text text = g.GetComponents<Text> ().FirstOrDefault ();
 			if (text != null && text.text != "") {
 				Console.WriteLine (path (g) + ": " + text.text.Replace ("\n", "\\n") + (text.color.Equals (Color.white) ? "" : " " + text.color));
+			}
+			Image image = g.GetComponents<Image> ().FirstOrDefault ();
+			if (image != null && !image.color.Equals (Color.white)) {
+				Console.WriteLine (path (g) + ": image " + image.color);
 			}
 		}
 	}

@@ -88,12 +88,12 @@ public class BuildingTests
 
 		Assert.Contains ("popUpTextComponent: <size=18>Mine</size>\\n\\nTo find out more about this set of improvements, you'll need to unlock it first!", screens [1]);
 		Assert.Contains ("benefitsTextObject: Carpenter's Longhouse\\n - Allows you to hire woodsmen to get wood for you.\\n\\n\n", screens [2]);
-		Assert.DoesNotContain ("buildingButton0/", screens [2]);
+		Assert.DoesNotContain ("buildingButton0/buildingNameText", screens [2]);
 		// the map view hides the list of buildings
-		Assert.DoesNotContain ("buildingButton0/", screens [3]);
+		Assert.DoesNotContain ("buildingButton0/buildingNameText", screens [3]);
 		// back on the screen it opens in the list view, which the benefits panel then covers
 		Assert.Contains ("benefitsTextObject: Carpenter's Longhouse", screens [4]);
-		Assert.DoesNotContain ("buildingButton0/", screens [4]);
+		Assert.DoesNotContain ("buildingButton0/buildingNameText", screens [4]);
 	}
 
 	[Fact]

@@ -25,7 +25,6 @@ public class HeroAndEventTests
 		string screen = Host.play (saves,
 			"click NavigationButtonController.navigationButtonClick 7",
 			"type CharacterCreateButtonController Ragnhild",
-			"click CharacterCreateButtonController.nameTypeReturnPress",
 			"click CharacterCreateButtonController.genderToggle 2",
 			"click CharacterCreateButtonController.avatarSelect 1",
 			"wait 1",

@@ -138,11 +138,6 @@ public class SaveAndAchievementsTests
 				"click NavigationButtonController.navigationButtonClick 7",
 				"click HeroButtonController.achievementsButtonClick",
 				"screen",
-				// a hidden status icon is not on the screen to close
-				"close achievementStatusObject01",
-				"close achievementStatusObject02",
-				"close achievementStatusObject04",
-				"close achievementStatusObject05",
 				"click NavigationButtonController.navigationButtonClick 8",
 				"click SaveButtons.saveButtonClick",
 				"screen");
@@ -154,10 +149,12 @@ public class SaveAndAchievementsTests
 		Assert.Contains ("achievementNameObject01: Reach 100% at Odin's Jarlshof", played);
 		Assert.Contains ("statisticNameObject05: Events completed", played);
 		Assert.Contains ("statisticValueObject06: 150,000", played);
-		Assert.DoesNotContain ("no achievementStatusObject01 on the screen", played);
-		Assert.Contains ("no achievementStatusObject02 on the screen", played);
-		Assert.DoesNotContain ("no achievementStatusObject04 on the screen", played);
-		Assert.Contains ("no achievementStatusObject05 on the screen", played);
+		// an achievement not reached has its status icon hidden
+		string hidden = played.Split ("hidden: ") [1].Split ('\n') [0].Replace (",", "") + " ";
+		Assert.DoesNotContain ("achievementStatusObject01 ", hidden);
+		Assert.Contains ("achievementStatusObject02 ", hidden);
+		Assert.DoesNotContain ("achievementStatusObject04 ", hidden);
+		Assert.Contains ("achievementStatusObject05 ", hidden);
 		Assert.Contains ("[page] kongregate.stats.submit('gameLoaded', 1)", played);
 		Assert.Contains ("[page] kongregate.stats.submit('city1Completed', 1)", played);
 		Assert.Contains ("[page] kongregate.stats.submit('gold100k', 1)", played);

@@ -35,6 +35,25 @@ namespace UnityEngine.UI
 	public class InputField : Behaviour
 	{
 		public string text { get; set; } = "";
+
+		public SubmitEvent onEndEdit { get; } = new SubmitEvent ();
+
+		public class SubmitEvent
+		{
+			readonly List<Action<string>> listeners = new List<Action<string>> ();
+
+			public void AddListener (Action<string> call)
+			{
+				listeners.Add (call);
+			}
+
+			public void Invoke (string text)
+			{
+				foreach (Action<string> call in listeners) {
+					call (text);
+				}
+			}
+		}
 	}
 
 	public class LayoutElement : Behaviour
