@@ -118,7 +118,7 @@ public class GatheringAndHiringTests
 		data.currentMap = 1;
 		data.citiesUnlocked = 2;
 		data.build3Progress = 99;
-		data.rangedWarriorsPurchased = 100;
+		data.rangedWarriorsPurchased = 2;
 		// the upgrades that bring the rangers' trip down to 14 seconds: 200 trips, each with a 5% risk
 		data.build13Progress = 3;
 		data.build14Progress = 3;
@@ -129,10 +129,10 @@ public class GatheringAndHiringTests
 
 		string[] shown = screens (Host.play (saves, "screen", "wait 2830", "screen"));
 
-		int rangers = Host.readSave (saves).rangedWarriorsPurchased;
-		Assert.InRange (rangers, 1, 99);
-		Assert.Contains ("peopleGatheringRes4TextComponent: Rangers:\\n100", shown [0]);
-		Assert.Contains ("peopleGatheringRes4TextComponent: Rangers:\\n" + rangers + "\n", shown [1]);
+		// one of the two died, the other one never does
+		Assert.Equal (1, Host.readSave (saves).rangedWarriorsPurchased);
+		Assert.Contains ("peopleGatheringRes4TextComponent: Rangers:\\n2", shown [0]);
+		Assert.Contains ("peopleGatheringRes4TextComponent: Rangers:\\n1\n", shown [1]);
 	}
 
 	[Fact]

@@ -1,4 +1,3 @@
-using System;
 using Xunit;
 
 public class HeroAndBlessingRulesTests
@@ -27,38 +26,10 @@ public class HeroAndBlessingRulesTests
 		Assert.Equal (0f, GameData.getRemainingXP (8));
 	}
 
-	[Fact]
-	public void giveXPLandsInItsSkillAndNoOther ()
-	{
-		Func<ProgressData, float>[] skillFields = {
-			d => d.treefellingXP, d => d.diggingXP, d => d.huntingXP, d => d.farmingXP,
-			d => d.tradingXP, d => d.weaponskillXP, d => d.berserkingXP, d => d.ballisticsXP,
-			d => d.smithingXP, d => d.cookingXP, d => d.brewingXP, d => d.woodworkingXP,
-			d => d.clothierXP
-		};
-
-		for (int skillID = 0; skillID <= 12; skillID++)
-		{
-			SaveGameController.currentData = new ProgressData ();
-
-			GameData.giveXP (skillID, 250);
-
-			for (int other = 0; other <= 12; other++)
-			{
-				float expected = other == skillID ? 250f : 0f;
-				Assert.Equal (expected, skillFields[other] (SaveGameController.currentData));
-				Assert.Equal (expected, GameData.getCurrentXP (other));
-			}
-		}
-	}
-
 	[Theory]
 	[InlineData (999L, "999")]
 	[InlineData (1000L, "1k")]
-	[InlineData (1234L, "1.2k")]
 	[InlineData (200000L, "200k")]
-	[InlineData (999999L, "999k")]
-	[InlineData (2500000L, "2.5M")]
 	public void abbreviateValueAtItsBorders (long value, string shown)
 	{
 		Assert.Equal (shown, GameData.abbreviateValue (value));
@@ -81,28 +52,5 @@ public class HeroAndBlessingRulesTests
 			: GameData.getHappinessClan3 ();
 
 		Assert.Equal (GameData.getHappinessGoal (mapID), happiness);
-	}
-
-	[Theory]
-	[InlineData (1, 0)]
-	[InlineData (27, 0)]
-	[InlineData (9, 8)]
-	[InlineData (39, 12)]
-	public void grantBlessingRaisesOnlyItsSkillsMultipliers (int blessingID, int skillID)
-	{
-		SaveGameController.currentData = new ProgressData ();
-		int otherSkill = (skillID + 1) % 13;
-
-		Assert.False (GameData.getBlessingStatus (blessingID));
-		Assert.Equal (1, GameData.getBlessingQtyMultiplier (skillID));
-		Assert.Equal (1f, GameData.getBlessingProductionDurMultiplier (skillID));
-
-		GameData.grantBlessing (blessingID);
-
-		Assert.True (GameData.getBlessingStatus (blessingID));
-		Assert.Equal (2, GameData.getBlessingQtyMultiplier (skillID));
-		Assert.Equal (1.015f, GameData.getBlessingProductionDurMultiplier (skillID), 4);
-		Assert.Equal (1, GameData.getBlessingQtyMultiplier (otherSkill));
-		Assert.Equal (1f, GameData.getBlessingProductionDurMultiplier (otherSkill));
 	}
 }

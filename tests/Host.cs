@@ -7,6 +7,9 @@ using System.Text;
 using System.Text.Json;
 using Xunit;
 
+// the game keeps its state in statics: one test at a time
+[assembly: CollectionBehavior (DisableTestParallelization = true)]
+
 // Plays the game as a player does: the host program, started on a save folder of the test's own, with typed commands.
 static class Host
 {

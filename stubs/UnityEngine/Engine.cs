@@ -29,7 +29,7 @@ namespace UnityEngine
 			return max <= min ? min : generator.Next (min, max);
 		}
 
-		// the maximum is included
+		// from min up to max, which itself never comes (NextDouble is under 1)
 		public static float Range (float min, float max)
 		{
 			return min + (float)generator.NextDouble () * (max - min);

@@ -666,7 +666,7 @@ public partial class GameData {
 	}
 	
 	//source 1: a click, 2: the hired workers, 3: the hero
-	static int getGatherQuantity(int source, int skillID, int workersHired){
+	public static int getGatherQuantity(int source, int skillID, int workersHired){
 		int quantity = 0;
 		
 		switch(source){

@@ -1055,8 +1055,17 @@ public class ProductionButtonController : MonoBehaviour {
 		int produce1type = 0;
 		int produce2type = 0;
 		int produce3type = 0;
-		int itemID = cancelProductionPlace == 1 ? SaveGameController.currentData.producing1ItemID : SaveGameController.currentData.producing2ItemID;
-		int batches = (cancelProductionPlace == 1 ? SaveGameController.currentData.production1QuantityToClaim : SaveGameController.currentData.production2QuantityToClaim) / GameData.getProductionQuantityMultiplier();
+		//the item in production, and how many batches of it
+		int itemID = 0;
+		int batches = 0;
+		if (cancelProductionPlace == 1) {
+			itemID = SaveGameController.currentData.producing1ItemID;
+			batches = SaveGameController.currentData.production1QuantityToClaim / GameData.getProductionQuantityMultiplier();
+		}
+		else {
+			itemID = SaveGameController.currentData.producing2ItemID;
+			batches = SaveGameController.currentData.production2QuantityToClaim / GameData.getProductionQuantityMultiplier();
+		}
 		GameData.getProductionItemCost(itemID, 
 			out mineral1RequirementPercent, 
 			out mineral2RequirementPercent, 

@@ -108,10 +108,10 @@ public class MapScreenInitialise : MonoBehaviour
 				}
 			
 			
-						//give text prompt for user to click on Odin
-						if (SaveGameController.currentData.tutorialProgress == 0 || SaveGameController.currentData.tutorialProgress == 5) {
-								TutorialTooltip.generateTooltip ("Either click on 'Odin's' settlement or the icon of a hand at the top to go to the resource gathering screen.", (int)TutorialTooltip.ScreenPos.topLeft);
-						}
+				//give text prompt for user to click on Odin
+				if (SaveGameController.currentData.tutorialProgress == 0 || SaveGameController.currentData.tutorialProgress == 5) {
+						TutorialTooltip.generateTooltip ("Either click on 'Odin's' settlement or the icon of a hand at the top to go to the resource gathering screen.", (int)TutorialTooltip.ScreenPos.topLeft);
+				}
 		}
 	
 		void FixedUpdate ()
