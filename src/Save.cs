@@ -55,9 +55,14 @@ public static class SaveGame{
 			if (File.Exists(filePath)){
 				BinaryFormatter stream = new BinaryFormatter();
 				FileStream file = File.Open(filePath,FileMode.Open);
-				SaveGameController.currentData = (ProgressData)stream.Deserialize(file);
+				try{
+					SaveGameController.currentData = (ProgressData)stream.Deserialize(file);
+					successVal = 3;
+				}
+				catch(Exception){
+					successVal = 4; // corrupted or incompatible save
+				}
 				file.Close();
-				successVal = 3;
 			}
 			else{
 				successVal = 4;
@@ -67,15 +72,20 @@ public static class SaveGame{
 			if(PlayerPrefs.HasKey("saveGameData")){
 				// get b64 save string:
 				string b64 = PlayerPrefs.GetString("saveGameData");
-				byte[] bytes = Convert.FromBase64String(b64);
-				
-				MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length);
-				stream.Write(bytes, 0, bytes.Length);
-				stream.Position = 0;
-				var binary = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
-				SaveGameController.currentData = (ProgressData)binary.Deserialize(stream);
-				
-				successVal = 3; // success!
+				try{
+					byte[] bytes = Convert.FromBase64String(b64);
+					
+					MemoryStream stream = new MemoryStream(bytes, 0, bytes.Length);
+					stream.Write(bytes, 0, bytes.Length);
+					stream.Position = 0;
+					var binary = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+					SaveGameController.currentData = (ProgressData)binary.Deserialize(stream);
+					
+					successVal = 3; // success!
+				}
+				catch(Exception){
+					successVal = 4; // corrupted or incompatible save
+				}
 			}
 			else{
 				successVal = 4;

@@ -137,5 +137,17 @@ public class BuildingTests
 		Assert.Equal (1134, save.happinessValue);
 		Assert.Equal (0, save.resourceCollectedWoodType1 + save.resourceCollectedWoodType4);
 		Assert.Equal (0, save.resourceCollectedSpecialType12);
+
+		// the third settlement has 25 buildings: with the last one unfinished there are still buildings to purchase
+		ProgressData third = new ProgressData ();
+		third.tutorialProgress = 200;
+		third.currentMap = 2;
+		third.citiesUnlocked = 3;
+		for (int i = 1; i <= 24; i++) {
+			typeof(ProgressData).GetField ("build" + i + "Progress").SetValue (third, 99);
+		}
+		third.build25Progress = 1;
+		Host.writeSave (saves, third);
+		Assert.DoesNotContain ("There are no more buildings to purchase", Host.play (saves, "screen"));
 	}
 }

@@ -159,6 +159,32 @@ public class HeroAndEventTests
 	}
 
 	[Fact]
+	public void theNextEventThatComesWhileTheHeroWorksShowsItsOwnRequirements ()
+	{
+		string saves = Host.newSaveFolder ();
+		ProgressData data = playedSave ("Ragnhild");
+		data.currentEventID = 16;
+		data.currentActivity = 0;
+		Host.writeSave (saves, data);
+
+		// event 16 asks berserking level 20 for option 2; once answered, the hero's work brings event 1 (a 1 in 500 chance a second)
+		string screen = Host.play (saves,
+			"click NavigationButtonController.navigationButtonClick 7",
+			"click HeroButtonController.eventButtonClick",
+			"click EventButtonController.eventOptionButtonPress 1",
+			"click EventButtonController.closeButton",
+			"wait 5000",
+			"click HeroButtonController.eventButtonClick",
+			"screen");
+
+		// event 1 asks brewing level 5 for option 3 alone
+		Assert.Contains ("eventTitleObject: Bandits Attack!", screen);
+		Assert.DoesNotContain ("option2ButtonObject: image", screen);
+		Assert.Contains ("option3ButtonObject: image RGBA(0.200, 0.200, 0.200, 1.000)", screen);
+		Assert.DoesNotContain ("option3ReqImageObject", screen.Substring (screen.IndexOf ("hidden:")).Split ('\n') [0]);
+	}
+
+	[Fact]
 	public void anEventWaitingAfterOfflineProgressOpensFromTheResourceScreenOnce ()
 	{
 		string saves = Host.newSaveFolder ();

@@ -97,6 +97,22 @@ public class ShopAndProductionTests
 		Assert.Equal (10L, saved.resourceCollectedFarmingType1);
 		Assert.Equal (39L, saved.resourceCollectedGold);
 		Assert.Equal (10L, saved.totalItemsBought);
+
+		// gold past the range of an int buys all it can
+		data.resourceCollectedGold = 3000000000;
+		Host.writeSave (saves, data);
+		Host.play (saves,
+			"click NavigationButtonController.navigationButtonClick 4",
+			"click StoreButtonController.pageButtonClick 2",
+			"click StoreButtonController.multiplierButtonClick",
+			"click StoreButtonController.multiplierButtonClick",
+			"click StoreButtonController.multiplierButtonClick",
+			"click StoreButtonController.multiplierButtonClick",
+			"click StoreButtonController.multiplierButtonClick",
+			"click StoreButtonController.buyTradeButtonClick 1");
+		saved = Host.readSave (saves);
+		Assert.Equal (75000000L, saved.resourceCollectedFarmingType1);
+		Assert.Equal (0L, saved.resourceCollectedGold);
 	}
 
 	[Fact]
@@ -167,6 +183,37 @@ public class ShopAndProductionTests
 	}
 
 	[Fact]
+	public void theAlehouseSpendsItsOwnTierAndAnUpgradeMidwayDoesNotFinishTheBrew ()
+	{
+		string saves = Host.newSaveFolder ();
+		ProgressData data = settlement ();
+		data.currentMap = 2;
+		data.citiesUnlocked = 3;
+		data.build9Progress = 99;
+		data.brewingUnlockItem1Status = 1;
+		data.brewingUnlockItem5Status = 2;
+		data.resourceCollectedSpecialType3 = 100;
+		data.resourceCollectedSpecialType4 = 100;
+		data.resourceCollectedFarmingType2 = 10000;
+		data.resourceCollectedFarmingType3 = 10000;
+		Host.writeSave (saves, data);
+
+		Host.play (saves, "click NavigationButtonController.navigationButtonClick 6", "click ProductionButtonController.panel2ClaimButtonClick");
+
+		// speed meads cost honey (tier 3), not barley below it
+		ProgressData saved = Host.readSave (saves);
+		Assert.Equal (10000L, saved.resourceCollectedFarmingType2);
+		Assert.Equal (0L, saved.resourceCollectedFarmingType3);
+		Assert.Equal (1, saved.production2Status);
+
+		// the ale houses double each batch: the brew of one old batch, half a new one, still takes time
+		saved.build24Progress = 2;
+		Host.writeSave (saves, saved);
+		Host.play (saves, "wait 5");
+		Assert.Equal (1, Host.readSave (saves).production2Status);
+	}
+
+	[Fact]
 	public void cancellingRefundsWhatThatProductionSpent ()
 	{
 		string saves = Host.newSaveFolder ();
@@ -202,13 +249,15 @@ public class ShopAndProductionTests
 		ProgressData data = settlement ();
 		data.build19Progress = 2;
 		data.build20Progress = 2;
+		data.build21Progress = 3;
 		Host.writeSave (saves, data);
-		Host.play (saves, "wait 30");
+		Host.play (saves, "wait 40");
 
-		// a runestone every 11 seconds, 11 gold every 18
+		// a runestone every 11 seconds, 11 gold every 17, two poems every 37
 		ProgressData saved = Host.readSave (saves);
-		Assert.Equal (2L, saved.resourceCollectedSpecialType10);
-		Assert.Equal (11L, saved.resourceCollectedGold);
+		Assert.Equal (3L, saved.resourceCollectedSpecialType10);
+		Assert.Equal (22L, saved.resourceCollectedGold);
+		Assert.Equal (2L, saved.resourceCollectedSpecialType11);
 
 		data.build26Progress = 2;
 		Host.writeSave (saves, data);

@@ -1,3 +1,4 @@
+using System.IO;
 using Xunit;
 
 public class StartTests
@@ -12,5 +13,10 @@ public class StartTests
 		Assert.Contains ("scene: map_scene", screen);
 		Assert.Contains ("Welcome to Midgard!", screen);
 		Assert.Contains ("city1NameObject: Odin's Jarlshof", screen);
+
+		// a save that cannot be read starts a new game too
+		string corrupted = Host.newSaveFolder ();
+		File.WriteAllText (Path.Combine (corrupted, "PlayerPrefs.json"), "{\"saveGameData\":\"bm90IGEgc2F2ZQ==\"}");
+		Assert.Contains ("Welcome to Midgard!", Host.play (corrupted, "screen"));
 	}
 }

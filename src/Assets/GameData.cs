@@ -132,7 +132,7 @@ public partial class GameData
             SaveGameController.currentData.resourceCollectedFarmingType4 -= amountSpent;
             amountLeft -= amountSpent;
         }
-        else if ((andAbove && (type == 71)) || (andAbove && (type == 81)))
+        else if ((andAbove && (type == 71)))
         {
             amountSpent = (long)Mathf.Min((float)SaveGameController.currentData.resourceCollectedFarmingType2, (float)amountLeft);
             SaveGameController.currentData.resourceCollectedFarmingType2 -= amountSpent;
@@ -144,7 +144,7 @@ public partial class GameData
             SaveGameController.currentData.resourceCollectedFarmingType4 -= amountSpent;
             amountLeft -= amountSpent;
         }
-        else if ((andAbove && (type == 70)) || (andAbove && (type == 71)))
+        else if ((andAbove && (type == 70)) || (andAbove && (type == 81)))
         {
             amountSpent = (long)Mathf.Min((float)SaveGameController.currentData.resourceCollectedFarmingType3, (float)amountLeft);
             SaveGameController.currentData.resourceCollectedFarmingType3 -= amountSpent;
@@ -523,7 +523,7 @@ public partial class GameData
             {
                 value = true;
             }
-            if (((resourceType == 12) && (getBuildingStatus(13) > 5)))
+            if (((resourceType == 9) && (getBuildingStatus(13) > 5)))
             {
                 value = true;
             }

@@ -301,37 +301,37 @@ public class SpecialResourceUpdater : MonoBehaviour
 			switch(itemID)
 			{
 			case 41:
-				specialResourceWoolProgressValue += 100 / woolProgressDuration;
+				specialResourceWoolProgressValue += 100f / woolProgressDuration;
 				break;
 			case 44:
-				specialResourceCheeseProgressValue += 100 / woodenBoxProgressDuration;
+				specialResourceCheeseProgressValue += 100f / woodenBoxProgressDuration;
 				break;
 			case 45:
-				specialResourceMilkProgressValue += 100 / milkProgressDuration;
+				specialResourceMilkProgressValue += 100f / milkProgressDuration;
 				break;
 			case 46:
-				specialResourceButterProgressValue += 100 / torchProgressDuration;
+				specialResourceButterProgressValue += 100f / torchProgressDuration;
 				break;
 			case 42:
-				specialResourceMushroomProgressValue += 100 / poemProgressDuration;
+				specialResourceMushroomProgressValue += 100f / poemProgressDuration;
 				break;
 			case 5:
-				specialResourceGoldProgressValue += 100 / goldProgressDuration;
+				specialResourceGoldProgressValue += 100f / goldProgressDuration;
 				break;
 			case 48:
-				specialResourceLeatherStrapProgressValue += 100 / leatherGripProgressDuration;
+				specialResourceLeatherStrapProgressValue += 100f / leatherGripProgressDuration;
 				break;
 			case 1:
-				specialResourceWoodProgressValue += 100 / woodProgressDuration;
+				specialResourceWoodProgressValue += 100f / woodProgressDuration;
 				break;
 			case 65:
-				specialResourceSaltProgressValue += 100 / flyAgaricProgressDuration;
+				specialResourceSaltProgressValue += 100f / flyAgaricProgressDuration;
 				break;
 			case 64:
-				specialResourceDocLeavesProgressValue += 100 / lingonberryProgressDuration;
+				specialResourceDocLeavesProgressValue += 100f / lingonberryProgressDuration;
 				break;
 			case 66:
-				specialResourceHandProgressValue += 100 / hammerPendantProgressDuration;
+				specialResourceHandProgressValue += 100f / hammerPendantProgressDuration;
 				break;
 					
 				default:
@@ -362,7 +362,7 @@ public class SpecialResourceUpdater : MonoBehaviour
 			autoSellProgressValue = 0;
 			InfoPanelInitialise.updateResourceDisplay = true;
 		} else {
-			autoSellProgressValue += 100 / autoSellProgressDuration;
+			autoSellProgressValue += 100f / autoSellProgressDuration;
 		}
 	}
 }

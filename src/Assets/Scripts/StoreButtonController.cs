@@ -512,17 +512,17 @@ public class StoreButtonController : MonoBehaviour {
 		if (buyEligable) {
 			resourceMultiplier = GameData.resourceTradeBenefits (itemType, 2);
 			if(StoreSceneInitialise.tradeMultiplier == 123){
-				totalResourceQuantity = (int)GameData.getTotalResourceByType (5, false) / resourceMultiplier;
+				totalResourceQuantity = (int)(GameData.getTotalResourceByType (5, false) / resourceMultiplier);
 
 			}else{
 				if (GameData.getTotalResourceByType (5, false) >= (resourceMultiplier * StoreSceneInitialise.tradeMultiplier)) {
 				totalResourceQuantity = StoreSceneInitialise.tradeMultiplier;
 			} else if (GameData.getTotalResourceByType (5, false) > 0) {
-					totalResourceQuantity = (int)GameData.getTotalResourceByType (5, false) / resourceMultiplier;
+					totalResourceQuantity = (int)(GameData.getTotalResourceByType (5, false) / resourceMultiplier);
 				}
 			}
 			if (totalResourceQuantity > 0) {
-				GameData.spendResourceByType (5, (totalResourceQuantity * resourceMultiplier), false);
+				GameData.spendResourceByType (5, ((long)totalResourceQuantity * resourceMultiplier), false);
 				GameData.giveResourceByType (itemType, totalResourceQuantity);
 				AchievementsController.updateStatisticValue (11, totalResourceQuantity);
 				InfoPanelInitialise.updateResourceDisplay = true;

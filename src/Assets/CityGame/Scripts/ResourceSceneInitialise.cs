@@ -282,7 +282,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource1Item3.SetActive(false);
             }
-            if (!GameData.getResourceUnlockValue(12))
+            if (!GameData.getResourceUnlockValue(9))
             {
                 resource1Item4.SetActive(false);
             }

@@ -529,7 +529,7 @@ public partial class GameData {
 			
 		}
 		
-		baseDuration*= quantity/getProductionQuantityMultiplier();
+		baseDuration = (int)(baseDuration * ((float)quantity / getProductionQuantityMultiplier()));
 		
 		return baseDuration;
 	}

@@ -564,7 +564,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 			}else{
 				resource1cGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getResourceUnlockValue(12) == false){
+			if(GameData.getResourceUnlockValue(9) == false){
 				resource1dGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource1dGraphicComponent.GetComponent<Image>().color = lightColor;

@@ -19,7 +19,7 @@ public partial class GameData {
 					SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
 					resourceLocation = 34;
 				}
-				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+				if (resourceLocation == 0 && getResourceUnlockValue(9)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType4 += amount;

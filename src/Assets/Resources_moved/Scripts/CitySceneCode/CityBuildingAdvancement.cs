@@ -1306,7 +1306,8 @@ public class CityBuildingAdvancement : MonoBehaviour
               SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
               SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
               SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
-              SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99)
+              SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
+              SaveGameController.currentData.build25Progress == 99)
             {
                 trueCheck = true;
             }

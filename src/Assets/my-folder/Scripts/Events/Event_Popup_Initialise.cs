@@ -140,6 +140,7 @@ public class EventPopupInitialise : MonoBehaviour {
 		if(req1aLvl != -1)
 		{
 			option1ReqImageObject.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(req1aID); 
+			option1ReqImageObject.SetActive (true);
 		} else {
 			option1ReqImageObject.SetActive (false);
 		}
@@ -147,6 +148,7 @@ public class EventPopupInitialise : MonoBehaviour {
 		if(req2aLvl != -1)
 		{
 			option2ReqImageObject.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(req2aID); 
+			option2ReqImageObject.SetActive (true);
 		} else {
 			option2ReqImageObject.SetActive (false);
 		}
@@ -154,6 +156,7 @@ public class EventPopupInitialise : MonoBehaviour {
 		if(req3aLvl != -1)
 		{
 			option3ReqImageObject.GetComponent<Image>().sprite = ResourceIconHandler.getSkillingIcon(req3aID); 
+			option3ReqImageObject.SetActive (true);
 		} else {
 			option3ReqImageObject.SetActive (false);
 		}
@@ -174,6 +177,9 @@ public class EventPopupInitialise : MonoBehaviour {
 		GameData.getEventReqs(SaveGameController.currentData.currentEventID, out req1aID, out req2aID, out req3aID, out req1aLvl, out req2aLvl, out req3aLvl);
 		
 		optionsPanel.SetActive (true);
+		option1ButtonObject.GetComponent<Image>().color = Color.white;
+		option2ButtonObject.GetComponent<Image>().color = Color.white;
+		option3ButtonObject.GetComponent<Image>().color = Color.white;
 		
 		//darken buttons whose level requirement is not met
 		if(req1aLvl != -1)
