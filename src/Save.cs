@@ -18,8 +18,12 @@ public static class SaveGame{
 				SaveGameController.currentData.lastSave = System.DateTime.Now;
 				BinaryFormatter stream = new BinaryFormatter();
 				FileStream file = File.Create(filePath);
-				stream.Serialize(file, SaveGameController.currentData);
-				file.Close();
+				try{
+					stream.Serialize(file, SaveGameController.currentData);
+				}
+				finally{
+					file.Close();
+				}
 			}
 			else{
 				SaveGameController.currentData.lastSave = System.DateTime.Now;

@@ -1146,7 +1146,7 @@ public partial class GameData
                 Debug.LogError("source invalid: " + source);
             }
 
-            randomChance = UnityEngine.Random.Range(1, denominator);
+            randomChance = UnityEngine.Random.Range(1, denominator + 1);
 
             if (randomChance == 1)
             {

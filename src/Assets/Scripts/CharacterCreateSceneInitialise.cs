@@ -29,7 +29,7 @@ public class CharacterCreateSceneInitialise : MonoBehaviour {
     // Update is called once per frame. The function checks for state changes, e.g. if avatar needs to cycle, if there is a gender switch is requested. 
     void Update() {
         // If an avatar cycle is fresh, we prepare the relevant avatar textures.
-        if (initiateAvatarCycle != 0) {
+        if (initiateAvatarCycle != 0 && avatarCycling == 0) {
             beginAvatarCycle(); 
         }
 
@@ -103,7 +103,7 @@ public class CharacterCreateSceneInitialise : MonoBehaviour {
 
     // A function that updates the avatar cycle animation based on time.
     private void updateAvatarCycle() {                
-        progress += Time.fixedDeltaTime * speed;
+        progress += Time.deltaTime * speed;
         
         if (avatarCycling == 1) {
             // Update current image for next cycle.

@@ -547,7 +547,7 @@ public partial class GameData {
 				if(getBuildingStatus(39) > 3)
 					quantity += 5;
 
-				if(getBuildingStatus(39) > 3)
+				if(getBuildingStatus(39) > 4)
 					quantity += 5;
 
 				if(getBuildingStatus(46) > 2)
@@ -1087,7 +1087,8 @@ public partial class GameData {
 				totalResource = SaveGameController.currentData.resourceCollectedFarmingType2;
 			}else{
 				totalResource = SaveGameController.currentData.resourceCollectedFarmingType2 + 
-						SaveGameController.currentData.resourceCollectedFarmingType3;
+						SaveGameController.currentData.resourceCollectedFarmingType3 + 
+						SaveGameController.currentData.resourceCollectedFarmingType4;
 			}
 		}
 		//farming level 3

@@ -528,7 +528,7 @@ public class StoreButtonController : MonoBehaviour {
 				InfoPanelInitialise.updateResourceDisplay = true;
 				StoreSceneInitialise.updateItemButtonText = true;
 				Color darkButtonColor = new Color (1f, 1f, 1f, 0.6f);
-				if (GameData.getTotalResourceByType (itemType, false) < 1) {
+				if (GameData.getTotalResourceByType (5, false) < resourceMultiplier) {
 					this.gameObject.GetComponent<Image> ().color = darkButtonColor;
 				}
 

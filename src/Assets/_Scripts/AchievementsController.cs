@@ -394,7 +394,7 @@ public class AchievementsController : MonoBehaviour {
         if (getStatisticValue(9) > 0)
             KongregateStatController.kongregateControllerObjectStatic.GetComponent<KongregateStatController>().submitToKongregate(9, -1, (int)getStatisticValue(9));
         if (getStatisticValue(10) > 0)
-            KongregateStatController.kongregateControllerObjectStatic.GetComponent<KongregateStatController>().submitToKongregate(10, -1, (int)getStatisticValue(10));
+            KongregateStatController.kongregateControllerObjectStatic.GetComponent<KongregateStatController>().submitToKongregate(10, -1, getStatisticValue(10));
         if (getStatisticValue(11) > 0)
             KongregateStatController.kongregateControllerObjectStatic.GetComponent<KongregateStatController>().submitToKongregate(11, -1, (int)getStatisticValue(11));
         if (getStatisticValue(12) > 0)

@@ -50,7 +50,7 @@ public class KongregateStatController : MonoBehaviour
 		}
 	
 		//method checks whether the kongregate function is active (should always be active if using this controller) and if we have connected to Kongregate - and submits the statistic
-		public void submitToKongregate (int statisticID, int achievementID, int value)
+		public void submitToKongregate (int statisticID, int achievementID, long value)
 		{
 				string statName = string.Empty;
 		

@@ -94,6 +94,11 @@ public class WorkerBehaviour : MonoBehaviour
 
     void workerSpeechBegin()
     {
+        if(speechObject != null)
+        {
+            Destroy(speechObject);
+        }
+
         GameObject textBackPanel = new GameObject();
         textBackPanel.name = "workerSpeechPanel";
         textBackPanel.AddComponent<RectTransform>();
@@ -129,6 +134,7 @@ public class WorkerBehaviour : MonoBehaviour
         speechObject = textBackPanel;
 
         startWorkerMoving(true);
+        StopCoroutine("cancelSpeech");
         StartCoroutine("cancelSpeech");
     }
 

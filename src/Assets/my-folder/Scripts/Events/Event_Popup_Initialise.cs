@@ -220,7 +220,7 @@ public class EventPopupInitialise : MonoBehaviour {
 		}else if(alignmentChangeFlag == 2)
 		{
 			ImageRiser.spawnImage(alignmentPopUpParent, ResourceIconHandler.evilAlignmentSpriteStatic, false, 2f, 50f, true, false);
-			TextRiser.spawnText(alignmentPopUpParent, "- viking alignment", 100f , 1.5f, new Color(0,1,0), 18, false);
+			TextRiser.spawnText(alignmentPopUpParent, "- viking alignment", 100f , 1.5f, new Color(1,0,0), 18, false);
 			
 		}
 	}
