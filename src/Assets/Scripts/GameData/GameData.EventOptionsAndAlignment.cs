@@ -294,16 +294,12 @@ public partial class GameData {
 
 	public static int getEventRewardMult()
 	{
-		int result = 0;
-			result = (2) * (SaveGameController.currentData.numberOfPrestiges + 1) ;
-		return result;
+		return 2 * (SaveGameController.currentData.numberOfPrestiges + 1);
 	}
 
 	public static int getEventRewardMultNext()
 	{
-		int result = 0;
-		result = (2) * (SaveGameController.currentData.numberOfPrestiges + 2) ;
-		return result;
+		return 2 * (SaveGameController.currentData.numberOfPrestiges + 2);
 	}
 		
 
@@ -661,11 +657,7 @@ public partial class GameData {
 
 	public static int interpretAlgnment()
 	{
-		float result = 0;
-
-		result = ((SaveGameController.currentData.heroAlignment + 150f) /300f) *100;
-
-		return (int) result;
+		return (int)(((SaveGameController.currentData.heroAlignment + 150f) /300f) *100);
 
 
 	}

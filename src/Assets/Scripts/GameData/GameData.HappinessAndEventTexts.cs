@@ -4,103 +4,103 @@ using System.Collections;
 public partial class GameData {
     public static int getHappinessClan3() {
         int happinessClan3 = 0;
-        if (SaveGameController.currentData.build1Progress == 99)
+        if (SaveGameController.currentData.build1Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 3;
         }
-        if (SaveGameController.currentData.build2Progress == 99)
+        if (SaveGameController.currentData.build2Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 6;
         }
-        if (SaveGameController.currentData.build3Progress == 99)
+        if (SaveGameController.currentData.build3Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 9;
         }
-        if (SaveGameController.currentData.build4Progress == 99)
+        if (SaveGameController.currentData.build4Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 12;
         }
-        if (SaveGameController.currentData.build5Progress == 99)
+        if (SaveGameController.currentData.build5Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 15;
         }
-        if (SaveGameController.currentData.build6Progress == 99)
+        if (SaveGameController.currentData.build6Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 18;
         }
-        if (SaveGameController.currentData.build7Progress == 99)
+        if (SaveGameController.currentData.build7Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 21;
         }
-        if (SaveGameController.currentData.build8Progress == 99)
+        if (SaveGameController.currentData.build8Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 24;
         }
-        if (SaveGameController.currentData.build9Progress == 99)
+        if (SaveGameController.currentData.build9Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 27;
         }
-        if (SaveGameController.currentData.build10Progress == 99)
+        if (SaveGameController.currentData.build10Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 30;
         }
-        if (SaveGameController.currentData.build11Progress == 99)
+        if (SaveGameController.currentData.build11Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 33;
         }
-        if (SaveGameController.currentData.build12Progress == 99)
+        if (SaveGameController.currentData.build12Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 36;
         }
-        if (SaveGameController.currentData.build13Progress == 99)
+        if (SaveGameController.currentData.build13Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 39;
         }
-        if (SaveGameController.currentData.build14Progress == 99)
+        if (SaveGameController.currentData.build14Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 42;
         }
-        if (SaveGameController.currentData.build15Progress == 99)
+        if (SaveGameController.currentData.build15Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 45;
         }
-        if (SaveGameController.currentData.build16Progress == 99)
+        if (SaveGameController.currentData.build16Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 48;
         }
-        if (SaveGameController.currentData.build17Progress == 99)
+        if (SaveGameController.currentData.build17Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 51;
         }
-        if (SaveGameController.currentData.build18Progress == 99)
+        if (SaveGameController.currentData.build18Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 54;
         }
-        if (SaveGameController.currentData.build19Progress == 99)
+        if (SaveGameController.currentData.build19Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 57;
         }
-        if (SaveGameController.currentData.build20Progress == 99)
+        if (SaveGameController.currentData.build20Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 60;
         }
-        if (SaveGameController.currentData.build21Progress == 99)
+        if (SaveGameController.currentData.build21Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 63;
         }
-        if (SaveGameController.currentData.build22Progress == 99)
+        if (SaveGameController.currentData.build22Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 66;
         }
-        if (SaveGameController.currentData.build23Progress == 99)
+        if (SaveGameController.currentData.build23Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 69;
         }
-        if (SaveGameController.currentData.build24Progress == 99)
+        if (SaveGameController.currentData.build24Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 72;
         }
-        if (SaveGameController.currentData.build25Progress == 99)
+        if (SaveGameController.currentData.build25Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan3 += 75;
         }
@@ -109,111 +109,111 @@ public partial class GameData {
 
     public static int getHappinessClan1() {
         int happinessClan1 = 0;
-        if (SaveGameController.currentData.build1Progress == 99)
+        if (SaveGameController.currentData.build1Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 3;
         }
-        if (SaveGameController.currentData.build2Progress == 99)
+        if (SaveGameController.currentData.build2Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 6;
         }
-        if (SaveGameController.currentData.build3Progress == 99)
+        if (SaveGameController.currentData.build3Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 9;
         }
-        if (SaveGameController.currentData.build4Progress == 99)
+        if (SaveGameController.currentData.build4Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 12;
         }
-        if (SaveGameController.currentData.build5Progress == 99)
+        if (SaveGameController.currentData.build5Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 15;
         }
-        if (SaveGameController.currentData.build6Progress == 99)
+        if (SaveGameController.currentData.build6Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 18;
         }
-        if (SaveGameController.currentData.build7Progress == 99)
+        if (SaveGameController.currentData.build7Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 21;
         }
-        if (SaveGameController.currentData.build8Progress == 99)
+        if (SaveGameController.currentData.build8Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 24;
         }
-        if (SaveGameController.currentData.build9Progress == 99)
+        if (SaveGameController.currentData.build9Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 27;
         }
-        if (SaveGameController.currentData.build10Progress == 99)
+        if (SaveGameController.currentData.build10Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 30;
         }
-        if (SaveGameController.currentData.build11Progress == 99)
+        if (SaveGameController.currentData.build11Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 33;
         }
-        if (SaveGameController.currentData.build12Progress == 99)
+        if (SaveGameController.currentData.build12Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 36;
         }
-        if (SaveGameController.currentData.build13Progress == 99)
+        if (SaveGameController.currentData.build13Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 39;
         }
-        if (SaveGameController.currentData.build14Progress == 99)
+        if (SaveGameController.currentData.build14Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 42;
         }
-        if (SaveGameController.currentData.build15Progress == 99)
+        if (SaveGameController.currentData.build15Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 45;
         }
-        if (SaveGameController.currentData.build16Progress == 99)
+        if (SaveGameController.currentData.build16Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 48;
         }
-        if (SaveGameController.currentData.build17Progress == 99)
+        if (SaveGameController.currentData.build17Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 51;
         }
-        if (SaveGameController.currentData.build18Progress == 99)
+        if (SaveGameController.currentData.build18Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 54;
         }
-        if (SaveGameController.currentData.build19Progress == 99)
+        if (SaveGameController.currentData.build19Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 57;
         }
-        if (SaveGameController.currentData.build20Progress == 99)
+        if (SaveGameController.currentData.build20Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 60;
         }
-        if (SaveGameController.currentData.build21Progress == 99)
+        if (SaveGameController.currentData.build21Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 63;
         }
-        if (SaveGameController.currentData.build22Progress == 99)
+        if (SaveGameController.currentData.build22Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 66;
         }
-        if (SaveGameController.currentData.build23Progress == 99)
+        if (SaveGameController.currentData.build23Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 69;
         }
-        if (SaveGameController.currentData.build24Progress == 99)
+        if (SaveGameController.currentData.build24Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 72;
         }
-        if (SaveGameController.currentData.build25Progress == 99)
+        if (SaveGameController.currentData.build25Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 75;
         }
-        if (SaveGameController.currentData.build26Progress == 99)
+        if (SaveGameController.currentData.build26Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 78;
         }
-        if (SaveGameController.currentData.build27Progress == 99)
+        if (SaveGameController.currentData.build27Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan1 += 81;
         }
@@ -222,107 +222,107 @@ public partial class GameData {
 
     public static int getHappinessClan2() {
         int happinessClan2 = 0;
-        if (SaveGameController.currentData.build1Progress == 99)
+        if (SaveGameController.currentData.build1Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 3;
         }
-        if (SaveGameController.currentData.build2Progress == 99)
+        if (SaveGameController.currentData.build2Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 6;
         }
-        if (SaveGameController.currentData.build3Progress == 99)
+        if (SaveGameController.currentData.build3Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 9;
         }
-        if (SaveGameController.currentData.build4Progress == 99)
+        if (SaveGameController.currentData.build4Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 12;
         }
-        if (SaveGameController.currentData.build5Progress == 99)
+        if (SaveGameController.currentData.build5Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 15;
         }
-        if (SaveGameController.currentData.build6Progress == 99)
+        if (SaveGameController.currentData.build6Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 18;
         }
-        if (SaveGameController.currentData.build7Progress == 99)
+        if (SaveGameController.currentData.build7Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 21;
         }
-        if (SaveGameController.currentData.build8Progress == 99)
+        if (SaveGameController.currentData.build8Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 24;
         }
-        if (SaveGameController.currentData.build9Progress == 99)
+        if (SaveGameController.currentData.build9Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 27;
         }
-        if (SaveGameController.currentData.build10Progress == 99)
+        if (SaveGameController.currentData.build10Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 30;
         }
-        if (SaveGameController.currentData.build11Progress == 99)
+        if (SaveGameController.currentData.build11Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 33;
         }
-        if (SaveGameController.currentData.build12Progress == 99)
+        if (SaveGameController.currentData.build12Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 36;
         }
-        if (SaveGameController.currentData.build13Progress == 99)
+        if (SaveGameController.currentData.build13Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 39;
         }
-        if (SaveGameController.currentData.build14Progress == 99)
+        if (SaveGameController.currentData.build14Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 42;
         }
-        if (SaveGameController.currentData.build15Progress == 99)
+        if (SaveGameController.currentData.build15Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 45;
         }
-        if (SaveGameController.currentData.build16Progress == 99)
+        if (SaveGameController.currentData.build16Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 48;
         }
-        if (SaveGameController.currentData.build17Progress == 99)
+        if (SaveGameController.currentData.build17Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 51;
         }
-        if (SaveGameController.currentData.build18Progress == 99)
+        if (SaveGameController.currentData.build18Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 54;
         }
-        if (SaveGameController.currentData.build19Progress == 99)
+        if (SaveGameController.currentData.build19Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 57;
         }
-        if (SaveGameController.currentData.build20Progress == 99)
+        if (SaveGameController.currentData.build20Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 60;
         }
-        if (SaveGameController.currentData.build21Progress == 99)
+        if (SaveGameController.currentData.build21Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 63;
         }
-        if (SaveGameController.currentData.build22Progress == 99)
+        if (SaveGameController.currentData.build22Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 66;
         }
-        if (SaveGameController.currentData.build23Progress == 99)
+        if (SaveGameController.currentData.build23Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 69;
         }
-        if (SaveGameController.currentData.build24Progress == 99)
+        if (SaveGameController.currentData.build24Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 72;
         }
-        if (SaveGameController.currentData.build25Progress == 99)
+        if (SaveGameController.currentData.build25Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 75;
         }
-        if (SaveGameController.currentData.build26Progress == 99)
+        if (SaveGameController.currentData.build26Progress == (int)BuildingStatus.completelyFixed)
         {
             happinessClan2 += 78;
         }

@@ -5,8 +5,8 @@ public partial class GameData {
 	// Apply by map
 	public static int giveResourceByType(int type, int amount) {
 		float unlockChance = 0f;
-		float x = Random.Range(0, 6000);
-		int resourceLocation = 0;
+		float specialRoll = Random.Range(0, 6000);
+		int givenItemID = 0;
 		
 		// Types
 		if (type == 1) {
@@ -15,143 +15,143 @@ public partial class GameData {
 			if (SaveGameController.currentData.currentMap == 0) {
 				
 				unlockChance = 100;
-				if (x < unlockChance && SaveGameController.currentData.tutorialProgress > 85) {
+				if (specialRoll < unlockChance && SaveGameController.currentData.tutorialProgress > 85) {
 					SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
-					resourceLocation = 34;
+					givenItemID = 34;
 				}
-				if (resourceLocation == 0 && getResourceUnlockValue(9)) {
+				if (givenItemID == 0 && getResourceUnlockValue(9)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType4 += amount;
-						resourceLocation = 9;
+						givenItemID = 9;
 					}
 				}
-				if (resourceLocation == 0 && getResourceUnlockValue(8)) {
+				if (givenItemID == 0 && getResourceUnlockValue(8)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
-						resourceLocation = 8;
+						givenItemID = 8;
 					}
 				}
-				if (resourceLocation == 0 && getResourceUnlockValue(7)) {
+				if (givenItemID == 0 && getResourceUnlockValue(7)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
-						resourceLocation = 7;
+						givenItemID = 7;
 					}
 				} 
-				if (resourceLocation == 0) {
+				if (givenItemID == 0) {
 					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-					resourceLocation = 6;
+					givenItemID = 6;
 				}
 				
 				// Map2
 			} else if (SaveGameController.currentData.currentMap == 1) {
 
-				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+				if (givenItemID == 0 && getResourceUnlockValue(12)) {
 					unlockChance = 3900;
 					if (getBuildingStatus(41) > 2) {
 						unlockChance = unlockChance + 1000;
 					}
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
-						resourceLocation = 12;
+						givenItemID = 12;
 					}
 				}				
-				if (resourceLocation == 0 && getResourceUnlockValue(11)) {
+				if (givenItemID == 0 && getResourceUnlockValue(11)) {
 					unlockChance = 3900;
 					if (getBuildingStatus(41) > 1) {
 						unlockChance = unlockChance + 1000;
 					}
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
-						resourceLocation = 11;
+						givenItemID = 11;
 					}
 				} 
-				if (resourceLocation == 0) {
+				if (givenItemID == 0) {
 					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-					resourceLocation = 10;
+					givenItemID = 10;
 				}
 
 				// Map3
 			} else if (SaveGameController.currentData.currentMap == 2) {
 				
-				if (resourceLocation == 0 && getResourceUnlockValue(12)) {
+				if (givenItemID == 0 && getResourceUnlockValue(12)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType3 += amount;
-						resourceLocation = 12;
+						givenItemID = 12;
 					}
 				}				
-				if (resourceLocation == 0 && getResourceUnlockValue(11)) {
+				if (givenItemID == 0 && getResourceUnlockValue(11)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedWoodType2 += amount;
-						resourceLocation = 11;
+						givenItemID = 11;
 					}
 				} 
-				if (resourceLocation == 0) {
+				if (givenItemID == 0) {
 					SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-					resourceLocation = 13;
+					givenItemID = 13;
 				}
 			}
 		} else if (type == 2) {
 			
 			unlockChance = 100;
-			if (x < unlockChance) {
+			if (specialRoll < unlockChance) {
 				SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
-				resourceLocation = 32;
+				givenItemID = 32;
 			} 
-			if (resourceLocation == 0 && getResourceUnlockValue(17)) {
+			if (givenItemID == 0 && getResourceUnlockValue(17)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedOreType4 += amount;
-					resourceLocation = 17;
+					givenItemID = 17;
 				}
 			}			
-			if (resourceLocation == 0 && getResourceUnlockValue(16)) {
+			if (givenItemID == 0 && getResourceUnlockValue(16)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedOreType3 += amount;
-					resourceLocation = 16;
+					givenItemID = 16;
 				}
 			} 
-			if (resourceLocation == 0 && getResourceUnlockValue(15)) {
+			if (givenItemID == 0 && getResourceUnlockValue(15)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedOreType2 += amount;
-					resourceLocation = 15;
+					givenItemID = 15;
 				}
 			}  
-			if (resourceLocation == 0) {
+			if (givenItemID == 0) {
 				SaveGameController.currentData.resourceCollectedOreType1 += amount;
-				resourceLocation = 14;
+				givenItemID = 14;
 			}
 		} else if (type == 3) {
-			if (resourceLocation == 0 && getResourceUnlockValue(21)) {
+			if (givenItemID == 0 && getResourceUnlockValue(21)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedMeatType4 += amount;
-					resourceLocation = 21;
+					givenItemID = 21;
 				}
 			}			
-			if (resourceLocation == 0 && getResourceUnlockValue(20)) {
+			if (givenItemID == 0 && getResourceUnlockValue(20)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedMeatType3 += amount;
-					resourceLocation = 20;
+					givenItemID = 20;
 				}
 			} 
-			if (resourceLocation == 0 && getResourceUnlockValue(19)) {
+			if (givenItemID == 0 && getResourceUnlockValue(19)) {
 				unlockChance = 3900;
 				if (Random.Range(0, 6000) < unlockChance) {
 					SaveGameController.currentData.resourceCollectedMeatType2 += amount;
-					resourceLocation = 19;
+					givenItemID = 19;
 				}
 			}  
-			if (resourceLocation == 0) {
+			if (givenItemID == 0) {
 				SaveGameController.currentData.resourceCollectedMeatType1 += amount;
-				resourceLocation = 18;
+				givenItemID = 18;
 			}
 			
 		} else if (type == 67) {
@@ -159,321 +159,321 @@ public partial class GameData {
 			// Map2
 			if (SaveGameController.currentData.currentMap == 1) {
 
-				if (resourceLocation == 0 && getResourceUnlockValue(69)) {
+				if (givenItemID == 0 && getResourceUnlockValue(69)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedFarmingType4 += amount;
-						resourceLocation = 69;
+						givenItemID = 69;
 					}
 				}			
-				if (resourceLocation == 0 && getResourceUnlockValue(70)) {
+				if (givenItemID == 0 && getResourceUnlockValue(70)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
-						resourceLocation = 70;
+						givenItemID = 70;
 					}
 				} 
-				if (resourceLocation == 0 && getResourceUnlockValue(71)) {
+				if (givenItemID == 0 && getResourceUnlockValue(71)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
-						resourceLocation = 71;
+						givenItemID = 71;
 					}
 				} 
-				if (resourceLocation == 0) {
+				if (givenItemID == 0) {
 					SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
-					resourceLocation = 68;
+					givenItemID = 68;
 				}
 				
 				// Map3
 			} else if (SaveGameController.currentData.currentMap == 2) {
 				
-				if (resourceLocation == 0 && getResourceUnlockValue(81)) {
+				if (givenItemID == 0 && getResourceUnlockValue(81)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
-						resourceLocation = 81;
+						givenItemID = 81;
 					}
 				}
-				if (resourceLocation == 0 && getResourceUnlockValue(71)) {
+				if (givenItemID == 0 && getResourceUnlockValue(71)) {
 					unlockChance = 3900;
 					if (Random.Range(0, 6000) < unlockChance) {
 						SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
-						resourceLocation = 71;
+						givenItemID = 71;
 					}
 				} 
-				if (resourceLocation == 0) {
+				if (givenItemID == 0) {
 					SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
-					resourceLocation = 79;
+					givenItemID = 79;
 				}
 			}
 		} else if (type == 6) {
 			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-			resourceLocation = 6;
+			givenItemID = 6;
 		} else if (type == 7) {
 			SaveGameController.currentData.resourceCollectedWoodType2 += amount;
-			resourceLocation = 7;
+			givenItemID = 7;
 		} else if (type == 8) {
 			SaveGameController.currentData.resourceCollectedWoodType3 += amount;
-			resourceLocation = 8;
+			givenItemID = 8;
 		} else if (type == 9) {
 			SaveGameController.currentData.resourceCollectedWoodType4 += amount;
-			resourceLocation = 9;
+			givenItemID = 9;
 		} else if (type == 10) {
 			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-			resourceLocation = 10;
+			givenItemID = 10;
 		} else if (type == 11) {
 			SaveGameController.currentData.resourceCollectedWoodType2 += amount;
-			resourceLocation = 11;
+			givenItemID = 11;
 		} else if (type == 12) {
 			SaveGameController.currentData.resourceCollectedWoodType3 += amount;
-			resourceLocation = 12;
+			givenItemID = 12;
 		} else if (type == 13) {
 			SaveGameController.currentData.resourceCollectedWoodType1 += amount;
-			resourceLocation = 13;
+			givenItemID = 13;
 		} else if (type == 14) {
 			SaveGameController.currentData.resourceCollectedOreType1 += amount;
-			resourceLocation = 14;
+			givenItemID = 14;
 		} else if (type == 15) {
 			SaveGameController.currentData.resourceCollectedOreType2 += amount;
-			resourceLocation = 15;
+			givenItemID = 15;
 		} else if (type == 16) {
 			SaveGameController.currentData.resourceCollectedOreType3 += amount;
-			resourceLocation = 16;
+			givenItemID = 16;
 		} else if (type == 17) {
 			SaveGameController.currentData.resourceCollectedOreType4 += amount;
-			resourceLocation = 17;
+			givenItemID = 17;
 		} else if (type == 18) {
 			SaveGameController.currentData.resourceCollectedMeatType1 += amount;
-			resourceLocation = 18;
+			givenItemID = 18;
 		} else if (type == 19) {
 			SaveGameController.currentData.resourceCollectedMeatType2 += amount;
-			resourceLocation = 19;
+			givenItemID = 19;
 		} else if (type == 20) {
 			SaveGameController.currentData.resourceCollectedMeatType3 += amount;
-			resourceLocation = 20;
+			givenItemID = 20;
 		} else if (type == 21) {
 			SaveGameController.currentData.resourceCollectedMeatType4 += amount;
-			resourceLocation = 21;
+			givenItemID = 21;
 		} else if (type == 68) {
 			SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
-			resourceLocation = 68;
+			givenItemID = 68;
 		} else if (type == 71) {
 			SaveGameController.currentData.resourceCollectedFarmingType2 += amount;
-			resourceLocation = 71;
+			givenItemID = 71;
 		} else if (type == 70) {
 			SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
-			resourceLocation = 70;
+			givenItemID = 70;
 		} else if (type == 69) {
 			SaveGameController.currentData.resourceCollectedFarmingType4 += amount;
-			resourceLocation = 69;
+			givenItemID = 69;
 		} else if (type == 22) {
 			SaveGameController.currentData.resourceCollectedSmithyType1 += amount;
-			resourceLocation = 22;
+			givenItemID = 22;
 		} else if (type == 23) {
 			SaveGameController.currentData.resourceCollectedSmithyType2 += amount;
-			resourceLocation = 23;
+			givenItemID = 23;
 		} else if (type == 24) {
 			SaveGameController.currentData.resourceCollectedSmithyType3 += amount;
-			resourceLocation = 24;
+			givenItemID = 24;
 		} else if (type == 25) {
 			SaveGameController.currentData.resourceCollectedSmithyType4 += amount;
-			resourceLocation = 25;
+			givenItemID = 25;
 		} else if (type == 26) {
 			SaveGameController.currentData.resourceCollectedSmithyType5 += amount;
-			resourceLocation = 26;
+			givenItemID = 26;
 		} else if (type == 27) {
 			SaveGameController.currentData.resourceCollectedSmithyType6 += amount;
-			resourceLocation = 27;
+			givenItemID = 27;
 		} else if (type == 28) {
 			SaveGameController.currentData.resourceCollectedKitchenType1 += amount;
-			resourceLocation = 28;
+			givenItemID = 28;
 		} else if (type == 29) {
 			SaveGameController.currentData.resourceCollectedKitchenType2 += amount;
-			resourceLocation = 29;
+			givenItemID = 29;
 		} else if (type == 30) {
 			SaveGameController.currentData.resourceCollectedKitchenType3 += amount;
-			resourceLocation = 30;
+			givenItemID = 30;
 		} else if (type == 31) {
 			SaveGameController.currentData.resourceCollectedKitchenType4 += amount;
-			resourceLocation = 31;
+			givenItemID = 31;
 		} else if (type == 72) {
 			SaveGameController.currentData.resourceCollectedWoodworkType1 += amount;
-			resourceLocation = 72;
+			givenItemID = 72;
 		} else if (type == 73) {
 			SaveGameController.currentData.resourceCollectedWoodworkType2 += amount;
-			resourceLocation = 73;
+			givenItemID = 73;
 		} else if (type == 74) {
 			SaveGameController.currentData.resourceCollectedWoodworkType3 += amount;
-			resourceLocation = 74;
+			givenItemID = 74;
 		} else if (type == 75) {
 			SaveGameController.currentData.resourceCollectedVegFooderyType1 += amount;
-			resourceLocation = 75;
+			givenItemID = 75;
 		} else if (type == 76) {
 			SaveGameController.currentData.resourceCollectedVegFooderyType2 += amount;
-			resourceLocation = 76;
+			givenItemID = 76;
 		} else if (type == 77) {
 			SaveGameController.currentData.resourceCollectedVegFooderyType3 += amount;
-			resourceLocation = 77;
+			givenItemID = 77;
 		} else if (type == 78) {
 			SaveGameController.currentData.resourceCollectedVegFooderyType4 += amount;
-			resourceLocation = 78;
+			givenItemID = 78;
 		} else if (type == 79) {
 			SaveGameController.currentData.resourceCollectedFarmingType1 += amount;
-			resourceLocation = 79;
+			givenItemID = 79;
 		} else if (type == 81) {
 			SaveGameController.currentData.resourceCollectedFarmingType3 += amount;
-			resourceLocation = 81;
+			givenItemID = 81;
 		} else if (type == 82) {
 			SaveGameController.currentData.resourceCollectedOreType1 += amount;
-			resourceLocation = 82;
+			givenItemID = 82;
 		} else if (type == 83) {
 			SaveGameController.currentData.resourceCollectedBrewingType1 += amount;
-			resourceLocation = 83;
+			givenItemID = 83;
 		} else if (type == 84) {
 			SaveGameController.currentData.resourceCollectedBrewingType2 += amount;
-			resourceLocation = 84;
+			givenItemID = 84;
 		} else if (type == 85) {
 			SaveGameController.currentData.resourceCollectedBrewingType3 += amount;
-			resourceLocation = 85;
+			givenItemID = 85;
 		} else if (type == 86) {
 			SaveGameController.currentData.resourceCollectedBrewingType4 += amount;
-			resourceLocation = 86;
+			givenItemID = 86;
 		} else if (type == 87) {
 			SaveGameController.currentData.resourceCollectedBrewingType5 += amount;
-			resourceLocation = 87;
+			givenItemID = 87;
 		} else if (type == 88) {
 			SaveGameController.currentData.resourceCollectedBrewingType6 += amount;
-			resourceLocation = 88;
+			givenItemID = 88;
 		} else if (type == 89) {
 			SaveGameController.currentData.resourceCollectedClothingType1 += amount;
-			resourceLocation = 89;
+			givenItemID = 89;
 		} else if (type == 90) {
 			SaveGameController.currentData.resourceCollectedClothingType2 += amount;
-			resourceLocation = 90;
+			givenItemID = 90;
 		} else if (type == 91) {
 			SaveGameController.currentData.resourceCollectedClothingType3 += amount;
-			resourceLocation = 91;
+			givenItemID = 91;
 		} else if (type == 92) {
 			SaveGameController.currentData.resourceCollectedClothingType4 += amount;
-			resourceLocation = 92;
+			givenItemID = 92;
 		} else if (type == 93) {
 			SaveGameController.currentData.resourceCollectedClothingType5 += amount;
-			resourceLocation = 93;
+			givenItemID = 93;
 		} else if (type == 94) {
 			SaveGameController.currentData.resourceCollectedClothingType6 += amount;
-			resourceLocation = 94;
+			givenItemID = 94;
 		} else if (type == 36) {
 			SaveGameController.currentData.resourceCollectedSpecialType5 += amount;
-			resourceLocation = 36;
+			givenItemID = 36;
 		} else if (type == 32) {
 			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
-			resourceLocation = 32;
+			givenItemID = 32;
 		} else if (type == 33) {
 			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
-			resourceLocation = 33;
+			givenItemID = 33;
 		} else if (type == 34) {
 			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
-			resourceLocation = 34;
+			givenItemID = 34;
 		} else if (type == 35) {
 			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
-			resourceLocation = 35;
+			givenItemID = 35;
 		} else if (type == 37) {
 			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
-			resourceLocation = 37;
+			givenItemID = 37;
 		} else if (type == 38) {
 			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
-			resourceLocation = 38;
+			givenItemID = 38;
 		} else if (type == 39) {
 			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
-			resourceLocation = 39;
+			givenItemID = 39;
 		} else if (type == 40) {
 			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
-			resourceLocation = 40;
+			givenItemID = 40;
 		} else if (type == 41) {
 			SaveGameController.currentData.resourceCollectedSpecialType10 += amount;
-			resourceLocation = 41;
+			givenItemID = 41;
 		} else if (type == 42) {
 			SaveGameController.currentData.resourceCollectedSpecialType11 += amount;
-			resourceLocation = 42;
+			givenItemID = 42;
 		} else if (type == 43) {
 			SaveGameController.currentData.resourceCollectedSpecialType12 += amount;
-			resourceLocation = 43;
+			givenItemID = 43;
 		} else if (type == 44) {
 			SaveGameController.currentData.resourceCollectedSpecialType13 += amount;
-			resourceLocation = 44;
+			givenItemID = 44;
 		} else if (type == 45) {
 			SaveGameController.currentData.resourceCollectedSpecialType14 += amount;
-			resourceLocation = 45;
+			givenItemID = 45;
 		} else if (type == 46) {
 			SaveGameController.currentData.resourceCollectedSpecialType15 += amount;
-			resourceLocation = 46;
+			givenItemID = 46;
 		} else if (type == 47) {
 			SaveGameController.currentData.resourceCollectedSpecialType16 += amount;
-			resourceLocation = 47;
+			givenItemID = 47;
 		} else if (type == 48) {
 			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
-			resourceLocation = 48;
+			givenItemID = 48;
 		} else if (type == 49) {
 			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
-			resourceLocation = 49;
+			givenItemID = 49;
 		} else if (type == 50) {
 			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
-			resourceLocation = 50;
+			givenItemID = 50;
 		} else if (type == 51) {
 			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
-			resourceLocation = 51;
+			givenItemID = 51;
 		} else if (type == 52) {
 			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
-			resourceLocation = 52;
+			givenItemID = 52;
 		} else if (type == 53) {
 			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
-			resourceLocation = 53;
+			givenItemID = 53;
 		} else if (type == 54) {
 			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
-			resourceLocation = 54;
+			givenItemID = 54;
 		} else if (type == 55) {
 			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
-			resourceLocation = 55;
+			givenItemID = 55;
 		} else if (type == 56) {
 			SaveGameController.currentData.resourceCollectedSpecialType10 += amount;
-			resourceLocation = 56;
+			givenItemID = 56;
 		} else if (type == 57) {
 			SaveGameController.currentData.resourceCollectedSpecialType11 += amount;
-			resourceLocation = 57;
+			givenItemID = 57;
 		} else if (type == 58) {
 			SaveGameController.currentData.resourceCollectedSpecialType12 += amount;
-			resourceLocation = 58;
+			givenItemID = 58;
 		} else if (type == 59) {
 			SaveGameController.currentData.resourceCollectedSpecialType1 += amount;
-			resourceLocation = 59;
+			givenItemID = 59;
 		} else if (type == 60) {
 			SaveGameController.currentData.resourceCollectedSpecialType2 += amount;
-			resourceLocation = 60;
+			givenItemID = 60;
 		} else if (type == 61) {
 			SaveGameController.currentData.resourceCollectedSpecialType3 += amount;
-			resourceLocation = 61;
+			givenItemID = 61;
 		} else if (type == 62) {
 			SaveGameController.currentData.resourceCollectedSpecialType4 += amount;
-			resourceLocation = 62;
+			givenItemID = 62;
 		} else if (type == 63) {
 			SaveGameController.currentData.resourceCollectedSpecialType6 += amount;
-			resourceLocation = 63;
+			givenItemID = 63;
 		} else if (type == 64) {
 			SaveGameController.currentData.resourceCollectedSpecialType7 += amount;
-			resourceLocation = 64;
+			givenItemID = 64;
 		} else if (type == 65) {
 			SaveGameController.currentData.resourceCollectedSpecialType8 += amount;
-			resourceLocation = 65;
+			givenItemID = 65;
 		} else if (type == 66) {
 			SaveGameController.currentData.resourceCollectedSpecialType9 += amount;
-			resourceLocation = 66;
+			givenItemID = 66;
 		} else if (type == 5) {
 			SaveGameController.currentData.resourceCollectedGold += amount;
-			resourceLocation = 5;
+			givenItemID = 5;
 		} 
 
-		return resourceLocation;
+		return givenItemID;
 	}
 
 	public static int getResourceLocation() {
@@ -542,18 +542,18 @@ public partial class GameData {
 		switch (monsterID) {
 			case 1: monsterAvailable = currentMap == 0; break;
 			case 2: monsterAvailable = currentMap == 0 && getBuildingStatus(18) > 2; break;
-			case 3: monsterAvailable = currentMap == 0 && getBuildingStatus(13) == 99; break;
+			case 3: monsterAvailable = currentMap == 0 && getBuildingStatus(13) == (int)BuildingStatus.completelyFixed; break;
 			case 4: monsterAvailable = currentMap == 0 && getBuildingStatus(20) > 1; break;
 			case 5: monsterAvailable = currentMap == 0 && getBuildingStatus(20) > 3; break;
-			case 6: monsterAvailable = currentMap == 0 && getBuildingStatus(24) == 99; break;
-			case 7: monsterAvailable = currentMap == 0 && getBuildingStatus(22) == 99; break;
+			case 6: monsterAvailable = currentMap == 0 && getBuildingStatus(24) == (int)BuildingStatus.completelyFixed; break;
+			case 7: monsterAvailable = currentMap == 0 && getBuildingStatus(22) == (int)BuildingStatus.completelyFixed; break;
 			case 8: monsterAvailable = currentMap == 0 && getBuildingStatus(25) > 6; break;
-			case 9: monsterAvailable = currentMap == 1 && getBuildingStatus(29) == 99; break;
-			case 10: monsterAvailable = currentMap == 1 && getBuildingStatus(43) == 99; break;
+			case 9: monsterAvailable = currentMap == 1 && getBuildingStatus(29) == (int)BuildingStatus.completelyFixed; break;
+			case 10: monsterAvailable = currentMap == 1 && getBuildingStatus(43) == (int)BuildingStatus.completelyFixed; break;
 			case 11: monsterAvailable = currentMap == 1 && getBuildingStatus(37) > 1; break;
-			case 12: monsterAvailable = currentMap == 1 && getBuildingStatus(44) == 99; break;
-			case 13: monsterAvailable = currentMap == 1 && getBuildingStatus(46) == 99; break;
-			case 14: monsterAvailable = currentMap == 1 && getBuildingStatus(37) == 99; break;
+			case 12: monsterAvailable = currentMap == 1 && getBuildingStatus(44) == (int)BuildingStatus.completelyFixed; break;
+			case 13: monsterAvailable = currentMap == 1 && getBuildingStatus(46) == (int)BuildingStatus.completelyFixed; break;
+			case 14: monsterAvailable = currentMap == 1 && getBuildingStatus(37) == (int)BuildingStatus.completelyFixed; break;
 			case 15: monsterAvailable = currentMap == 2; break;
 			case 16: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 1; break;
 			case 17: monsterAvailable = currentMap == 2 && getBuildingStatus(65) > 2; break;
@@ -655,7 +655,7 @@ public partial class GameData {
 			case 3: monsterDrops = new int[] {(int)ItemIDs.sapphire}; break;
 			case 4: monsterDrops = new int[] {(int)ItemIDs.boneDice}; break;
 			case 5:
-				if (getBuildingStatus(20) == 99) {
+				if (getBuildingStatus(20) == (int)BuildingStatus.completelyFixed) {
 					monsterDrops = new int[] {(int)ItemIDs.trident, (int)ItemIDs.map};
 				} else {
 					monsterDrops = new int[] {(int)ItemIDs.trident};

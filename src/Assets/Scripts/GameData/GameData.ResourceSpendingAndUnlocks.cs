@@ -527,7 +527,7 @@ public partial class GameData
             {
                 value = true;
             }
-            if (((resourceType == 14) && (getBuildingStatus(2) == 99)))
+            if (((resourceType == 14) && (getBuildingStatus(2) == (int)BuildingStatus.completelyFixed)))
             {
                 value = true;
             }
@@ -543,7 +543,7 @@ public partial class GameData
             {
                 value = true;
             }
-            if (((resourceType == 18) && (getBuildingStatus(3) == 99)))
+            if (((resourceType == 18) && (getBuildingStatus(3) == (int)BuildingStatus.completelyFixed)))
             {
                 value = true;
             }
@@ -570,7 +570,7 @@ public partial class GameData
             {
                 value = true;
             }
-            if (((resourceType == 68) && (getBuildingStatus(27) == 99)))
+            if (((resourceType == 68) && (getBuildingStatus(27) == (int)BuildingStatus.completelyFixed)))
             {
                 value = true;
             }
@@ -589,7 +589,7 @@ public partial class GameData
         }
         if ((SaveGameController.currentData.currentMap == 2))
         {
-            if (((resourceType == 79) && (getBuildingStatus(53) == 99)))
+            if (((resourceType == 79) && (getBuildingStatus(53) == (int)BuildingStatus.completelyFixed)))
             {
                 value = true;
             }
@@ -601,7 +601,7 @@ public partial class GameData
             {
                 value = true;
             }
-            if (((resourceType == 13) && (getBuildingStatus(54) == 99)))
+            if (((resourceType == 13) && (getBuildingStatus(54) == (int)BuildingStatus.completelyFixed)))
             {
                 value = true;
             }
