@@ -39,7 +39,7 @@ public class RecruitmentButtonController : MonoBehaviour {
     public void performHire(int buttonID)
     {
         int currentHires = 0;
-        int hireResourceID = 0;
+        int workerTypeID = 0;
         int amountToHire = 0;
 
         long totalHireCost;
@@ -56,19 +56,19 @@ public class RecruitmentButtonController : MonoBehaviour {
             switch (buttonID)
             {
                 case 1: currentHires = SaveGameController.currentData.woodsmanPurchased;
-                    hireResourceID = 1;
+                    workerTypeID = 1;
                     break;
                
                 case 2: currentHires = SaveGameController.currentData.minersPurchased;
-                    hireResourceID = 2;
+                    workerTypeID = 2;
                     break;
 
                 case 3: currentHires = SaveGameController.currentData.huntersPurchased;
-                    hireResourceID = 3;
+                    workerTypeID = 3;
                     break;
 
                 case 4: currentHires = SaveGameController.currentData.meleeWarriorsPurchased;
-                    hireResourceID = 4;
+                    workerTypeID = 4;
                     break;
 
                 default: Debug.LogError("buttonId is invalid");
@@ -81,19 +81,19 @@ public class RecruitmentButtonController : MonoBehaviour {
             switch (buttonID)
             {
                 case 1: currentHires = SaveGameController.currentData.woodsmanPurchased;
-                    hireResourceID = 1;
+                    workerTypeID = 1;
                     break;
 
                 case 2: currentHires = SaveGameController.currentData.farmersPurchased;
-                    hireResourceID = 5;
+                    workerTypeID = 5;
                     break;
 
                 case 3: currentHires = SaveGameController.currentData.trainersPurchased;
-                    hireResourceID = 6;
+                    workerTypeID = 6;
                     break;
 
                 case 4: currentHires = SaveGameController.currentData.rangedWarriorsPurchased;
-                    hireResourceID = 7;
+                    workerTypeID = 7;
                     break;
 
                 default: Debug.LogError("buttonId is invalid");
@@ -106,19 +106,19 @@ public class RecruitmentButtonController : MonoBehaviour {
             switch (buttonID)
             {
                 case 1: currentHires = SaveGameController.currentData.huntersPurchased;
-                    hireResourceID = 3;
+                    workerTypeID = 3;
                     break;
 
                 case 2: currentHires = SaveGameController.currentData.farmersPurchased;
-                    hireResourceID = 5;
+                    workerTypeID = 5;
                     break;
 
                 case 3: currentHires = SaveGameController.currentData.woodsmanPurchased;
-                    hireResourceID = 1;
+                    workerTypeID = 1;
                     break;
 
                 case 4: currentHires = SaveGameController.currentData.mageWarriorsPurchased;
-                    hireResourceID = 8;
+                    workerTypeID = 8;
                     break;
 
                 default: Debug.LogError("buttonId is invalid");
@@ -126,7 +126,7 @@ public class RecruitmentButtonController : MonoBehaviour {
             }
         }
 
-        totalHireCost = getRecursiveHireCost(RecruitmentSceneInitialise.purchaseMultiplier, hireResourceID, currentHires, out limitedAmountHire);
+        totalHireCost = getRecursiveHireCost(RecruitmentSceneInitialise.purchaseMultiplier, workerTypeID, currentHires, out limitedAmountHire);
 
         currentGoldValue = GameData.getTotalResourceByType(5, true);
 
@@ -150,7 +150,7 @@ public class RecruitmentButtonController : MonoBehaviour {
 
             for (int i = 0; i < Mathf.Min(RecruitmentSceneInitialise.purchaseMultiplier, limitedAmountHire); i++)
             {
-                tempSingleHireCost = GameData.getSingularHireCost(hireResourceID, currentHires + i);
+                tempSingleHireCost = GameData.getSingularHireCost(workerTypeID, currentHires + i);
 
                 
 
@@ -178,7 +178,7 @@ public class RecruitmentButtonController : MonoBehaviour {
 
             SaveGameController.currentData.resourceCollectedGold -= totalHireCost;
 
-            amountToHire *= GameData.getModifiedHireAmount(hireResourceID);
+            amountToHire *= GameData.getModifiedHireAmount(workerTypeID);
 
             if(SaveGameController.currentData.currentMap == 0)
             {
@@ -279,7 +279,7 @@ public class RecruitmentButtonController : MonoBehaviour {
 
             for(int i = 0; i < amountToHire; i++)
             {
-                WorkerSpawner.spawnWorker(workerDisplayPanelObject, hireResourceID);
+                WorkerSpawner.spawnWorker(workerDisplayPanelObject, workerTypeID);
             }
 
   

@@ -204,7 +204,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
     {
         if(SaveGameController.currentData.currentMap == 0)
         {
-            if(GameData.getBuildingStatus(0) == 99)
+            if(GameData.getBuildingStatus(0) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource1PanelObject.SetActive(true);
             }
@@ -212,7 +212,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource1PanelObject.SetActive(false);
             }
-            if(GameData.getBuildingStatus(5) == 99)
+            if(GameData.getBuildingStatus(5) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2PanelObject.SetActive(true);
             }
@@ -221,14 +221,14 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
                 resource2PanelObject.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(6) == 99)
+            if(GameData.getBuildingStatus(6) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3PanelObject.SetActive(true);
             } else
             {
                 resource3PanelObject.SetActive(false);
             }
-            if(GameData.getBuildingStatus(7) == 99)
+            if(GameData.getBuildingStatus(7) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4PanelObject.SetActive(true);
             } else
@@ -238,14 +238,14 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
         }
         else if(SaveGameController.currentData.currentMap == 1)
         {
-            if(GameData.getBuildingStatus(30) == 99)
+            if(GameData.getBuildingStatus(30) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource1PanelObject.SetActive(true);
             } else
             {
                 resource1PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(31) == 99)
+            if (GameData.getBuildingStatus(31) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2PanelObject.SetActive(true);
             }
@@ -253,7 +253,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource2PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(32) == 99)
+            if (GameData.getBuildingStatus(32) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3PanelObject.SetActive(true);
             }
@@ -261,7 +261,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource3PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(33) == 99)
+            if (GameData.getBuildingStatus(33) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4PanelObject.SetActive(true);
             }
@@ -273,7 +273,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
 
         if(SaveGameController.currentData.currentMap == 2)
         {
-            if (GameData.getBuildingStatus(56) == 99)
+            if (GameData.getBuildingStatus(56) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource1PanelObject.SetActive(true);
             }
@@ -281,7 +281,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource1PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(57) == 99)
+            if (GameData.getBuildingStatus(57) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2PanelObject.SetActive(true);
             }
@@ -289,7 +289,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource2PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(58) == 99)
+            if (GameData.getBuildingStatus(58) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3PanelObject.SetActive(true);
             }
@@ -297,7 +297,7 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
             {
                 resource3PanelObject.SetActive(false);
             }
-            if (GameData.getBuildingStatus(59) == 99)
+            if (GameData.getBuildingStatus(59) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4PanelObject.SetActive(true);
             }
@@ -452,11 +452,9 @@ public class RecruitmentSceneInitialise : MonoBehaviour {
 
     private void showPopUp()
     {
-        string tempString = string.Empty;
-
         if (popupType == 0)
         {
-            popUpTextComponent.text = tempString;
+            popUpTextComponent.text = string.Empty;
             popUpTextComponent.fontSize = 14;
             popUpTextComponent.alignment = TextAnchor.MiddleCenter;
         }

@@ -541,7 +541,7 @@ public class ResourceSceneInitialise : MonoBehaviour
         if(SaveGameController.currentData.currentMap == 0)
         {
             resource1Panel.SetActive(true);
-            if (GameData.getBuildingStatus(2) == 99)
+            if (GameData.getBuildingStatus(2) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2Panel.SetActive(true);
             }
@@ -549,7 +549,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource2Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(3) == 99)
+            if (GameData.getBuildingStatus(3) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3Panel.SetActive(true);
             }
@@ -557,7 +557,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource3Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(4) == 99)
+            if (GameData.getBuildingStatus(4) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4Panel.SetActive(true);
             }
@@ -568,7 +568,7 @@ public class ResourceSceneInitialise : MonoBehaviour
         }else if(SaveGameController.currentData.currentMap == 1)
         {
             resource1Panel.SetActive(true);
-            if (GameData.getBuildingStatus(27) == 99)
+            if (GameData.getBuildingStatus(27) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2Panel.SetActive(true);
             }
@@ -576,7 +576,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource2Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(28) == 99)
+            if (GameData.getBuildingStatus(28) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3Panel.SetActive(true);
             }
@@ -584,7 +584,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource3Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(29) == 99)
+            if (GameData.getBuildingStatus(29) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4Panel.SetActive(true);
             }
@@ -595,7 +595,7 @@ public class ResourceSceneInitialise : MonoBehaviour
         }else if(SaveGameController.currentData.currentMap == 2)
         {
             resource1Panel.SetActive(true);
-            if (GameData.getBuildingStatus(53) == 99)
+            if (GameData.getBuildingStatus(53) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource2Panel.SetActive(true);
             }
@@ -603,7 +603,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource2Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(54) == 99)
+            if (GameData.getBuildingStatus(54) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource3Panel.SetActive(true);
             }
@@ -611,7 +611,7 @@ public class ResourceSceneInitialise : MonoBehaviour
             {
                 resource3Panel.SetActive(false);
             }
-            if (GameData.getBuildingStatus(55) == 99)
+            if (GameData.getBuildingStatus(55) == (int)GameData.BuildingStatus.completelyFixed)
             {
                 resource4Panel.SetActive(true);
             }

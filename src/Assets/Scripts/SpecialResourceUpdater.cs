@@ -8,7 +8,7 @@ public class SpecialResourceUpdater : MonoBehaviour
 	public GameObject specialResourceUpdaterObject;
 	public static int specialResourceInitiate = 0;
 	public static bool specialResourceRefresh = false;
-	public static int woolProgressDuration = 0;
+	public static int runestoneProgressDuration = 0;
 	public static int woodenBoxProgressDuration = 0;
 	public static int milkProgressDuration = 0;
 	public static int torchProgressDuration = 0;
@@ -21,17 +21,17 @@ public class SpecialResourceUpdater : MonoBehaviour
 	public static int hammerPendantProgressDuration = 0;
 	public static int autoSellProgressDuration = 0;
 
-	public static float specialResourceWoolProgressValue = 0;
-	public static float specialResourceCheeseProgressValue = 0;
+	public static float specialResourceRunestoneProgressValue = 0;
+	public static float specialResourceWoodenBoxProgressValue = 0;
 	public static float specialResourceMilkProgressValue = 0;
-	public static float specialResourceButterProgressValue = 0;
-	public static float specialResourceMushroomProgressValue = 0;
+	public static float specialResourceTorchProgressValue = 0;
+	public static float specialResourcePoemProgressValue = 0;
 	public static float specialResourceGoldProgressValue = 0;
-	public static float specialResourceLeatherStrapProgressValue = 0;
+	public static float specialResourceLeatherGripProgressValue = 0;
 	public static float specialResourceWoodProgressValue = 0;
-	public static float specialResourceSaltProgressValue = 0;
-	public static float specialResourceDocLeavesProgressValue = 0;
-	public static float specialResourceHandProgressValue = 0;
+	public static float specialResourceFlyAgaricProgressValue = 0;
+	public static float specialResourceLingonberryProgressValue = 0;
+	public static float specialResourceHammerPendantProgressValue = 0;
 	public static float autoSellProgressValue = 0;
 	
 
@@ -83,7 +83,7 @@ public class SpecialResourceUpdater : MonoBehaviour
 		
 		if(SaveGameController.currentData.currentMap == 0)
 		{
-			woolProgressDuration = GameData.getSpecialResourceBaseDuration(41);
+			runestoneProgressDuration = GameData.getSpecialResourceBaseDuration(41);
 			woodenBoxProgressDuration = GameData.getSpecialResourceBaseDuration(44);
 			milkProgressDuration = GameData.getSpecialResourceBaseDuration(45);
 			torchProgressDuration = GameData.getSpecialResourceBaseDuration(46);
@@ -181,37 +181,37 @@ public class SpecialResourceUpdater : MonoBehaviour
 		switch(itemID)
 		{
 		case 41:
-			resourceValue = specialResourceWoolProgressValue;
+			resourceValue = specialResourceRunestoneProgressValue;
 			break;
 		case 44:
-			resourceValue = specialResourceCheeseProgressValue;
+			resourceValue = specialResourceWoodenBoxProgressValue;
 			break;
 		case 45:
 			resourceValue = specialResourceMilkProgressValue;
 			break;
 		case 46:
-			resourceValue = specialResourceButterProgressValue;
+			resourceValue = specialResourceTorchProgressValue;
 			break;
 		case 42:
-			resourceValue = specialResourceMushroomProgressValue;
+			resourceValue = specialResourcePoemProgressValue;
 			break;
 		case 5:
 			resourceValue = specialResourceGoldProgressValue;
 			break;
 		case 48:
-			resourceValue = specialResourceLeatherStrapProgressValue;
+			resourceValue = specialResourceLeatherGripProgressValue;
 			break;
 		case 1:
 			resourceValue = specialResourceWoodProgressValue;
 			break;
 		case 65:
-			resourceValue = specialResourceSaltProgressValue;
+			resourceValue = specialResourceFlyAgaricProgressValue;
 			break;
 		case 64:
-			resourceValue = specialResourceDocLeavesProgressValue;
+			resourceValue = specialResourceLingonberryProgressValue;
 			break;		
 		case 66:
-			resourceValue = specialResourceHandProgressValue;
+			resourceValue = specialResourceHammerPendantProgressValue;
 			break;
 			
 		default:
@@ -239,37 +239,37 @@ public class SpecialResourceUpdater : MonoBehaviour
 			switch(itemID)
 			{
 			case 41:
-				specialResourceWoolProgressValue = 0;
+				specialResourceRunestoneProgressValue = 0;
 				break;
 			case 44:
-				specialResourceCheeseProgressValue = 0;
+				specialResourceWoodenBoxProgressValue = 0;
 				break;
 			case 45:
 				specialResourceMilkProgressValue = 0;
 				break;
 			case 46:
-				specialResourceButterProgressValue = 0;
+				specialResourceTorchProgressValue = 0;
 				break;
 			case 42:
-				specialResourceMushroomProgressValue = 0;
+				specialResourcePoemProgressValue = 0;
 				break;
 			case 5:
 				specialResourceGoldProgressValue = 0;
 				break;
 			case 48:
-				specialResourceLeatherStrapProgressValue = 0;
+				specialResourceLeatherGripProgressValue = 0;
 				break;
 			case 1:
 				specialResourceWoodProgressValue = 0;
 				break;
 			case 65:
-				specialResourceSaltProgressValue = 0;
+				specialResourceFlyAgaricProgressValue = 0;
 				break;
 			case 64:
-				specialResourceDocLeavesProgressValue = 0;
+				specialResourceLingonberryProgressValue = 0;
 				break;
 			case 66:
-				specialResourceHandProgressValue = 0;
+				specialResourceHammerPendantProgressValue = 0;
 				break;
 				
 			default:
@@ -301,37 +301,37 @@ public class SpecialResourceUpdater : MonoBehaviour
 			switch(itemID)
 			{
 			case 41:
-				specialResourceWoolProgressValue += 100f / woolProgressDuration;
+				specialResourceRunestoneProgressValue += 100f / runestoneProgressDuration;
 				break;
 			case 44:
-				specialResourceCheeseProgressValue += 100f / woodenBoxProgressDuration;
+				specialResourceWoodenBoxProgressValue += 100f / woodenBoxProgressDuration;
 				break;
 			case 45:
 				specialResourceMilkProgressValue += 100f / milkProgressDuration;
 				break;
 			case 46:
-				specialResourceButterProgressValue += 100f / torchProgressDuration;
+				specialResourceTorchProgressValue += 100f / torchProgressDuration;
 				break;
 			case 42:
-				specialResourceMushroomProgressValue += 100f / poemProgressDuration;
+				specialResourcePoemProgressValue += 100f / poemProgressDuration;
 				break;
 			case 5:
 				specialResourceGoldProgressValue += 100f / goldProgressDuration;
 				break;
 			case 48:
-				specialResourceLeatherStrapProgressValue += 100f / leatherGripProgressDuration;
+				specialResourceLeatherGripProgressValue += 100f / leatherGripProgressDuration;
 				break;
 			case 1:
 				specialResourceWoodProgressValue += 100f / woodProgressDuration;
 				break;
 			case 65:
-				specialResourceSaltProgressValue += 100f / flyAgaricProgressDuration;
+				specialResourceFlyAgaricProgressValue += 100f / flyAgaricProgressDuration;
 				break;
 			case 64:
-				specialResourceDocLeavesProgressValue += 100f / lingonberryProgressDuration;
+				specialResourceLingonberryProgressValue += 100f / lingonberryProgressDuration;
 				break;
 			case 66:
-				specialResourceHandProgressValue += 100f / hammerPendantProgressDuration;
+				specialResourceHammerPendantProgressValue += 100f / hammerPendantProgressDuration;
 				break;
 					
 				default:

@@ -13,7 +13,7 @@ public class ResourceButtonController : MonoBehaviour
         int addQuantity = 0;
         int xpQuantity = 0;
         int qtyMultiplier = 0;
-        int xpMultiplier = 0;
+        int skillID = 0;
 
         if(SaveGameController.currentData.currentMap == 0) //wood, ore or meat city
         {
@@ -21,17 +21,17 @@ public class ResourceButtonController : MonoBehaviour
             {
                 case 1:
                     addQuantity = GameData.getGatherWoodQuantity(1);
-                    xpMultiplier = 0;
+                    skillID = 0;
                     break;
 
                 case 2:
                     addQuantity = GameData.getGatherOreQuantity(1);
-                    xpMultiplier = 1;
+                    skillID = 1;
                     break;
 
                 case 3:
                     addQuantity = GameData.getGatherMeatQuantity(1);
-                    xpMultiplier = 2;
+                    skillID = 2;
                     break;
                     
                 default:
@@ -39,7 +39,7 @@ public class ResourceButtonController : MonoBehaviour
                     break;
             }
 
-            qtyMultiplier = GameData.getBlessingQtyMultiplier(xpMultiplier);
+            qtyMultiplier = GameData.getBlessingQtyMultiplier(skillID);
             addQuantity = (addQuantity * qtyMultiplier);
 
             switch(buttonID)
@@ -67,17 +67,17 @@ public class ResourceButtonController : MonoBehaviour
             {
                 case 1:
                     addQuantity = GameData.getGatherWoodQuantity(1);
-                    xpMultiplier = 0;
+                    skillID = 0;
                     break;
 
                 case 2:
                     addQuantity = GameData.getGatherFarmingQuantity(1);
-                    xpMultiplier = 3;
+                    skillID = 3;
                     break;
 
                 case 3:
                     addQuantity = GameData.getGatherAgilityQuantity(1);
-                    xpMultiplier = 4;
+                    skillID = 4;
                     break;
                     
                 default:
@@ -85,7 +85,7 @@ public class ResourceButtonController : MonoBehaviour
                     break;
             }
 
-            qtyMultiplier = GameData.getBlessingQtyMultiplier(xpMultiplier);
+            qtyMultiplier = GameData.getBlessingQtyMultiplier(skillID);
             addQuantity = (addQuantity * qtyMultiplier);
 
             switch(buttonID)
@@ -113,17 +113,17 @@ public class ResourceButtonController : MonoBehaviour
             {
                 case 1:
                     addQuantity = GameData.getGatherMeatQuantity(1);
-                    xpMultiplier = 2;
+                    skillID = 2;
                     break;
 
                 case 2:
                     addQuantity = GameData.getGatherFarmingQuantity(1);
-                    xpMultiplier = 3;
+                    skillID = 3;
                     break;
 
                 case 3:
                     addQuantity = GameData.getGatherWoodQuantity(1);
-                    xpMultiplier = 0;
+                    skillID = 0;
                     break;
                     
                 default:
@@ -131,7 +131,7 @@ public class ResourceButtonController : MonoBehaviour
                     break;
             }
 
-            qtyMultiplier = GameData.getBlessingQtyMultiplier(xpMultiplier);
+            qtyMultiplier = GameData.getBlessingQtyMultiplier(skillID);
             addQuantity = (addQuantity * qtyMultiplier);
 
             switch(buttonID)
@@ -155,10 +155,10 @@ public class ResourceButtonController : MonoBehaviour
         }
 
         //xp
-        if (GameData.getLevelCap(SaveGameController.currentData.currentMap) > GameData.convertXPtoLevel(GameData.getCurrentXP(xpMultiplier)) && SaveGameController.currentData.currentActivity != -1)
+        if (GameData.getLevelCap(SaveGameController.currentData.currentMap) > GameData.convertXPtoLevel(GameData.getCurrentXP(skillID)) && SaveGameController.currentData.currentActivity != -1)
         {
             xpQuantity = GameData.getHeroXPAmount(1, SaveGameController.currentData.currentActivity);
-            GameData.giveXP(xpMultiplier, xpQuantity);
+            GameData.giveXP(skillID, xpQuantity);
         }      
         AchievementsController.updateStatisticValue(8, -1); //increment by one the number of clicks on main activities
         spriteToUse = ResourceIconHandler.getResourceSprite(itemID);
