@@ -5,11 +5,7 @@ public class CharacterCreateButtonController : MonoBehaviour {
 
 	public void nameTypeReturnPress () {
 		
-		string heroName = string.Empty;
-		
-		heroName = gameObject.GetComponent<InputField>().text;
-		
-		SaveGameController.currentData.heroName = heroName;
+		SaveGameController.currentData.heroName = gameObject.GetComponent<InputField>().text;
 
 	}
 

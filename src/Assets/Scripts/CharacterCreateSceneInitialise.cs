@@ -64,16 +64,16 @@ public class CharacterCreateSceneInitialise : MonoBehaviour {
 
     // Function updates the gender buttons according to the activeGender flag.
     private void setGenderButtonsState() {
-        Color emphasis = new Color(0.2f, 0.2f, 0.2f);
-        Color deemphasis = new Color(1f, 1f, 1f);
+        Color unselectedColour = new Color(0.2f, 0.2f, 0.2f);
+        Color selectedColour = new Color(1f, 1f, 1f);
 
         if (!activeGender) {
-            maleButtonObject.GetComponent<Image>().color = deemphasis;
-            femaleButtonObject.GetComponent<Image>().color = emphasis;
+            maleButtonObject.GetComponent<Image>().color = selectedColour;
+            femaleButtonObject.GetComponent<Image>().color = unselectedColour;
         }
         else {
-            maleButtonObject.GetComponent<Image>().color = emphasis;
-            femaleButtonObject.GetComponent<Image>().color = deemphasis;
+            maleButtonObject.GetComponent<Image>().color = unselectedColour;
+            femaleButtonObject.GetComponent<Image>().color = selectedColour;
         }                
     }
 

@@ -70,13 +70,13 @@ public class CheatButtons : MonoBehaviour {
 			SaveGameController.currentData.resourceCollectedSpecialType17 += 1700;
 		}
 		else if(buttonID == 2){
-			int currentGemValue;
-			int currentBlessingValue;
+			int availBlessing1;
+			int availBlessing2;
 
-			PrestigeSceneInitialise.getAvailableBlessings(out currentGemValue, out currentBlessingValue);
+			PrestigeSceneInitialise.getAvailableBlessings(out availBlessing1, out availBlessing2);
 
-			if(currentGemValue != -1){
-				GameData.grantBlessing(currentGemValue);
+			if(availBlessing1 != -1){
+				GameData.grantBlessing(availBlessing1);
 			}
 		}
 		else if(buttonID == 3){

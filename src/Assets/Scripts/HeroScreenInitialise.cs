@@ -510,34 +510,34 @@ public class HeroScreenInitialise : MonoBehaviour
     {
         if(SaveGameController.currentData.currentMap == 0)
         {
-            if (GameData.getBuildingStatus(8) != 99)
+            if (GameData.getBuildingStatus(8) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity5Button.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(9) != 99)
+            if(GameData.getBuildingStatus(9) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity6Button.SetActive(false);
             }
         }
         else if (SaveGameController.currentData.currentMap == 1)
         {
-            if(GameData.getBuildingStatus(27) != 99)
+            if(GameData.getBuildingStatus(27) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity2Button.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(28) != 99)
+            if(GameData.getBuildingStatus(28) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity3Button.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(29) != 99)
+            if(GameData.getBuildingStatus(29) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity4Button.SetActive(false);
             }
 
-            if(GameData.getBuildingStatus(34) != 99)
+            if(GameData.getBuildingStatus(34) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity5Button.SetActive(false);
             }
@@ -549,27 +549,27 @@ public class HeroScreenInitialise : MonoBehaviour
         }
         else if (SaveGameController.currentData.currentMap == 2)
         {
-            if (GameData.getBuildingStatus(53) != 99)
+            if (GameData.getBuildingStatus(53) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity2Button.SetActive(false);
             }
 
-            if (GameData.getBuildingStatus(54) != 99)
+            if (GameData.getBuildingStatus(54) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity3Button.SetActive(false);
             }
 
-            if (GameData.getBuildingStatus(55) != 99)
+            if (GameData.getBuildingStatus(55) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity4Button.SetActive(false);
             }
 
-            if (GameData.getBuildingStatus(60) != 99)
+            if (GameData.getBuildingStatus(60) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity5Button.SetActive(false);
             }
 
-            if (GameData.getBuildingStatus(61) != 99)
+            if (GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed)
             {
                 activity6Button.SetActive(false);
             }

@@ -16,10 +16,10 @@ public static class SaveGame{
 			if(SaveGameController.saveAsFile){
 				// Save as file (for WP compliance)
 				SaveGameController.currentData.lastSave = System.DateTime.Now;
-				BinaryFormatter stream = new BinaryFormatter();
+				BinaryFormatter binary = new BinaryFormatter();
 				FileStream file = File.Create(filePath);
 				try{
-					stream.Serialize(file, SaveGameController.currentData);
+					binary.Serialize(file, SaveGameController.currentData);
 				}
 				finally{
 					file.Close();
@@ -57,10 +57,10 @@ public static class SaveGame{
 		
 		if(SaveGameController.saveAsFile){
 			if (File.Exists(filePath)){
-				BinaryFormatter stream = new BinaryFormatter();
+				BinaryFormatter binary = new BinaryFormatter();
 				FileStream file = File.Open(filePath,FileMode.Open);
 				try{
-					SaveGameController.currentData = (ProgressData)stream.Deserialize(file);
+					SaveGameController.currentData = (ProgressData)binary.Deserialize(file);
 					successVal = 3;
 				}
 				catch(Exception){

@@ -15,12 +15,11 @@ public class SaveGameController : MonoBehaviour {
 		// One time only initialisations:
 		if(!progressDataCreated){
 
-			bool offlineProgressProvided = false; // indicates whether a random event should be triggered
+			bool offlineEventTriggered = false; // indicates whether a random event should be triggered
 			bool returnedOfflineProgressValue = false; // indicates whether offline progress was provided, used to show the offline popup
 
 			// Initialisations:
-			ProgressData newData = new ProgressData();
-			currentData = newData;
+			currentData = new ProgressData();
 			
 			// Start Autosave:
 			Invoke ("startAutoSave", 60);
@@ -47,14 +46,14 @@ public class SaveGameController : MonoBehaviour {
 				// check if offline progress provided:
 				if(returnedOfflineProgressValue){
 					// return value indicates whether random event should be triggered
-					offlineProgressProvided = GameData.eventTriggerChance(2);
+					offlineEventTriggered = GameData.eventTriggerChance(2);
 
 					// show offline popup:
 					ResourceSceneInitialise.popupType = 0; // offline popup
 					ResourceSceneInitialise.displayPopUp = true;
 					ResourceSceneInitialise.popUpItemImageID = -1;
 					ResourceSceneInitialise.popUpMonsterImageID = -1;
-					if(offlineProgressProvided){
+					if(offlineEventTriggered){
 						ResourceSceneInitialise.showEventButton = true;
 					}
 				}

@@ -69,9 +69,9 @@ pulseComponent.progress = 0;
     if (direction == false) 
     {
       if (componentType == 1) { // image
-              ((Graphic) gameObject.GetComponent<Image> ()).color = Color.Lerp (startColour, endColour, progress);
+              gameObject.GetComponent<Image> ().color = Color.Lerp (startColour, endColour, progress);
             } else if (componentType == 2) { // text
-              ((Graphic) gameObject.GetComponent<Text> ()).color = Color.Lerp (startColour, endColour, progress);
+              gameObject.GetComponent<Text> ().color = Color.Lerp (startColour, endColour, progress);
       }
       if (progress >= 1)
       {
@@ -81,9 +81,9 @@ pulseComponent.progress = 0;
     } else 
     {
       if (componentType == 1) { // image
-        ((Graphic) gameObject.GetComponent<Image> ()).color = Color.Lerp (endColour, startColour, progress);
+        gameObject.GetComponent<Image> ().color = Color.Lerp (endColour, startColour, progress);
       } else if (componentType == 2) { // text
-        ((Graphic) gameObject.GetComponent<Text> ()).color = Color.Lerp (endColour, startColour, progress);
+        gameObject.GetComponent<Text> ().color = Color.Lerp (endColour, startColour, progress);
       }
       if (progress >= 1)
       {

@@ -60,8 +60,8 @@ public class ImageRiser : MonoBehaviour
       this.transform.Translate (Vector3.up * speed * Time.deltaTime);
       }
 
-      Color colortest1= ((Graphic)gameObject.GetComponent<Image> ()).color;
-      colortest1.a = destroyAfter;
-      ((Graphic)gameObject.GetComponent<Image> ()).color = colortest1;
+      Color fadingColour= gameObject.GetComponent<Image> ().color;
+      fadingColour.a = destroyAfter;
+      gameObject.GetComponent<Image> ().color = fadingColour;
   }
 }

@@ -16,9 +16,9 @@ public class TextRiser : MonoBehaviour {
     this.transform.Translate (Vector3.up * speed * Time.deltaTime);
 
 
-        Color colortest1= ((Graphic)gameObject.GetComponent<Text> ()).color;
-        colortest1.a = destroyAfter;
-        ((Graphic)gameObject.GetComponent<Text> ()).color = colortest1;
+        Color fadingColour= gameObject.GetComponent<Text> ().color;
+        fadingColour.a = destroyAfter;
+        gameObject.GetComponent<Text> ().color = fadingColour;
     
 	}
 
@@ -41,8 +41,7 @@ public class TextRiser : MonoBehaviour {
       newTextObject.GetComponent<RectTransform> ().localPosition = textStartPos;
      
       newText.alignment = TextAnchor.MiddleCenter;
-      Font ArialFont = (Font)Resources.GetBuiltinResource(typeof(Font), "Arial.ttf");
-      newText.font = ArialFont;
+      newText.font = (Font)Resources.GetBuiltinResource(typeof(Font), "Arial.ttf");
       newText.fontSize = fontSize;
       newText.text = text;
       newText.color = colour;

@@ -133,19 +133,19 @@ public class NavigationButtonInitialise : MonoBehaviour
 						if (SaveGameController.currentData.tutorialProgress >= 185) {
 								heroButton.SetActive (true);
 								buildingsButton.SetActive (true);
-                                if (GameData.getBuildingStatus (1) == 99)
+                                if (GameData.getBuildingStatus (1) == (int)GameData.BuildingStatus.completelyFixed)
 																{
                                         shopButton.SetActive (true);
                                 }
-                                if (GameData.getBuildingStatus (5) == 99 || 
-										GameData.getBuildingStatus (0) == 99 ||
-										GameData.getBuildingStatus (6) == 99 ||
-										GameData.getBuildingStatus (7) == 99){
+                                if (GameData.getBuildingStatus (5) == (int)GameData.BuildingStatus.completelyFixed || 
+										GameData.getBuildingStatus (0) == (int)GameData.BuildingStatus.completelyFixed ||
+										GameData.getBuildingStatus (6) == (int)GameData.BuildingStatus.completelyFixed ||
+										GameData.getBuildingStatus (7) == (int)GameData.BuildingStatus.completelyFixed){
 				
 										recruitmentButton.SetActive (true);
 								}
-								if (GameData.getBuildingStatus (8) == 99 ||
-										GameData.getBuildingStatus (9) == 99){
+								if (GameData.getBuildingStatus (8) == (int)GameData.BuildingStatus.completelyFixed ||
+										GameData.getBuildingStatus (9) == (int)GameData.BuildingStatus.completelyFixed){
 					
 										productionButton.SetActive (true);
 								}
@@ -181,17 +181,17 @@ public class NavigationButtonInitialise : MonoBehaviour
 				else if (SaveGameController.currentData.currentMap == 1) {
 						buildingsButton.SetActive (true);
 						heroButton.SetActive (true);
-						if (GameData.getBuildingStatus (48) == 99) {//meadhall
+						if (GameData.getBuildingStatus (48) == (int)GameData.BuildingStatus.completelyFixed) {//meadhall
 								shopButton.SetActive (true);
 						}
-						if (GameData.getBuildingStatus (30) == 99 ||
-								GameData.getBuildingStatus (31) == 99 ||
-								GameData.getBuildingStatus (32) == 99 ||
-								GameData.getBuildingStatus (33) == 99) {//any person recruitment building
+						if (GameData.getBuildingStatus (30) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (31) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (32) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (33) == (int)GameData.BuildingStatus.completelyFixed) {//any person recruitment building
 				
 								recruitmentButton.SetActive (true);
 						}
-						if (GameData.getBuildingStatus (34) == 99 ||
+						if (GameData.getBuildingStatus (34) == (int)GameData.BuildingStatus.completelyFixed ||
 								GameData.getBuildingStatus (51) > 1) {	//oxcart shed build (has its own special status)
 					
 								productionButton.SetActive (true);
@@ -200,18 +200,18 @@ public class NavigationButtonInitialise : MonoBehaviour
 				} else if (SaveGameController.currentData.currentMap == 2) {
 						buildingsButton.SetActive (true);
 						heroButton.SetActive (true);
-						if (GameData.getBuildingStatus (62) == 99) {//mead hall
+						if (GameData.getBuildingStatus (62) == (int)GameData.BuildingStatus.completelyFixed) {//mead hall
 								shopButton.SetActive (true);
 						}
-						if (GameData.getBuildingStatus (56) == 99 ||
-								GameData.getBuildingStatus (57) == 99 ||
-								GameData.getBuildingStatus (58) == 99 ||
-								GameData.getBuildingStatus (59) == 99) {//any person recruitment building
+						if (GameData.getBuildingStatus (56) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (57) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (58) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (59) == (int)GameData.BuildingStatus.completelyFixed) {//any person recruitment building
 				
 								recruitmentButton.SetActive (true);
 						}
-						if (GameData.getBuildingStatus (60) == 99 ||
-								GameData.getBuildingStatus (61) == 99) {//any production building
+						if (GameData.getBuildingStatus (60) == (int)GameData.BuildingStatus.completelyFixed ||
+								GameData.getBuildingStatus (61) == (int)GameData.BuildingStatus.completelyFixed) {//any production building
 					
 								productionButton.SetActive (true);
 						}		
@@ -221,8 +221,7 @@ public class NavigationButtonInitialise : MonoBehaviour
 		// method to start the 'new event' flash - uses the TutorialProgress controller to determine which button to flash
 		private void startNavigationButtonPulse ()
 		{					
-				Color full = new Color (1f, 1f, 1f, 1f);
-				Color pulseOutColour = full;
+				Color pulseOutColour = new Color (1f, 1f, 1f, 1f);
 				GameObject flashButton = null;
 		
 				//always flash the hero/events button, can be superceded by a button below
