@@ -472,7 +472,7 @@ public class ProductionButtonController : MonoBehaviour {
 	//--------------------------------------------------------------------------
 	public void panel1ClaimButtonClick() {		//called from button via external
 		Sprite sprite = ResourceIconHandler.getResourceSprite(22);
-		int itemCostToSpend = 0;
+		int batchesStarted = 0;
 		int itemToReceive = 0;
 		int statisticType = 0;
 
@@ -480,11 +480,11 @@ public class ProductionButtonController : MonoBehaviour {
 		if (SaveGameController.currentData.production1Status == 0) {
 			if (checkCanStartProduction(1)) {
 				//take away the resources
-				itemCostToSpend = removeResource(1);
+				batchesStarted = removeResource(1);
 				//deliver the items
 				ProductionUpdater.production1Initiate = true;
 				SaveGameController.currentData.producing1ItemID = getActiveItemID(1);
-				SaveGameController.currentData.production1QuantityToClaim = itemCostToSpend * GameData.getProductionQuantityMultiplier();
+				SaveGameController.currentData.production1QuantityToClaim = batchesStarted * GameData.getProductionQuantityMultiplier();
 				InfoPanelInitialise.updateResourceDisplay = true;
 				ProductionSceneInitialiser.refreshQuantityTexts = true;
 				//for the tutorial
@@ -659,7 +659,7 @@ public class ProductionButtonController : MonoBehaviour {
 	//--------------------------------------------------------------------------
 	public void panel2ClaimButtonClick() {		//called from button via external
 		Sprite sprite = ResourceIconHandler.getResourceSprite(22);
-		int itemCostToSpend = 0;
+		int batchesStarted = 0;
 		int itemToReceive = 0;
 		int statisticType = 0;
 
@@ -667,11 +667,11 @@ public class ProductionButtonController : MonoBehaviour {
 		if (SaveGameController.currentData.production2Status == 0) {
 			if (checkCanStartProduction(2)) {
 				//take away the resources
-				itemCostToSpend = removeResource(2);
+				batchesStarted = removeResource(2);
 				//deliver the items
 				ProductionUpdater.production2Initiate = true;
 				SaveGameController.currentData.producing2ItemID = getActiveItemID(2);
-				SaveGameController.currentData.production2QuantityToClaim = itemCostToSpend * GameData.getProductionQuantityMultiplier();
+				SaveGameController.currentData.production2QuantityToClaim = batchesStarted * GameData.getProductionQuantityMultiplier();
 				InfoPanelInitialise.updateResourceDisplay = true;
 				ProductionSceneInitialiser.refreshQuantityTexts = true;
 			}
@@ -903,10 +903,8 @@ public class ProductionButtonController : MonoBehaviour {
 	//--------------------------------------------------------------------------
 	private int removeResource(int panel) {
 		//returns how much the item cost by ID
-		int toReturn = 0;
 		int activeItemID = getActiveItemID(panel);
-		toReturn = GameData.removeProductionResource(activeItemID);
-		return toReturn;
+		return GameData.removeProductionResource(activeItemID);
 
 	}
 
@@ -1035,16 +1033,16 @@ public class ProductionButtonController : MonoBehaviour {
 
 	//--------------------------------------------------------------------------
 	public void confirmCancelProductionClick() {		//called from button via external
-		int mineral1RequirementPercent = 0;
-		int mineral2RequirementPercent = 0;
-		int mineral3RequirementPercent = 0;
-		int mineral4RequirementPercent = 0;
-		int wood1RequirementPercent = 0;
-		int wood2RequirementPercent = 0;
-		int wood3RequirementPercent = 0;
-		int produce1RequirementPercent = 0;
-		int produce2RequirementPercent = 0;
-		int produce3RequirementPercent = 0;
+		int mineral1Required = 0;
+		int mineral2Required = 0;
+		int mineral3Required = 0;
+		int mineral4Required = 0;
+		int wood1Required = 0;
+		int wood2Required = 0;
+		int wood3Required = 0;
+		int produce1Required = 0;
+		int produce2Required = 0;
+		int produce3Required = 0;
 		int mineral1type = 0;
 		int mineral2type = 0;
 		int mineral3type = 0;
@@ -1067,16 +1065,16 @@ public class ProductionButtonController : MonoBehaviour {
 			batches = SaveGameController.currentData.production2QuantityToClaim / GameData.getProductionQuantityMultiplier();
 		}
 		GameData.getProductionItemCost(itemID, 
-			out mineral1RequirementPercent, 
-			out mineral2RequirementPercent, 
-			out mineral3RequirementPercent, 
-			out mineral4RequirementPercent, 
-			out wood1RequirementPercent, 
-			out wood2RequirementPercent, 
-			out wood3RequirementPercent, 
-			out produce1RequirementPercent, 
-			out produce2RequirementPercent, 
-			out produce3RequirementPercent);
+			out mineral1Required, 
+			out mineral2Required, 
+			out mineral3Required, 
+			out mineral4Required, 
+			out wood1Required, 
+			out wood2Required, 
+			out wood3Required, 
+			out produce1Required, 
+			out produce2Required, 
+			out produce3Required);
 		GameData.getProductionResourceTypes(itemID,
 			out mineral1type,
 			out mineral2type,
@@ -1089,36 +1087,36 @@ public class ProductionButtonController : MonoBehaviour {
 			out produce2type,
 			out produce3type);
 		if (mineral1type != -1) {
-			GameData.giveResourceByType(mineral1type, mineral1RequirementPercent * batches);
+			GameData.giveResourceByType(mineral1type, mineral1Required * batches);
 		}
 		if (mineral2type != -1) {
-			GameData.giveResourceByType(mineral2type, mineral2RequirementPercent * batches);
+			GameData.giveResourceByType(mineral2type, mineral2Required * batches);
 		}
 		if (mineral3type != -1) {
-			GameData.giveResourceByType(mineral3type, mineral3RequirementPercent * batches);
+			GameData.giveResourceByType(mineral3type, mineral3Required * batches);
 		}
 		if (mineral4type != -1) {
-			GameData.giveResourceByType(mineral4type, mineral4RequirementPercent * batches);
+			GameData.giveResourceByType(mineral4type, mineral4Required * batches);
 		}
 
 		if (wood1type != -1) {
-			GameData.giveResourceByType(wood1type, wood1RequirementPercent * batches);
+			GameData.giveResourceByType(wood1type, wood1Required * batches);
 		}
 		if (wood2type != -1) {
-			GameData.giveResourceByType(wood2type, wood2RequirementPercent * batches);
+			GameData.giveResourceByType(wood2type, wood2Required * batches);
 		}
 		if (wood3type != -1) {
-			GameData.giveResourceByType(wood3type, wood3RequirementPercent * batches);
+			GameData.giveResourceByType(wood3type, wood3Required * batches);
 		}
 
 		if (produce1type != -1) {
-			GameData.giveResourceByType(produce1type, produce1RequirementPercent * batches);
+			GameData.giveResourceByType(produce1type, produce1Required * batches);
 		}
 		if (produce2type != -1) {
-			GameData.giveResourceByType(produce2type, produce2RequirementPercent * batches);
+			GameData.giveResourceByType(produce2type, produce2Required * batches);
 		}
 		if (produce3type != -1) {
-			GameData.giveResourceByType(produce3type, produce3RequirementPercent * batches);
+			GameData.giveResourceByType(produce3type, produce3Required * batches);
 		}
 		//stop it executing in the updater
 		if (cancelProductionPlace == 1) {

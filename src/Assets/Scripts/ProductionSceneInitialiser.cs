@@ -165,7 +165,7 @@ public class ProductionSceneInitialiser : MonoBehaviour
 	{
 		if (SaveGameController.currentData.currentMap == 0)
 		{
-			if (GameData.getBuildingStatus(9) != 99)
+			if (GameData.getBuildingStatus(9) != (int)GameData.BuildingStatus.completelyFixed)
 			{
 				panel2Object.SetActive(false);
 			}
@@ -179,7 +179,7 @@ public class ProductionSceneInitialiser : MonoBehaviour
 		}
 		else if (SaveGameController.currentData.currentMap == 2)
 		{
-			if (GameData.getBuildingStatus(61) != 99)
+			if (GameData.getBuildingStatus(61) != (int)GameData.BuildingStatus.completelyFixed)
 			{
 				panel2Object.SetActive(false);
 			}
@@ -498,24 +498,24 @@ public class ProductionSceneInitialiser : MonoBehaviour
 	
 	private void setRequirementText()
 	{
-		Color pastStateTextColour = new Color(0.5f, 0, 0);
-		Color presentStateTextColour = new Color(0, 0, 0);
+		Color notEnoughTextColour = new Color(0.5f, 0, 0);
+		Color enoughTextColour = new Color(0, 0, 0);
 		
-		long panel1Z1 = 0;
-        long panel1Z2 = 0;
-        long panel1Z3 = 0;
-		long panel1Z4 = 0;
+		long panel1Avail1 = 0;
+        long panel1Avail2 = 0;
+        long panel1Avail3 = 0;
+		long panel1Avail4 = 0;
 		
-		long panel2Z1 = 0;
-        long panel2Z2 = 0;
-        long panel2Z3 = 0;
-        long panel2Z4 = 0;
-        long panel2Z5 = 0;
-        long panel2Z6 = 0;
-        long panel2Z7 = 0;
-        long panel2Z8 = 0;
-        long panel2Z9 = 0;
-        long panel2Z10 = 0;
+		long panel2Avail1 = 0;
+        long panel2Avail2 = 0;
+        long panel2Avail3 = 0;
+        long panel2Avail4 = 0;
+        long panel2Avail5 = 0;
+        long panel2Avail6 = 0;
+        long panel2Avail7 = 0;
+        long panel2Avail8 = 0;
+        long panel2Avail9 = 0;
+        long panel2Avail10 = 0;
 		
 		int production1Cost1 = 0; int production1Cost2 = 0; int production1Cost3 = 0; int production1Cost4 = 0;
         int production2Cost1 = 0; int production2Cost2 = 0; int production2Cost3 = 0; int production2Cost4 = 0;
@@ -524,7 +524,7 @@ public class ProductionSceneInitialiser : MonoBehaviour
 
 		int activeProduction1ItemID = getActiveItemID(1);
         GameData.getProductionItemCost(activeProduction1ItemID, out production1Cost1, out production1Cost2, out production1Cost3, out production1Cost4, out production2Cost5, out production2Cost6, out production2Cost7, out production2Cost8, out production2Cost9, out production2Cost10);
-		GameData.getProductionAvailResource(activeProduction1ItemID, out panel1Z1, out panel1Z2, out panel1Z3, out panel1Z4, out panel2Z5, out panel2Z6, out panel2Z7, out panel2Z8, out panel2Z9, out panel2Z10);
+		GameData.getProductionAvailResource(activeProduction1ItemID, out panel1Avail1, out panel1Avail2, out panel1Avail3, out panel1Avail4, out panel2Avail5, out panel2Avail6, out panel2Avail7, out panel2Avail8, out panel2Avail9, out panel2Avail10);
 		
 		production1Cost1 = production1Cost1 * produceMultiplier; production1Cost2 = production1Cost2 * produceMultiplier; production1Cost3 = production1Cost3 * produceMultiplier; production1Cost4 = production1Cost4 * produceMultiplier;
 
@@ -564,40 +564,40 @@ public class ProductionSceneInitialiser : MonoBehaviour
 			panel1Required4TextComponent.text = "0";
 		}
 		
-		if (production1Cost1 > panel1Z1)
+		if (production1Cost1 > panel1Avail1)
 		{
-			panel1Required1TextComponent.color = pastStateTextColour;
+			panel1Required1TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel1Required1TextComponent.color = presentStateTextColour;
+			panel1Required1TextComponent.color = enoughTextColour;
 		}
 		
-		if (production1Cost2 > panel1Z2)
+		if (production1Cost2 > panel1Avail2)
 		{
-			panel1Required2TextComponent.color = pastStateTextColour;
+			panel1Required2TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel1Required2TextComponent.color = presentStateTextColour;
+			panel1Required2TextComponent.color = enoughTextColour;
 		}
 		
-		if (production1Cost3 > panel1Z3)
+		if (production1Cost3 > panel1Avail3)
 		{
-			panel1Required3TextComponent.color = pastStateTextColour;
+			panel1Required3TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel1Required3TextComponent.color = presentStateTextColour;
+			panel1Required3TextComponent.color = enoughTextColour;
 		}
 		
-		if (production1Cost4 > panel1Z4)
+		if (production1Cost4 > panel1Avail4)
 		{
-			panel1Required4TextComponent.color = pastStateTextColour;
+			panel1Required4TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel1Required4TextComponent.color = presentStateTextColour;
+			panel1Required4TextComponent.color = enoughTextColour;
 		}
 		
 		float production1Duration = GameData.getProductionBaseDuration(1, activeProduction1ItemID, produceMultiplier * GameData.getProductionQuantityMultiplier());
@@ -616,7 +616,7 @@ public class ProductionSceneInitialiser : MonoBehaviour
 		
 		int activeProduction2ItemID = getActiveItemID(2);
 		GameData.getProductionItemCost(activeProduction2ItemID, out production2Cost1, out production2Cost2, out production2Cost3, out production2Cost4, out production2Cost5, out production2Cost6, out production2Cost7, out production2Cost8, out production2Cost9, out production2Cost10);
-        GameData.getProductionAvailResource(activeProduction2ItemID, out panel2Z1, out panel2Z2, out panel2Z3, out panel2Z4, out panel2Z5, out panel2Z6, out panel2Z7, out panel2Z8, out panel2Z9, out panel2Z10);
+        GameData.getProductionAvailResource(activeProduction2ItemID, out panel2Avail1, out panel2Avail2, out panel2Avail3, out panel2Avail4, out panel2Avail5, out panel2Avail6, out panel2Avail7, out panel2Avail8, out panel2Avail9, out panel2Avail10);
 		
 		production2Cost1 = production2Cost1 * produceMultiplier; production2Cost2 = production2Cost2 * produceMultiplier; production2Cost3 = production2Cost3 * produceMultiplier; production2Cost4 = production2Cost4 * produceMultiplier;
         production2Cost5 = production2Cost5 * produceMultiplier; production2Cost6 = production2Cost6 * produceMultiplier; production2Cost7 = production2Cost7 * produceMultiplier; production2Cost8 = production2Cost8 * produceMultiplier;
@@ -712,94 +712,94 @@ public class ProductionSceneInitialiser : MonoBehaviour
 			panel2Required10TextComponent.text = "0";
 		}
 		
-		if (production2Cost1 > panel2Z1)
+		if (production2Cost1 > panel2Avail1)
 		{
-			panel2Required1TextComponent.color = pastStateTextColour;
+			panel2Required1TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required1TextComponent.color = presentStateTextColour;
+			panel2Required1TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost2 > panel2Z2)
+		if (production2Cost2 > panel2Avail2)
 		{
-			panel2Required2TextComponent.color = pastStateTextColour;
+			panel2Required2TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required2TextComponent.color = presentStateTextColour;
+			panel2Required2TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost3 > panel2Z3)
+		if (production2Cost3 > panel2Avail3)
 		{
-			panel2Required3TextComponent.color = pastStateTextColour;
+			panel2Required3TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required3TextComponent.color = presentStateTextColour;
+			panel2Required3TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost4 > panel2Z4)
+		if (production2Cost4 > panel2Avail4)
 		{
-			panel2Required4TextComponent.color = pastStateTextColour;
+			panel2Required4TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required4TextComponent.color = presentStateTextColour;
+			panel2Required4TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost5 > panel2Z5)
+		if (production2Cost5 > panel2Avail5)
 		{
-			panel2Required5TextComponent.color = pastStateTextColour;
+			panel2Required5TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required5TextComponent.color = presentStateTextColour;
+			panel2Required5TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost6 > panel2Z6)
+		if (production2Cost6 > panel2Avail6)
 		{
-			panel2Required6TextComponent.color = pastStateTextColour;
+			panel2Required6TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required6TextComponent.color = presentStateTextColour;
+			panel2Required6TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost7 > panel2Z7)
+		if (production2Cost7 > panel2Avail7)
 		{
-			panel2Required7TextComponent.color = pastStateTextColour;
+			panel2Required7TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required7TextComponent.color = presentStateTextColour;
+			panel2Required7TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost8 > panel2Z8)
+		if (production2Cost8 > panel2Avail8)
 		{
-			panel2Required8TextComponent.color = pastStateTextColour;
+			panel2Required8TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required8TextComponent.color = presentStateTextColour;
+			panel2Required8TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost9 > panel2Z9)
+		if (production2Cost9 > panel2Avail9)
 		{
-			panel2Required9TextComponent.color = pastStateTextColour;
+			panel2Required9TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required9TextComponent.color = presentStateTextColour;
+			panel2Required9TextComponent.color = enoughTextColour;
 		}
 		
-		if (production2Cost10 > panel2Z10)
+		if (production2Cost10 > panel2Avail10)
 		{
-			panel2Required10TextComponent.color = pastStateTextColour;
+			panel2Required10TextComponent.color = notEnoughTextColour;
 		}
 		else
 		{
-			panel2Required10TextComponent.color = presentStateTextColour;
+			panel2Required10TextComponent.color = enoughTextColour;
 		}
 		
 		production1Duration = GameData.getProductionBaseDuration(2, activeProduction2ItemID, produceMultiplier * GameData.getProductionQuantityMultiplier());
@@ -1263,11 +1263,7 @@ public class ProductionSceneInitialiser : MonoBehaviour
 	
 	private void showPopUp()
 	{
-		string popUpStringToDisplay;
-			
-		popUpStringToDisplay = string.Empty;
-		
-		popUpTextComponent.text = popUpStringToDisplay;
+		popUpTextComponent.text = string.Empty;
 
 		if (popupType == 0)
 		{

@@ -266,9 +266,9 @@ public class ProductionUpdater : MonoBehaviour {
 
             if(ProductionSceneInitialiser.remainingTimePanel1TextStatic != null)
             {
-                float percentage = SaveGameController.currentData.production1ProgressValue / ((10.0f / production1ProgressDuration) * 10.0f);
+                float elapsedTime = SaveGameController.currentData.production1ProgressValue / ((10.0f / production1ProgressDuration) * 10.0f);
 
-                float remainingTime = production1ProgressDuration - percentage;
+                float remainingTime = production1ProgressDuration - elapsedTime;
 
                 int hours = (int)remainingTime / 60 / 60;
                 int minutes = (int)remainingTime / 60 % 60;
@@ -307,9 +307,9 @@ public class ProductionUpdater : MonoBehaviour {
 
             if (ProductionSceneInitialiser.remainingTimePanel2TextStatic != null)
             {
-                float percentage = SaveGameController.currentData.production2ProgressValue / ((10.0f / production2ProgressDuration) * 10.0f);
+                float elapsedTime = SaveGameController.currentData.production2ProgressValue / ((10.0f / production2ProgressDuration) * 10.0f);
 
-                float remainingTime = production2ProgressDuration - percentage;
+                float remainingTime = production2ProgressDuration - elapsedTime;
 
                 int hours = (int)remainingTime / 60 / 60;
                 int minutes = (int)remainingTime / 60 % 60;

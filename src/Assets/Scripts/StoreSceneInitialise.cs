@@ -577,7 +577,7 @@ public class StoreSceneInitialise : MonoBehaviour {
         int tradeValue = GameData.resourceTradeBenefits(itemID, 2);
         long goldAmount = GameData.getTotalResourceByType(5, false);
         if (tradeMultiplier == 123) {
-            amount = (long)(goldAmount / tradeValue) * tradeValue;
+            amount = (goldAmount / tradeValue) * tradeValue;
         } else {
             amount = (long)Mathf.Min((goldAmount / tradeValue) * tradeValue, tradeMultiplier * tradeValue);
         }
@@ -1558,8 +1558,7 @@ public class StoreSceneInitialise : MonoBehaviour {
     void showPopUp() {
 
         if (popupType == 0) {
-            string popUpString = "";
-            popUpTextComponent.text = popUpString;
+            popUpTextComponent.text = "";
             popUpTextComponent.fontSize = 14; //font size
             popUpTextComponent.alignment = TextAnchor.MiddleCenter; //alignment
         }
