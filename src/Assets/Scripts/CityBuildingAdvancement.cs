@@ -53,7 +53,7 @@ public class CityBuildingAdvancement : MonoBehaviour
             case 2:
                 SaveGameController.currentData.build3Progress = 99;
 
-                if(SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                if(SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
                     tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
 
@@ -67,7 +67,7 @@ public class CityBuildingAdvancement : MonoBehaviour
             case 3:
                 SaveGameController.currentData.build4Progress = 99;
 
-                if (SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                if (SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
                     tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
 
@@ -81,7 +81,7 @@ public class CityBuildingAdvancement : MonoBehaviour
             case 4:
                 SaveGameController.currentData.build5Progress = 99;
 
-                if (SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 && SaveGameController.currentData.build5Progress == 99)
+                if (SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
                     tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(100);
 
@@ -912,7 +912,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 {
                     SaveGameController.currentData.build11Progress = 99;
 
-                    if (SaveGameController.currentData.build12Progress == 99) //if the other smithy upgrade is done, then make the miner passive income upgrade
+                    if (SaveGameController.currentData.build12Progress == (int)GameData.BuildingStatus.completelyFixed) //if the other smithy upgrade is done, then make the miner passive income upgrade
                     {
                         SaveGameController.currentData.build25Progress = 1;
                     }
@@ -943,7 +943,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 {
                     SaveGameController.currentData.build12Progress = 99;
 
-                    if(SaveGameController.currentData.build11Progress == 99) //if the other smithy upgrade is done, then make the miner passive income upgrade
+                    if(SaveGameController.currentData.build11Progress == (int)GameData.BuildingStatus.completelyFixed) //if the other smithy upgrade is done, then make the miner passive income upgrade
                     {
                         SaveGameController.currentData.build25Progress = 1;
                     }
@@ -1213,7 +1213,7 @@ public class CityBuildingAdvancement : MonoBehaviour
     {
         if(SaveGameController.currentData.currentMap == 0)
         {
-            if (GameData.getBuildingStatus(25) == 99 && SaveGameController.currentData.citiesUnlocked != 2)
+            if (GameData.getBuildingStatus(25) == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.citiesUnlocked != 2)
             {
                 SaveGameController.currentData.citiesUnlocked = 2;
                 CitySceneInitialiseV2.displayPopUp = true;
@@ -1225,7 +1225,7 @@ public class CityBuildingAdvancement : MonoBehaviour
         }else
         if (SaveGameController.currentData.currentMap == 1)
         {
-            if (GameData.getBuildingStatus(50) == 99 && SaveGameController.currentData.citiesUnlocked != 3)
+            if (GameData.getBuildingStatus(50) == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.citiesUnlocked != 3)
             {
                 SaveGameController.currentData.citiesUnlocked = 3;
                 CitySceneInitialiseV2.displayPopUp = true;
@@ -1237,7 +1237,7 @@ public class CityBuildingAdvancement : MonoBehaviour
         }else
         if (SaveGameController.currentData.currentMap == 2)
         {
-            if (GameData.getBuildingStatus(77) == 99 && SaveGameController.currentData.citiesUnlocked != 4)
+            if (GameData.getBuildingStatus(77) == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.citiesUnlocked != 4)
             {
                 SaveGameController.currentData.citiesUnlocked = 4;
                 CitySceneInitialiseV2.displayPopUp = true;
@@ -1256,58 +1256,58 @@ public class CityBuildingAdvancement : MonoBehaviour
 
         if(SaveGameController.currentData.currentMap == 0)
         {
-            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
-                SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
-                SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
-                SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
-                SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
-                SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
-                SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
-                SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
-                SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
-                SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
-                SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
-                SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
-                SaveGameController.currentData.build25Progress == 99 && SaveGameController.currentData.build26Progress == 99 &&
-                SaveGameController.currentData.build27Progress == 99)
+            if (SaveGameController.currentData.build1Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build2Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build6Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build7Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build8Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build9Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build10Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build11Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build12Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build13Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build14Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build15Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build16Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build17Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build18Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build19Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build20Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build21Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build22Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build23Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build24Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build25Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build26Progress == (int)GameData.BuildingStatus.completelyFixed &&
+                SaveGameController.currentData.build27Progress == (int)GameData.BuildingStatus.completelyFixed)
             {
                 trueCheck = true;
             }
         }else
         if (SaveGameController.currentData.currentMap == 1)
         {
-            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
-               SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
-               SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
-               SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
-               SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
-               SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
-               SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
-               SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
-               SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
-               SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
-               SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
-               SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
-               SaveGameController.currentData.build25Progress == 99 && SaveGameController.currentData.build26Progress == 99)
+            if (SaveGameController.currentData.build1Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build2Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build6Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build7Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build8Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build9Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build10Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build11Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build12Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build13Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build14Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build15Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build16Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build17Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build18Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build19Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build20Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build21Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build22Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build23Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build24Progress == (int)GameData.BuildingStatus.completelyFixed &&
+               SaveGameController.currentData.build25Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build26Progress == (int)GameData.BuildingStatus.completelyFixed)
             {
                 trueCheck = true;
             }
         }else
         if (SaveGameController.currentData.currentMap == 2)
         {
-            if (SaveGameController.currentData.build1Progress == 99 && SaveGameController.currentData.build2Progress == 99 &&
-              SaveGameController.currentData.build3Progress == 99 && SaveGameController.currentData.build4Progress == 99 &&
-              SaveGameController.currentData.build5Progress == 99 && SaveGameController.currentData.build6Progress == 99 &&
-              SaveGameController.currentData.build7Progress == 99 && SaveGameController.currentData.build8Progress == 99 &&
-              SaveGameController.currentData.build9Progress == 99 && SaveGameController.currentData.build10Progress == 99 &&
-              SaveGameController.currentData.build11Progress == 99 && SaveGameController.currentData.build12Progress == 99 &&
-              SaveGameController.currentData.build13Progress == 99 && SaveGameController.currentData.build14Progress == 99 &&
-              SaveGameController.currentData.build15Progress == 99 && SaveGameController.currentData.build16Progress == 99 &&
-              SaveGameController.currentData.build17Progress == 99 && SaveGameController.currentData.build18Progress == 99 &&
-              SaveGameController.currentData.build19Progress == 99 && SaveGameController.currentData.build20Progress == 99 &&
-              SaveGameController.currentData.build21Progress == 99 && SaveGameController.currentData.build22Progress == 99 &&
-              SaveGameController.currentData.build23Progress == 99 && SaveGameController.currentData.build24Progress == 99 &&
-              SaveGameController.currentData.build25Progress == 99)
+            if (SaveGameController.currentData.build1Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build2Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build6Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build7Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build8Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build9Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build10Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build11Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build12Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build13Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build14Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build15Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build16Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build17Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build18Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build19Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build20Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build21Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build22Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build23Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build24Progress == (int)GameData.BuildingStatus.completelyFixed &&
+              SaveGameController.currentData.build25Progress == (int)GameData.BuildingStatus.completelyFixed)
             {
                 trueCheck = true;
             }

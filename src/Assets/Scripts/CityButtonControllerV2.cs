@@ -44,24 +44,24 @@ public class CityButtonControllerV2 : MonoBehaviour {
 
 		int buildingState;
 
-		long map1ResQty;
-		long map2ResQty;
-		long map3ResQty;
-		long map4ResQty;
+		long resource1Qty;
+		long resource2Qty;
+		long resource3Qty;
+		long resource4Qty;
 
 		// 99 = maxed, 0 = locked
 		buildingState = GameData.getBuildingStatus(buildingNum);
 
-		if (buildingState != 99 && buildingState != 0) {
+		if (buildingState != (int)GameData.BuildingStatus.completelyFixed && buildingState != (int)GameData.BuildingStatus.locked) {
 
 			GameData.getBuildingRepairCost(buildingNum, out resource1Type, out resource2Type, out resource3Type, out resource4Type, out resource1Cost, out resource2Cost, out resource3Cost, out resource4Cost);
 
-			map1ResQty = GameData.getTotalResourceByType(resource1Type, true);
-			map2ResQty = GameData.getTotalResourceByType(resource2Type, true);
-			map3ResQty = GameData.getTotalResourceByType(resource3Type, true);
-			map4ResQty = GameData.getTotalResourceByType(resource4Type, true);
+			resource1Qty = GameData.getTotalResourceByType(resource1Type, true);
+			resource2Qty = GameData.getTotalResourceByType(resource2Type, true);
+			resource3Qty = GameData.getTotalResourceByType(resource3Type, true);
+			resource4Qty = GameData.getTotalResourceByType(resource4Type, true);
 
-			if (map1ResQty >= resource1Cost && map2ResQty >= resource2Cost && map3ResQty >= resource3Cost && map4ResQty >= resource4Cost) {
+			if (resource1Qty >= resource1Cost && resource2Qty >= resource2Cost && resource3Qty >= resource3Cost && resource4Qty >= resource4Cost) {
 				
 				GameData.spendResourceByType(resource1Type, resource1Cost, true);
 				GameData.spendResourceByType(resource2Type, resource2Cost, true);
@@ -123,7 +123,7 @@ public class CityButtonControllerV2 : MonoBehaviour {
 			// set button title
 			CitySceneInitialiseV2.buttonNameComponents[b].text = CitySceneInitialiseV2.getBuildingButtonText(1, buildingNumCorrected, -1, buildingStatus);
 
-			if (buildingStatus == 0) {
+			if (buildingStatus == (int)GameData.BuildingStatus.locked) {
 
 				buttonNameColour = new Color(1, 0, 0);
 
@@ -186,14 +186,14 @@ public class CityButtonControllerV2 : MonoBehaviour {
 			
 			buildingStatus = GameData.getBuildingStatus(CitySceneInitialiseV2.buttonsObjects[i].GetComponent<CityButtonControllerV2>().buildingNum);
 
-			if (buildingStatus == 99) {
+			if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed) {
 
 				CitySceneInitialiseV2.buttonsObjects[i].transform.SetAsLastSibling();
 
 			}
 
 			// set button highlight
-			if (buildingStatus == 99 || buildingStatus == 0) {
+			if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed || buildingStatus == (int)GameData.BuildingStatus.locked) {
 				CitySceneInitialiseV2.buttonsObjects[i].GetComponent<Image>().color = new Color(0.4f, 0.4f, 0.4f, 0.6f);
 			}
 			else {
@@ -204,7 +204,7 @@ public class CityButtonControllerV2 : MonoBehaviour {
 
 	public void setCostIconVisibility (int buildingID, GameObject costIconObject, int itemQty) {
 
-		if (GameData.getBuildingStatus(buildingID) == 0 || GameData.getBuildingStatus(buildingID) == 99) {
+		if (GameData.getBuildingStatus(buildingID) == (int)GameData.BuildingStatus.locked || GameData.getBuildingStatus(buildingID) == (int)GameData.BuildingStatus.completelyFixed) {
 			
 			costIconObject.SetActive(false);
 			
@@ -229,7 +229,7 @@ public class CityButtonControllerV2 : MonoBehaviour {
 
 		popUpString = "<size=18>" + GameData.getBuildingName(buildingIDCorrected) + "</size>";
 
-		if (GameData.getBuildingStatus (buildingIDCorrected) == 0) {
+		if (GameData.getBuildingStatus (buildingIDCorrected) == (int)GameData.BuildingStatus.locked) {
 			popUpString += "\n\nTo find out more about this set of improvements, you'll need to unlock it first!";
 		}
 		else {

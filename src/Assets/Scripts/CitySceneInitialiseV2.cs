@@ -181,14 +181,14 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 			newBuildingButton.GetComponent<LayoutElement>().minHeight = 80;
 			
 			// set building name / header
-			if (buildingStatus == 99 || buildingStatus == 0) {
+			if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed || buildingStatus == (int)GameData.BuildingStatus.locked) {
 				newBuildingButton.GetComponent<Image>().color = new Color(0.4f, 0.4f, 0.4f, 0.6f);
 			}
 			else {
 				newBuildingButton.GetComponent<Image>().color = new Color(1f, 1f, 1f, 0.6f);
 			}
 			
-			if (GameData.getBuildingStatus(buildingNumCorrected) == 0) {
+			if (GameData.getBuildingStatus(buildingNumCorrected) == (int)GameData.BuildingStatus.locked) {
 				nameColour = new Color(1, 0, 0);
 			}
 			else {
@@ -274,7 +274,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 			buttonCost3ImageComponents[i] = resourceIcon3;
 			buttonCost4ImageComponents[i] = resourceIcon4;
 			
-			if (buildingStatus != 99 && buildingStatus != 0) {
+			if (buildingStatus != (int)GameData.BuildingStatus.completelyFixed && buildingStatus != (int)GameData.BuildingStatus.locked) {
 				
 				if (resource1Cost > 0) {
 					resourceIcon1.GetComponent<Image>().sprite = ResourceIconHandler.getResourceSprite(resource1Type);
@@ -328,7 +328,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 			
 			buildingStatus = GameData.getBuildingStatus(buildingNumCorrected);
 
-			if (buildingStatus == 99) {				
+			if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed) {				
 				buttonsObjects[i].transform.SetAsLastSibling();
 			}
 		}
@@ -341,7 +341,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 		
 		// object name [header text]
 		if (textType == 1) {
-			if (buildingStatus == 99) {
+			if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed) {
 				returnString = GameData.getBuildingName (buildingID) + " - Completed!";
 			}
 			else {
@@ -351,10 +351,10 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 		
 		// description / benefits
 		else if (textType == 2) {
-			if (buildingStatus == 0) {
+			if (buildingStatus == (int)GameData.BuildingStatus.locked) {
 				returnString = " - L o c k e d -";
 			}
-			else if (buildingStatus == 99) {
+			else if (buildingStatus == (int)GameData.BuildingStatus.completelyFixed) {
 				returnString = string.Empty;
 			}
 			else {
@@ -367,7 +367,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 			if (resourceQty == 0) {
 				returnString = string.Empty;
 			}
-			else if (buildingStatus == 0 || GameData.getBuildingStatus(buildingID) == 99) {
+			else if (buildingStatus == (int)GameData.BuildingStatus.locked || GameData.getBuildingStatus(buildingID) == (int)GameData.BuildingStatus.completelyFixed) {
 				returnString = string.Empty;
 			}
 			else {
@@ -401,7 +401,7 @@ public class CitySceneInitialiseV2 : MonoBehaviour {
 			
 			buildingStatus = GameData.getBuildingStatus(buildingNumCorrected);
 			
-			if (buildingStatus != 0 && buildingStatus != 99) {
+			if (buildingStatus != (int)GameData.BuildingStatus.locked && buildingStatus != (int)GameData.BuildingStatus.completelyFixed) {
 				
 				int resQty1 = 0;
 				int resQty2 = 0;

@@ -705,7 +705,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 			}else{
 				resource7kGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(26) == 0){
+			if(GameData.getBuildingStatus(26) == (int)GameData.BuildingStatus.locked){
 				resource7lGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7lGraphicComponent.GetComponent<Image>().color = lightColor;
@@ -892,7 +892,7 @@ public class InfoPanelInitialise : MonoBehaviour {
 			}else{
 				resource7jGraphicComponent.GetComponent<Image>().color = lightColor;
 			}
-			if(GameData.getBuildingStatus(52) == 0){
+			if(GameData.getBuildingStatus(52) == (int)GameData.BuildingStatus.locked){
 				resource7kGraphicComponent.GetComponent<Image>().color = darkColor;
 			}else{
 				resource7kGraphicComponent.GetComponent<Image>().color = lightColor;
