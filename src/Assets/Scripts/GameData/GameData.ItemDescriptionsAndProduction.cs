@@ -480,7 +480,7 @@ public partial class GameData {
 				if(getBuildingStatus(49)>1){ //gudmund level 2
 					baseDuration-=300;
 				}
-				if(getBuildingStatus(39)==99){ //jagnar's upgrade
+				if(getBuildingStatus(39)==(int)BuildingStatus.completelyFixed){ //jagnar's upgrade
 					baseDuration = 900; //always 15 min for this upgrade
 				}
 				baseDuration-=(int)(convertXPtoLevel(SaveGameController.currentData.woodworkingXP)*3f*getBlessingProductionDurMultiplier(11));
@@ -496,7 +496,7 @@ public partial class GameData {
 				if(getBuildingStatus(49)>1){ //gudmund level 2
 					baseDuration-=300;
 				}
-				if(getBuildingStatus(39)==99){ //jagnar's upgrade
+				if(getBuildingStatus(39)==(int)BuildingStatus.completelyFixed){ //jagnar's upgrade
 					baseDuration = 900; //always 15 min for this upgrade
 				}
 				baseDuration-=(int)(convertXPtoLevel(SaveGameController.currentData.cookingXP)*3f*getBlessingProductionDurMultiplier(9));

@@ -754,7 +754,7 @@ public partial class GameData {
 			}
 			
 			//everything is faster, unless the mead has been shared
-			if(getBuildingStatus(39) != 99){
+			if(getBuildingStatus(39) != (int)BuildingStatus.completelyFixed){
 				if(getBuildingStatus(47) > 1)
 					duration -= 3;
 				if(getBuildingStatus(49) > 1)
@@ -847,7 +847,7 @@ public partial class GameData {
 		int amount = 1;
 		
 		if(personType == (int)PeopleTypeIDs.rangedWarrior){
-			if(getBuildingStatus(40) == 99)//rapid shot training
+			if(getBuildingStatus(40) == (int)BuildingStatus.completelyFixed)//rapid shot training
 				amount = 4;
 			else if(getBuildingStatus(40) > 5)//keen eye training
 				amount = 2;
