@@ -11,7 +11,7 @@ public class CityBuildingAdvancement : MonoBehaviour
         switch(buildingID)
         {
             case 0:
-                SaveGameController.currentData.build1Progress = 99;
+                SaveGameController.currentData.build1Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(40);
 
@@ -38,7 +38,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 NavigationButtonInitialise.updateNavigationButtons = true;
                 break;
             case 1:
-                SaveGameController.currentData.build2Progress = 99;
+                SaveGameController.currentData.build2Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(80);
 
@@ -51,7 +51,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 NavigationButtonInitialise.startButtonPulse = true;
                 break;
             case 2:
-                SaveGameController.currentData.build3Progress = 99;
+                SaveGameController.currentData.build3Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 if(SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
@@ -65,7 +65,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 break;
             case 3:
-                SaveGameController.currentData.build4Progress = 99;
+                SaveGameController.currentData.build4Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 if (SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
@@ -79,7 +79,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 break;
             case 4:
-                SaveGameController.currentData.build5Progress = 99;
+                SaveGameController.currentData.build5Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 if (SaveGameController.currentData.build3Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build4Progress == (int)GameData.BuildingStatus.completelyFixed && SaveGameController.currentData.build5Progress == (int)GameData.BuildingStatus.completelyFixed)
                 {
@@ -93,16 +93,16 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 break;
             case 5:
-                SaveGameController.currentData.build6Progress = 99;
+                SaveGameController.currentData.build6Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 6:
-                SaveGameController.currentData.build7Progress = 99;
+                SaveGameController.currentData.build7Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 7:
-                SaveGameController.currentData.build8Progress = 99;
+                SaveGameController.currentData.build8Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 8:
-                SaveGameController.currentData.build9Progress = 99;
+                SaveGameController.currentData.build9Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 tutAdvanceCheck = TutorialProgressController.advanceTutorialVariable(155);
 
@@ -115,7 +115,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 NavigationButtonInitialise.updateNavigationButtons = true;
                 break;
             case 9:
-                SaveGameController.currentData.build10Progress = 99;
+                SaveGameController.currentData.build10Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 SaveGameController.currentData.build11Progress = 1;
                 SaveGameController.currentData.build12Progress = 1;
@@ -167,7 +167,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 7)
                 {
-                    SaveGameController.currentData.build11Progress = 99;
+                    SaveGameController.currentData.build11Progress = (int)GameData.BuildingStatus.completelyFixed;
                     ProductionUpdater.production1DurationRefresh = true;
                 }
                 break;
@@ -184,12 +184,12 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build12Progress = 99;
+                    SaveGameController.currentData.build12Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh3 = true;
                 }
                 break;
             case 12:
-                SaveGameController.currentData.build13Progress = 99;
+                SaveGameController.currentData.build13Progress = (int)GameData.BuildingStatus.completelyFixed;
                 GatheringUpdater.gatherDurationRefresh1 = true;
                 GatheringUpdater.gatherDurationRefresh2 = true;
                 GatheringUpdater.gatherDurationRefresh3 = true;
@@ -222,7 +222,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build14Progress = 99;
+                    SaveGameController.currentData.build14Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 14: //stone
@@ -246,7 +246,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 5)
                 {
-                    SaveGameController.currentData.build15Progress = 99;
+                    SaveGameController.currentData.build15Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 15: //rest
@@ -260,7 +260,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build16Progress = 99;
+                    SaveGameController.currentData.build16Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 16: //combat
@@ -275,7 +275,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build17Progress = 99;
+                    SaveGameController.currentData.build17Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GameData.giveResourceByType((int)GameData.ItemIDs.gold, 500000);
                 }
                 break;
@@ -312,7 +312,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 7)
                 {
-                    SaveGameController.currentData.build18Progress = 99;
+                    SaveGameController.currentData.build18Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh4 = true;
                 }
                 break;
@@ -340,7 +340,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 5)
                 {
-                    SaveGameController.currentData.build19Progress = 99;
+                    SaveGameController.currentData.build19Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 19: //book
@@ -355,7 +355,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build20Progress = 99;
+                    SaveGameController.currentData.build20Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 20: //herb
@@ -387,16 +387,16 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build21Progress = 99;
+                    SaveGameController.currentData.build21Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 21: //glassblower
-                SaveGameController.currentData.build22Progress = 99;
+                SaveGameController.currentData.build22Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 SaveGameController.currentData.kitchenItem4Status = 1;
                 break;
             case 22: //book journey system1
-                SaveGameController.currentData.build23Progress = 99;
+                SaveGameController.currentData.build23Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 23: //herb system2
                 if (incoming == 1)
@@ -405,13 +405,13 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build24Progress = 99;
+                    SaveGameController.currentData.build24Progress = (int)GameData.BuildingStatus.completelyFixed;
                     SaveGameController.currentData.currentEventID = 101;
                     NavigationButtonInitialise.startButtonPulse = true;
                 }
                 break;
             case 24:  //glassblower system3
-                SaveGameController.currentData.build25Progress = 99;
+                SaveGameController.currentData.build25Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 25: //alchemy
                 if (incoming == 1)
@@ -457,11 +457,11 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 9)
                 {
-                    SaveGameController.currentData.build26Progress = 99;
+                    SaveGameController.currentData.build26Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 26: // rat cage
-                SaveGameController.currentData.build27Progress = 99;
+                SaveGameController.currentData.build27Progress = (int)GameData.BuildingStatus.completelyFixed;
                 //give rat
                 GameData.giveResourceByType((int)GameData.ItemIDs.hagstone, 1);
                 CitySceneInitialiseV2.displayPopUp = true;
@@ -472,28 +472,28 @@ public class CityBuildingAdvancement : MonoBehaviour
                 break;
                 //LINE BREAK - NOW DOING CITY 2//
             case 27:
-                SaveGameController.currentData.build1Progress = 99;
+                SaveGameController.currentData.build1Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build5Progress = 1;
                 break;
             case 28:
-                SaveGameController.currentData.build2Progress = 99;
+                SaveGameController.currentData.build2Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build6Progress = 1;
                 break;
             case 29:
-                SaveGameController.currentData.build3Progress = 99;
+                SaveGameController.currentData.build3Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build7Progress = 1;
                 break;
             case 30:
-                SaveGameController.currentData.build4Progress = 99;
+                SaveGameController.currentData.build4Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 31:
-                SaveGameController.currentData.build5Progress = 99;
+                SaveGameController.currentData.build5Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 32:
-                SaveGameController.currentData.build6Progress = 99;
+                SaveGameController.currentData.build6Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 33:
-                SaveGameController.currentData.build7Progress = 99;
+                SaveGameController.currentData.build7Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build8Progress = 1;
                 SaveGameController.currentData.build9Progress = 1;
                 SaveGameController.currentData.build10Progress = 1;
@@ -507,7 +507,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 SaveGameController.currentData.build20Progress = 1;
                 break;
             case 34:
-                SaveGameController.currentData.build8Progress = 99;
+                SaveGameController.currentData.build8Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 35:
                 if (incoming == 1)
@@ -516,7 +516,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build9Progress = 99;
+                    SaveGameController.currentData.build9Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 36:
@@ -530,7 +530,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build10Progress = 99;
+                    SaveGameController.currentData.build10Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 37:
@@ -540,7 +540,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if(incoming == 2)
                 {
-                    SaveGameController.currentData.build11Progress = 99;
+                    SaveGameController.currentData.build11Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 38:
@@ -579,7 +579,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 8)
                 {
-                    SaveGameController.currentData.build12Progress = 99;
+                    SaveGameController.currentData.build12Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh2 = true;
                 }
                 break;
@@ -612,7 +612,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 7)
                 {
-                    SaveGameController.currentData.build13Progress = 99;
+                    SaveGameController.currentData.build13Progress = (int)GameData.BuildingStatus.completelyFixed;
                     SaveGameController.currentData.build24Progress = 1;
                     SaveGameController.currentData.build26Progress = 1;
                     GatheringUpdater.gatherDurationRefresh1 = true;
@@ -648,7 +648,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build14Progress = 99;
+                    SaveGameController.currentData.build14Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 41:
@@ -667,7 +667,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build15Progress = 99;
+                    SaveGameController.currentData.build15Progress = (int)GameData.BuildingStatus.completelyFixed;
                     SaveGameController.currentData.build22Progress = 1;
                     SaveGameController.currentData.build23Progress = 1;
                 }
@@ -692,7 +692,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build16Progress = 99;
+                    SaveGameController.currentData.build16Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 43:
@@ -708,7 +708,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build17Progress = 99;
+                    SaveGameController.currentData.build17Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 44:
@@ -719,7 +719,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build18Progress = 99;
+                    SaveGameController.currentData.build18Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh4 = true;
                 }
                 break;
@@ -730,7 +730,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build19Progress = 99;
+                    SaveGameController.currentData.build19Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 46:
@@ -745,7 +745,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build20Progress = 99;
+                    SaveGameController.currentData.build20Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 47:
@@ -762,7 +762,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 else if (incoming == 2)
                 {
                     //resource increase
-                    SaveGameController.currentData.build21Progress = 99;
+                    SaveGameController.currentData.build21Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GameData.giveResourceByType((int)GameData.ItemIDs.wood, 120000);
                     GameData.giveResourceByType((int)GameData.ItemIDs.wheat, 30000);
                     GameData.giveResourceByType((int)GameData.ItemIDs.carrot, 30000);
@@ -771,7 +771,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 break;
             case 48: //book wide
-                SaveGameController.currentData.build22Progress = 99;
+                SaveGameController.currentData.build22Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 49:
                 if (incoming == 1)
@@ -795,11 +795,11 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build23Progress = 99;
+                    SaveGameController.currentData.build23Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 50:  //glass blower gets more items
-                SaveGameController.currentData.build24Progress = 99;
+                SaveGameController.currentData.build24Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 51: //alchemy 2 gets tag cloud
                 if (incoming == 1)
@@ -824,13 +824,13 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 5)
                 {
-                    SaveGameController.currentData.build25Progress = 99;
+                    SaveGameController.currentData.build25Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                     SaveGameController.currentData.vegFooderyUnlockItem4Status = 1;
                 }
                 break;
             case 52: //rat cage 2
-                SaveGameController.currentData.build26Progress = 99;
+                SaveGameController.currentData.build26Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 GameData.giveResourceByType((int)GameData.ItemIDs.asgersDagger, 1);
                 CitySceneInitialiseV2.displayPopUp = true;
@@ -841,37 +841,37 @@ public class CityBuildingAdvancement : MonoBehaviour
                 break;
                 //LINE BREAK - NOW DOING CITY 3//
             case 53:
-                SaveGameController.currentData.build1Progress = 99;
+                SaveGameController.currentData.build1Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build5Progress = 1;
                 break;
             case 54:
-                SaveGameController.currentData.build2Progress = 99;
+                SaveGameController.currentData.build2Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build6Progress = 1;
                 break;
             case 55:
-                SaveGameController.currentData.build3Progress = 99;
+                SaveGameController.currentData.build3Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build7Progress = 1;
                 break;
             case 56:
-                SaveGameController.currentData.build4Progress = 99;
+                SaveGameController.currentData.build4Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 57:
-                SaveGameController.currentData.build5Progress = 99;
+                SaveGameController.currentData.build5Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 58:
-                SaveGameController.currentData.build6Progress = 99;
+                SaveGameController.currentData.build6Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 59: 
-                SaveGameController.currentData.build7Progress = 99;
+                SaveGameController.currentData.build7Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 60:
-                SaveGameController.currentData.build8Progress = 99;
+                SaveGameController.currentData.build8Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 61:
-                SaveGameController.currentData.build9Progress = 99;
+                SaveGameController.currentData.build9Progress = (int)GameData.BuildingStatus.completelyFixed;
                 break;
             case 62:
-                SaveGameController.currentData.build10Progress = 99;
+                SaveGameController.currentData.build10Progress = (int)GameData.BuildingStatus.completelyFixed;
                 SaveGameController.currentData.build11Progress = 1;
                 SaveGameController.currentData.build12Progress = 1;
                 SaveGameController.currentData.build13Progress = 1;
@@ -910,7 +910,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build11Progress = 99;
+                    SaveGameController.currentData.build11Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                     if (SaveGameController.currentData.build12Progress == (int)GameData.BuildingStatus.completelyFixed) //if the other smithy upgrade is done, then make the miner passive income upgrade
                     {
@@ -941,7 +941,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build12Progress = 99;
+                    SaveGameController.currentData.build12Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                     if(SaveGameController.currentData.build11Progress == (int)GameData.BuildingStatus.completelyFixed) //if the other smithy upgrade is done, then make the miner passive income upgrade
                     {
@@ -972,7 +972,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build13Progress = 99;
+                    SaveGameController.currentData.build13Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 66:
@@ -982,7 +982,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build14Progress = 99;
+                    SaveGameController.currentData.build14Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 67:
@@ -992,7 +992,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 2)
                 {
-                    SaveGameController.currentData.build15Progress = 99;
+                    SaveGameController.currentData.build15Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 68:
@@ -1023,7 +1023,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build16Progress = 99;
+                    SaveGameController.currentData.build16Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh1 = true;
                 }
                 break;
@@ -1054,7 +1054,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 5)
                 {
-                    SaveGameController.currentData.build17Progress = 99;
+                    SaveGameController.currentData.build17Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                     SaveGameController.currentData.clothingUnlockItem6Status = 1;
                 }
@@ -1077,7 +1077,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build18Progress = 99;
+                    SaveGameController.currentData.build18Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 71:
@@ -1098,7 +1098,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build19Progress = 99;
+                    SaveGameController.currentData.build19Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh2 = true;
                 }
                 break;
@@ -1120,12 +1120,12 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build20Progress = 99;
+                    SaveGameController.currentData.build20Progress = (int)GameData.BuildingStatus.completelyFixed;
                     GatheringUpdater.gatherDurationRefresh4 = true;
                 }
                 break;
             case 73:
-                SaveGameController.currentData.build21Progress = 99;
+                SaveGameController.currentData.build21Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 if (SpecialResourceUpdater.specialResourceInitiate == 0)
                 {
@@ -1155,7 +1155,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 6)
                 {
-                    SaveGameController.currentData.build22Progress = 99;
+                    SaveGameController.currentData.build22Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 75:
@@ -1176,7 +1176,7 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 3)
                 {
-                    SaveGameController.currentData.build23Progress = 99;
+                    SaveGameController.currentData.build23Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 76:
@@ -1194,11 +1194,11 @@ public class CityBuildingAdvancement : MonoBehaviour
                 }
                 else if (incoming == 4)
                 {
-                    SaveGameController.currentData.build24Progress = 99;
+                    SaveGameController.currentData.build24Progress = (int)GameData.BuildingStatus.completelyFixed;
                 }
                 break;
             case 77:
-                SaveGameController.currentData.build25Progress = 99;
+                SaveGameController.currentData.build25Progress = (int)GameData.BuildingStatus.completelyFixed;
 
                 break;
             default:

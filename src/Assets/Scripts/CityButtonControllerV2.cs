@@ -49,7 +49,6 @@ public class CityButtonControllerV2 : MonoBehaviour {
 		long resource3Qty;
 		long resource4Qty;
 
-		// 99 = maxed, 0 = locked
 		buildingState = GameData.getBuildingStatus(buildingNum);
 
 		if (buildingState != (int)GameData.BuildingStatus.completelyFixed && buildingState != (int)GameData.BuildingStatus.locked) {
