@@ -1,4 +1,3 @@
-// Assets/Scripts/CharacterCreateSceneInitialise.cs
 using UnityEngine.UI;
 using UnityEngine;
 

@@ -1,4 +1,3 @@
-// Assets/Scripts/CityStartSetup.cs
 using UnityEngine;
 
 public class CityStartSetup : MonoBehaviour {     
